@@ -1,0 +1,190 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Evrinia.SimpleVC.Model;
+using Evrinia.SimpleVC.Drawing;
+using TorsaRen.Extend;
+
+namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
+{
+    /// <summary>
+    /// Shared helpers for the MDI schedule windows: closing them, building printable schedules, and
+    /// saving the plan when a window closes.
+    /// </summary>
+    public static class ScheduleFmComm
+    {
+        /// <summary>
+        /// Closes every other MDI child that implements IEntityScheduleFm, whatever its concrete
+        /// type. The form passed in must be a Form with an MdiParent.
+        /// </summary>
+        public static void CloseOtherScheduleFm(IEntityScheduleFm scheduleFm)
+        {
+            var mdiParent = (scheduleFm as Form).MdiParent;
+            foreach (Form childForm in mdiParent.MdiChildren)
+            {
+                if (childForm is IEntityScheduleFm && childForm != scheduleFm)
+                    childForm.Close();
+            }
+        }
+
+        /// <summary>
+        /// Counts only windows of the same concrete type, unlike CloseOtherScheduleFm, which
+        /// matches any IEntityScheduleFm.
+        /// </summary>
+        public static bool IsLastThisScheduleFm(IEntityScheduleFm scheduleFm)
+        {
+            var mdiParent = (scheduleFm as Form).MdiParent;
+            foreach (Form childForm in mdiParent.MdiChildren)
+            {
+                if (childForm.GetType() == scheduleFm.GetType() &&
+                    childForm != scheduleFm)
+                    return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// HeadTeacherList stays unset when the homeroom lookup returns null. A teacher can head
+        /// several classes; a class has at most one head teacher.
+        /// </summary>
+        public static EntitySchedule<IViewEntity> GetPrintSchedule(ISlnEntity entity)
+        {
+            var schedule = new EntitySchedule<IViewEntity>();
+            schedule.Entity = entity as IViewEntity;
+            schedule.Solution = new VcSolution(WinFmApp.ClientBizLogic.NowSolution);
+
+            if (entity is EnVCTeacher)
+            {
+                var headTeacherList = WinFmApp.ClientBizLogic.LessonMng.GetHeadTchTo(entity as EnVCTeacher);
+                if (headTeacherList != null)
+                {
+                    schedule.HeadTeacherList = new List<VcSquadHeadTch>();
+                    foreach (var squad in headTeacherList)
+                        schedule.HeadTeacherList.Add(new VcSquadHeadTch() { Squad = squad, Teacher = entity as EnVCTeacher });
+                }
+            }
+            else if (entity is EnVCSquad)
+            {
+                Evrinia.SimpleVC.Model.EnVCTeacher headTeacher = WinFmApp.ClientBizLogic.LessonMng.GetHeadTch(entity as EnVCSquad);
+                if (headTeacher != null)
+                    schedule.HeadTeacherList = new List<VcSquadHeadTch>()
+                    { new VcSquadHeadTch() { Squad = entity as EnVCSquad, Teacher = headTeacher} };
+            }
+
+            schedule.Schedule = new VcTimeMatrix<Drawing.ViewLesson>();
+            var bag = GetScheduleBag(entity);
+            // Only the first act in each time slot is printed. Empty or missing slots stay unset
+            // in the printed matrix.
+            foreach (VcTime time in schedule.Solution.EachTime())
+            {
+                var dd = bag.Schedule[time];
+                if (dd != null && dd.Count > 0)
+                    schedule.Schedule[time] = dd[0].SquadLesson;
+            }
+
+            return schedule;
+        }
+
+        /// <summary>
+        /// Returns null when the engine has no schedule for the entity.
+        /// </summary>
+        public static ViewScheduleBag GetScheduleBag<T>(T entity) where T: ISlnEntity
+        {
+            var actList = WinFmApp.ClientBizLogic.ScheduleEngine.GetEntitySchedule(entity);
+            if (actList == null)
+                return null;
+
+            var matrix_actList = VcCommonLogic.ActListToSchedule(null, actList);
+            var bag = new ViewScheduleBag();
+
+            foreach (var act in actList)
+            {
+                var act2 = act;
+
+                // Unplaced acts go to the to-be-arranged list. Placed acts are filled in below
+                // from the time matrix.
+                if (act2.IsInSchedule == false)
+                {
+                    var viewAct = new Drawing.ViewLessonAct(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, act2);
+                    bag.ToBeArrangedList.Add(viewAct);
+                }
+            }
+
+            foreach (var act in matrix_actList.EachEnabled())
+            {
+                bag.Schedule[act.Time] = new List<Drawing.ViewLessonAct>();
+                foreach (var act2 in act.Value)
+                {
+                    var viewAct = new Drawing.ViewLessonAct(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, act2);
+                    bag.Schedule[act.Time].Add(viewAct);
+                }
+            }
+
+            return bag;
+        }
+
+        public class ViewScheduleBag
+        {
+            public IList<Drawing.ViewLessonAct> ToBeArrangedList = new List<Drawing.ViewLessonAct>();
+            public VcTimeMatrix<IList<Drawing.ViewLessonAct>> Schedule = new VcTimeMatrix<IList<Drawing.ViewLessonAct>>();
+        }
+
+        /// <summary>
+        /// Set after a failed automatic save and cleared by the next successful one.
+        /// </summary>
+        static bool _cancelAutoSave = false;
+        public static bool CancelAutoSave
+        {
+            get { return _cancelAutoSave; }
+            set { _cancelAutoSave = value; }
+        }
+
+        /// <summary>
+        /// 关闭表单时保存方案
+        /// </summary>
+        /// <param name="e"></param>
+        /// <returns></returns>
+        public static bool SaveSolution(FormClosingEventArgs e)
+        {
+            if (WinFmApp.ClientBizLogic == null ||
+                WinFmApp.ClientBizLogic.ScheduleEngine == null ||
+                WinFmApp.ClientBizLogic.ScheduleEngine.IsModified == false)
+                return true;
+
+            KeyText<WSAdapterResultKind> saveResult = WinFmApp.ClientBizLogic.ScheduleEngine.Save();
+
+            if (saveResult.Key == WSAdapterResultKind.Success)
+            {
+                CancelAutoSave = false;
+                return true;
+            }
+            else if (saveResult.Key == WSAdapterResultKind.Fail)
+            {
+                string info = "自动保存失败，信息：" + saveResult.Text + "\r\n" +
+                "不要轻易退出程序";
+                CancelAutoSave = true;
+                ExUI.ShowErrInfo(info);
+            }
+            else if (saveResult.Key == WSAdapterResultKind.NoNetwork)
+            {
+                ExUI.ShowErrInfo("网络错误，信息： " + saveResult.Text + " ，请检查网络连接后点'确定'， 系统将尝试重新连接");
+
+                var reloginResult = WinFmApp.ClientBizLogic.ReLogin();
+                if (reloginResult.Key)
+                {
+                    ExUI.ShowInfo("重新连接服务器成功");
+                    // After a successful reconnect the close is cancelled, so the user can close
+                    // again and retry the save. e is null when the method is called outside a
+                    // closing event.
+                    if (e != null)
+                        e.Cancel = true;
+                }
+                else
+                    ExUI.ShowErrInfo("重新连接服务器失败，信息：" + reloginResult.Text + "\r\n" +
+                    "不要轻易退出程序");
+            }
+            return false;
+        }
+
+
+    }
+}

@@ -1,0 +1,201 @@
+using System;
+using Aspose.Cells;
+
+
+namespace TorsaRen.ExcelImportExportImpl_Aspose
+{
+    /// <summary>
+    /// Static helpers that style, lock and validate Aspose.Cells worksheets. Each call changes the
+    /// given sheet or workbook in place.
+    /// </summary>
+    public static class ExcelOperate
+    {
+        /// <summary>
+        /// 设置表格样式
+        /// </summary>
+        public static void SetStyle(Worksheet workSheet)
+        {
+
+            // Convert.ToByte throws OverflowException above 255, so this bound keeps the loop
+            // within columns 0 to 255.
+            for (int i = 0; i <= 255; i++)
+            {
+                Style style = workSheet.Cells.Columns[Convert.ToByte(i)].Style;
+                style.IsLocked = true;
+                StyleFlag flag = new StyleFlag();
+                flag.Locked = true;
+                workSheet.Cells.Columns[Convert.ToByte(i)].ApplyStyle(style, flag);
+            }
+            workSheet.IsGridlinesVisible = false;
+            // The header and body styles run after the column lock, so the body's unlocked setting
+            // overrides that lock for rows 1 onward.
+            SetHeaderStyle(workSheet);
+            SetBodyStyle(workSheet);
+            // These flags only restrict editing while the sheet itself is protected.
+            Protection protection1 = workSheet.Protection;
+            protection1.IsDeletingColumnsAllowed = false;
+            protection1.IsDeletingRowsAllowed = false;
+            protection1.IsInsertingColumnsAllowed = false;
+            protection1.IsInsertingRowsAllowed = false;
+        }
+
+        /// <summary>
+        /// 设置报表头部样式
+        /// </summary>
+        public static void SetHeaderStyle(Worksheet WorkSheet)
+        {
+            // Columns.Count is the number of column entries held in the collection, such as 5 when
+            // five columns carry settings.
+            int columnCount = WorkSheet.Cells.Columns.Count;
+            Range range = WorkSheet.Cells.CreateRange(0, 0, 0, columnCount);
+
+            Style style = WorkSheet.Cells[0, 0].Style;
+            style.Borders[BorderType.LeftBorder].LineStyle = CellBorderType.Thin;
+            style.Borders[BorderType.RightBorder].LineStyle = CellBorderType.Thin;
+            style.Borders[BorderType.TopBorder].LineStyle = CellBorderType.Thin;
+            style.Borders[BorderType.BottomBorder].LineStyle = CellBorderType.Thin;
+            style.VerticalAlignment = TextAlignmentType.Center;
+            style.IsLocked = true;
+            StyleFlag sf = new StyleFlag();
+            sf.Borders = true;
+            sf.Locked = true;
+            sf.VerticalAlignment = true;
+            // The StyleFlag limits the copy to borders, lock and vertical alignment, so each cell
+            // keeps its other formatting.
+            range.ApplyStyle(style, sf);
+
+        }
+        /// <summary>
+        /// 设置报表主体样式
+        /// </summary>
+        public static void SetBodyStyle(Worksheet WorkSheet)
+        {
+            int columnCount = WorkSheet.Cells.Columns.Count;
+            int rowCount = WorkSheet.Cells.Rows.Count;
+            // The body starts at row 1 because row 0 is styled as the header.
+            Range range = WorkSheet.Cells.CreateRange(1, 0, rowCount, columnCount);
+
+            // The first body cell's style is only a template. The flag copies just its borders and
+            // lock state to the range.
+            Style style = WorkSheet.Cells[1, 0].Style;
+            style.Borders[BorderType.LeftBorder].LineStyle = CellBorderType.Thin;
+            style.Borders[BorderType.RightBorder].LineStyle = CellBorderType.Thin;
+            style.Borders[BorderType.TopBorder].LineStyle = CellBorderType.Thin;
+            style.Borders[BorderType.BottomBorder].LineStyle = CellBorderType.Thin;
+            // Body cells stay editable once the sheet is protected. Header cells and other locked
+            // areas do not.
+            style.IsLocked = false;
+            StyleFlag sf = new StyleFlag();
+            sf.Borders = true;
+            sf.Locked = true;
+            range.ApplyStyle(style, sf);
+        }
+        /// <summary>
+        /// 锁定行方法
+        /// </summary>
+        public static void LockRow(Worksheet WorkSheet, int RowIndex)
+        {
+            Style style = WorkSheet.Cells.Rows[RowIndex].Style;
+            style.IsLocked = true;
+            StyleFlag sf = new StyleFlag();
+            sf.Locked = true;
+            WorkSheet.Cells.Rows[RowIndex].ApplyStyle(style, sf);
+
+        }
+        /// <summary>
+        /// 锁定列方法
+        /// </summary>
+        public static void LockColumn(Worksheet WorkSheet, int RowIndex)
+        {
+            Style style = WorkSheet.Cells.Columns[RowIndex].Style;
+            style.IsLocked = true;
+            StyleFlag sf = new StyleFlag();
+            sf.Locked = true;
+            WorkSheet.Cells.Columns[RowIndex].ApplyStyle(style, sf);
+        }
+        /// <summary>
+        /// 锁定某个区域
+        /// </summary>
+        public static void LockRange(Worksheet WorkSheet, int StartX, int StartY, int EndX, int EndY)
+        {
+            // CreateRange takes first row, first column, row count and column count, so EndX and
+            // EndY act as counts. For example, (2, 1, 3, 4) covers rows 2 to 4 and columns 1 to 4.
+            Range range = WorkSheet.Cells.CreateRange(StartX, StartY, EndX, EndY);
+            Style style = WorkSheet.Cells[StartX, StartY].Style;
+            style.IsLocked = true;
+            StyleFlag sf = new StyleFlag();
+            sf.Locked = true;
+            range.ApplyStyle(style, sf);
+        }
+        /// <summary>
+        /// 设置保护
+        /// </summary>
+        public static void ProtectWork(Workbook WorkBook)
+        {
+            // Structure protection blocks adding, removing or renaming sheets. It does not block
+            // editing cells.
+            WorkBook.Protect(ProtectionType.Structure, "<protection-password>");
+        }
+
+        /// <summary>
+        /// 设置判断是否为整型方法
+        /// </summary>
+        public static void SetColumnInt32(Worksheet WorkSheet, int ColumnIndex, int MinNum, int MaxNum)
+        {
+
+            // Add returns the index of the new, empty validation, which is then filled in.
+            int index = WorkSheet.Validations.Add();
+            Validation validation1 = WorkSheet.Validations[index];
+            validation1.Type = ValidationType.WholeNumber;
+            validation1.Operator = OperatorType.Between;
+            validation1.Formula1 = "'" + MinNum + "'";
+            validation1.Formula2 = "'" + MaxNum + "'";
+            validation1.ErrorTitle = "系统提示";
+            validation1.ErrorMessage = "请输入整型";
+            CellArea area1 = new CellArea();
+            area1.StartRow = 0;
+            // The area runs from row 0 to the last row in the Rows collection. If that collection
+            // is empty, EndRow becomes -1.
+            area1.EndRow = WorkSheet.Cells.Rows.Count - 1;
+            area1.StartColumn = ColumnIndex;
+            area1.EndColumn = ColumnIndex;
+            // The rule only applies once its area is added to AreaList.
+            validation1.AreaList.Add(area1);
+        }
+        /// <summary>
+        /// 设置浮点型方法
+        /// </summary>
+        public static void SetColumnFloat(Worksheet WorkSheet, int ColumnIndex)
+        {
+            int index = WorkSheet.Validations.Add();
+            Validation validation1 = WorkSheet.Validations[index];
+            validation1.Type = ValidationType.Decimal;
+            validation1.Operator = OperatorType.Between;
+            validation1.ErrorTitle = "系统提示";
+            validation1.ErrorMessage = "请输入浮点型";
+            CellArea area1 = new CellArea();
+            area1.StartRow = 0;
+            area1.EndRow = WorkSheet.Cells.Rows.Count - 1;
+            area1.StartColumn = ColumnIndex;
+            area1.EndColumn = ColumnIndex;
+            validation1.AreaList.Add(area1);
+        }
+        /// <summary>
+        /// 设置判断是否为日期格式方法
+        /// </summary>
+        public static void SetColumnDate(Worksheet WorkSheet, int ColumnIndex)
+        {
+            int index = WorkSheet.Validations.Add();
+            Validation validation1 = WorkSheet.Validations[index];
+            validation1.Type = ValidationType.Date;
+            validation1.ErrorTitle = "系统提示";
+            validation1.ErrorMessage = "请输入日期格式";
+            CellArea area1 = new CellArea();
+            area1.StartRow = 0;
+            area1.EndRow = WorkSheet.Cells.Rows.Count - 1;
+            area1.StartColumn = ColumnIndex;
+            area1.EndColumn = ColumnIndex;
+            validation1.AreaList.Add(area1);
+        }
+    }
+}
