@@ -261,7 +261,7 @@ namespace Evrinia.SimpleVC.ClientApp
         private void LoginFm_Load(object sender, EventArgs e)
         {
             this.Text = WinFmApp.ClientAppInfo.ProductName + "--登录";
-            HomePageLink.Text = K12Common.Config.WebServerUrl;
+            HomePageLink.Text = Model.K12Common.Config.WebServerUrl;
             AppVersionLab.Text = "程序版本：" + WinFmApp.ClientAppInfo.ProductVersion;
 
             LoginIdTb.Text = WinFmApp.ClientConfig.ReadString("AppConfig", "LastLoginId", null);
@@ -314,7 +314,7 @@ namespace Evrinia.SimpleVC.ClientApp
             loginCount++;
             // A Checked update state is handled before User is looked at, so the updater starts
             // and login stops even if a user came back.
-            if (result.Message != null && result.Message.UpdateState == UpdateState.Checked)
+            if (result.Message != null && result.Message.UpdateState == UpdateState.IsMust)
             {
                 ExUI.ShowErrInfo(result.Message.Content);
                 this.CheckUpdateBtn_Click(null, null);
@@ -332,7 +332,7 @@ namespace Evrinia.SimpleVC.ClientApp
             // on. Any other state only shows the message and may open its URL.
             if (result.Message != null)
             {
-                if (result.Message.UpdateState == UpdateState.Unchecked)
+                if (result.Message.UpdateState == UpdateState.Suggest)
                 {
                     if (WinFmApp.Confirm(result.Message.Content + "，是否现在更新？"))
                     {
@@ -398,7 +398,7 @@ namespace Evrinia.SimpleVC.ClientApp
 
         private void HomePageLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Process.Start(K12Common.Config.WebServerUrl);
+            Process.Start(Model.K12Common.Config.WebServerUrl);
         }
 
         private void PasswordTb_KeyDown(object sender, KeyEventArgs e)

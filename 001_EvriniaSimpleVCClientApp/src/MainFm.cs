@@ -1470,7 +1470,7 @@ namespace Evrinia.SimpleVC.ClientApp
             MainTab_SelectedIndexChanged(null, null);
             // WinFmApp.UI was set to this form above. RefershSystem rebuilds the group grid,
             // failure lists, title and tree, then opens MainDirectFm.
-            WinFmApp.UI.ToSurfaceMessageHandler(this, Message_ToSurface.RefershSystem, null);
+            WinFmApp.UI.ToSurfaceMessageHandler(this, Message_ToSurface.NowSolutionChanged, null);
         }
       
         private void MainFm_FormClosing(object sender, FormClosingEventArgs e)
@@ -2143,7 +2143,7 @@ namespace Evrinia.SimpleVC.ClientApp
             }
             switch (message)
             {
-                case Message_ToSurface.RefershSystem:
+                case Message_ToSurface.NowSolutionChanged:
                 {
                     RefreshGroupGrid();
                     RefreshFailActBind();
@@ -2159,7 +2159,7 @@ namespace Evrinia.SimpleVC.ClientApp
                     this.GetSinglerMdiChildFm<MainDirectFm>();
                     break;
                 }
-                case Message_ToSurface.SlnModified:
+                case Message_ToSurface.NowSolutionPropertyChanged:
                     {
                         RefreshFailActBind();
                         RefreshMainFmText();
@@ -2176,14 +2176,14 @@ namespace Evrinia.SimpleVC.ClientApp
                     RefreshGroupGrid();
                     RefreshFailActBind();
                     break;
-                case Message_ToSurface.RuleChanged:
+                case Message_ToSurface.RuleGroupChanged: case Message_ToSurface.RuleValueChanged:
                     RefreshGroupGrid();
                     RefreshFailActBind();
                     break;
-                case Message_ToSurface.SlnScheduleChanged:
+                case Message_ToSurface.ScheduleChanged:
                     RefreshFailActBind();
                     break;
-                case Message_ToSurface.SlnScheduleSave:
+                case Message_ToSurface.ScheduleIsModifiedChanged:
                     RefreshFailActBind();
                     break;
             }
@@ -2201,7 +2201,7 @@ namespace Evrinia.SimpleVC.ClientApp
             // Before login completes, all controls keep their designer state.
             if (WinFmApp.ClientBizLogic == null || WinFmApp.ClientBizLogic.LoginInfo == null) return;
             // Users whose CustomerState is Demon cannot message the administrator.
-            SendMsgToAdminMenuItem.Enabled = WinFmApp.ClientBizLogic.LoginInfo.User.CustomerState != CustomerState.Demon;
+            SendMsgToAdminMenuItem.Enabled = WinFmApp.ClientBizLogic.LoginInfo.User.CustomerState != CustomerState.TSAdmin;
             
             bool upSolution = WinFmApp.ClientBizLogic.NowSolution != null;
             
@@ -2535,7 +2535,7 @@ namespace Evrinia.SimpleVC.ClientApp
             WhereList list = new WhereList();
             list.Add(new WhereNodeBoolean("IsReceived", false));
             // Users whose CustomerState is Demon query messages addressed to receiver id 0.
-            list.Add(new WhereNodeInt("ReceiverUserId", WinFmApp.ClientBizLogic.LoginInfo.User.CustomerState == CustomerState.Demon
+            list.Add(new WhereNodeInt("ReceiverUserId", WinFmApp.ClientBizLogic.LoginInfo.User.CustomerState == CustomerState.TSAdmin
                                                             ? 0
                                                             : WinFmApp.ClientBizLogic.LoginInfo.User.AutoId));
 

@@ -1,7 +1,44 @@
+using System.Collections.Generic;
+using TorsaRen.Extend;
+
 namespace Evrinia.SimpleVC.Model
 {
     /// <summary>
     /// 获取排课引擎的委托。
     /// </summary>
     public delegate IScheduleEngine dlgGetVcEngine();
+    /// <summary>
+    /// 排课引擎：当前方案的课节活动、锁定、保存和失败列表
+    /// </summary>
+    public interface IScheduleEngine {
+        /// <summary>
+        /// 课表有未保存的修改
+        /// </summary>
+        bool IsModified { get; }
+        /// <summary>
+        /// 保存课节的时间和状态，成功后 IsModified 为 false
+        /// </summary>
+        KeyText<WSAdapterResultKind> Save();
+        /// <summary>
+        /// 放弃未保存的修改
+        /// </summary>
+        void Cancel();
+        void LockActs(IList<EnVCLessonActEgn> acts);
+        void UnLockActs(IList<EnVCLessonActEgn> acts);
+        /// <summary>
+        /// 与实体（教师、场地等）相关的课务
+        /// </summary>
+        IEnumerable<EnVCLesson> ListSquadLesson(ISlnEntity entity);
+        /// <summary>
+        /// 实体的全部课节活动（含未排的），没有时返回 null
+        /// </summary>
+        IList<EnVCLessonActEgn> GetEntitySchedule(ISlnEntity entity);
+        IList<IViewEntity> ListGroup();
+        /// <summary>
+        /// 分组的成员，可为 null
+        /// </summary>
+        IList<IViewEntity> ListMember(IViewEntity group);
+        VcFailLsnActContainer GetFailedActList();
+        VcTeacherFailActContainer GetTeacherFailActList();
+    }
 }

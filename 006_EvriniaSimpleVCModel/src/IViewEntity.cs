@@ -1,4 +1,3 @@
-using TorsaRen.Framework;
 using TorsaRen.Framework.GridBind;
 
 namespace Evrinia.SimpleVC.Model

@@ -20,5 +20,7 @@ namespace Evrinia.SimpleVC.Model
         Delamination=3,      //分层课的课节，例如：逻辑分层课。
         [Description("半周")]
         HalfWeek=4,  // 半周复式课的一个班的课节，例如：（政治，语文）的政治。 
+        [Description("特殊")]
+        Self=5,      // 特殊课务（多班级、多教师、多场地）的课节。
     }
 }

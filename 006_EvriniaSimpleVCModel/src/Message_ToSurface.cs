@@ -28,5 +28,8 @@ namespace Evrinia.SimpleVC.Model
         FocuseActChanged, //活动焦点发生改变
 
         ReferenceActChanged,//基准点发生改变
+
+        ShowMessage,        //显示提醒消息
+        OnlineUserChanged,  //在线用户发生改变
     }
 }

@@ -27,7 +27,7 @@ namespace Evrinia.SimpleVC.ClientApp.AppForm
 
         private void LoadMessage()
         {
-            long myUserId = WinFmApp.ClientBizLogic.LoginInfo.User.CustomerState == CustomerState.已下线 ? 0 : WinFmApp.ClientBizLogic.LoginInfo.User.AutoId;
+            long myUserId = WinFmApp.ClientBizLogic.LoginInfo.User.CustomerState == CustomerState.TSAdmin ? 0 : WinFmApp.ClientBizLogic.LoginInfo.User.AutoId;
             var cri = new TorsaRen.Framework.Criterion.WhereList(20);
             cri.Add(new TorsaRen.Framework.Criterion.WhereNodeIntMultiattribute("SenderUserId, ReceiverUserId", TargetUser.AutoId));
             IList<EnEMMessage> allMessageList = WinFmApp.ClientBizLogic.QueryMessage(cri);
@@ -64,7 +64,7 @@ namespace Evrinia.SimpleVC.ClientApp.AppForm
 
         string GetMsgText(EnEMMessage msg)
         {
-            long myUserId = WinFmApp.ClientBizLogic.LoginInfo.User.CustomerState == CustomerState.已下线 ? 0 : WinFmApp.ClientBizLogic.LoginInfo.User.AutoId;
+            long myUserId = WinFmApp.ClientBizLogic.LoginInfo.User.CustomerState == CustomerState.TSAdmin ? 0 : WinFmApp.ClientBizLogic.LoginInfo.User.AutoId;
             string whoseText = msg.SenderUserId == myUserId ? (myUserId == 0 ? "示例科技" : "本人") : msg.SenderCustomerName + " " + msg.SenderUserName;
             string text = msg.TimeOfSend.ToString(TorsaRen.Extend.ExDateTime.FormatStr_DateTime) + "\r\n" + whoseText + "\r\n" + TorsaRen.Extend.ExString.WSStringToWinString(msg.Content) + "\r\n\r\n";
 
@@ -112,7 +112,7 @@ namespace Evrinia.SimpleVC.ClientApp.AppForm
 
         public void RefreshNewMsg()
         {
-            long myUserId = WinFmApp.ClientBizLogic.LoginInfo.User.CustomerState == CustomerState.已下线 ? 0 : WinFmApp.ClientBizLogic.LoginInfo.User.AutoId;
+            long myUserId = WinFmApp.ClientBizLogic.LoginInfo.User.CustomerState == CustomerState.TSAdmin ? 0 : WinFmApp.ClientBizLogic.LoginInfo.User.AutoId;
             var cri = new TorsaRen.Framework.Criterion.WhereList();
             cri.Add(new TorsaRen.Framework.Criterion.WhereNodeInt("ReceiverUserId", myUserId));
             cri.Add(new TorsaRen.Framework.Criterion.WhereNodeInt("SenderUserId", TargetUser.AutoId));

@@ -80,7 +80,7 @@ namespace Evrinia.SimpleVC.ClientApp.DirectoryFm
         {
             switch (message)
             {
-                case Message_ToSurface.NOWSOLUTIONCHANGED:
+                case Message_ToSurface.NowSolutionChanged:
                     // SystemSetupPb, HelpPb and ToK12EMPb are never toggled, so they stay usable
                     // with no solution; their branches do not read NowSolution.
                     BaseDataMngPb.Enabled = WinFmApp.ClientBizLogic.NowSolution != null;

@@ -217,7 +217,7 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
             // row is selected, and a double-click returns early when nothing is current.
             var v = Bind.Current.Value;
             // A kind other than 标准 or 组合 opens no editor.
-            if (v.CombinedKind == LessonCombinedKind.标准)
+            if (v.CombinedKind == LessonCombinedKind.Standard)
             {
                 var fm = new CommonLsnEditFm_Standar();
                 fm.Value = Bind.Current.Value;
@@ -225,7 +225,7 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
                 fm.AfterModityValue += AfterModityValue;
                 fm.ShowDialog();
             }
-            else if (v.CombinedKind == LessonCombinedKind.组合)
+            else if (v.CombinedKind == LessonCombinedKind.Assemblage)
             {
                 var fm = new CommonLsnEditFm_Assemblage();
                 fm.Value = Bind.Current.Value;

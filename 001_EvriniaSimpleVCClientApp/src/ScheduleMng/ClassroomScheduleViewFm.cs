@@ -268,22 +268,16 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
             }
             switch (message)
             {
-                case Message_ToSurface.业务_解决方案_加载:
-                case Message_ToSurface.业务_解决方案_刷新所有Lesson:
-                case Message_ToSurface.业务_解决方案_刷新所有:
+                case Message_ToSurface.NowSolutionChanged:
+                case Message_ToSurface.LessonChanged:
                     // These messages redraw the grid; the cases below only reload the data into
                     // it.
                     this.ReLoadSchedule();
                     break;
-                case Message_ToSurface.业务_解决方案_刷新课时:
-                case Message_ToSurface.业务_解决方案_刷新申请单:
-                case Message_ToSurface.业务_解决方案_增加活动:
-                case Message_ToSurface.业务_解决方案_删除活动:
-                case Message_ToSurface.业务_解决方案_调整活动:
-                case Message_ToSurface.业务_解决方案_保持的活动:
+                case Message_ToSurface.ScheduleChanged:
                     this.ReLoadScheduleData();
                     break;
-                case Message_ToSurface.课表保持_课表格CellRow进入工位环节:
+                case Message_ToSurface.FocuseActChanged:
                     {
                         // For this message the data argument must be a VcTime.
                         VcTime time = (VcTime)data;

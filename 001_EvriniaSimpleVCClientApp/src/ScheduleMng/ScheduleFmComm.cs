@@ -152,19 +152,19 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
 
             KeyText<WSAdapterResultKind> saveResult = WinFmApp.ClientBizLogic.ScheduleEngine.Save();
 
-            if (saveResult.Key == WSAdapterResultKind.Success)
+            if (saveResult.Key == WSAdapterResultKind.Successful)
             {
                 CancelAutoSave = false;
                 return true;
             }
-            else if (saveResult.Key == WSAdapterResultKind.Fail)
+            else if (saveResult.Key == WSAdapterResultKind.ServiceFail)
             {
                 string info = "自动保存失败，信息：" + saveResult.Text + "\r\n" +
                 "不要轻易退出程序";
                 CancelAutoSave = true;
                 ExUI.ShowErrInfo(info);
             }
-            else if (saveResult.Key == WSAdapterResultKind.NoNetwork)
+            else if (saveResult.Key == WSAdapterResultKind.AdapterFail)
             {
                 ExUI.ShowErrInfo("网络错误，信息： " + saveResult.Text + " ，请检查网络连接后点'确定'， 系统将尝试重新连接");
 

@@ -284,21 +284,15 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
 
             switch (message)
             {
-                case Message_ToSurface.AddSolution:
-                case Message_ToSurface.ChangeSolution:
-                case Message_ToSurface.DelSolution:
+                case Message_ToSurface.NowSolutionChanged:
                     this.ReLoadSchedule();
                     break;
-                case Message_ToSurface.AddLesson:
-                case Message_ToSurface.AddLessonAct:
-                case Message_ToSurface.DelLesson:
-                case Message_ToSurface.DelLessonAct:
-                case Message_ToSurface.ChangeLesson:
-                case Message_ToSurface.ChangeLessonAct:
+                case Message_ToSurface.LessonChanged:
+                case Message_ToSurface.ScheduleChanged:
                     // Lesson changes keep the grid layout and only reload the data.
                     this.ReLoadScheduleData();
                     break;
-                case Message_ToSurface.AfterBuildSln:
+                case Message_ToSurface.FocuseActChanged:
                     // For this message, data must be a VcTime.
                     this.SetFocuseTime((VcTime)data);
                     break;

@@ -82,14 +82,14 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
             }
             switch (message)
             {
-                case Message_ToSurface.WhenSoultionChanged:
-                case Message_ToSurface.WhenImportDataChanged:
-                case Message_ToSurface.CourseViewEdited:
+                case Message_ToSurface.NowSolutionChanged:
+                case Message_ToSurface.BaseDataChanged:
+                case Message_ToSurface.LessonChanged:
                     ReLoadSchedule();
                     break;
                 // Only the cell whose time equals the act's CellTime is focused. Null data clears
                 // the focus on every cell.
-                case Message_ToSurface.WhenCurActChanged:
+                case Message_ToSurface.ReferenceActChanged:
                     foreach (TeacherScheduleViewCell cell in techerDataGrid1.EachCell())
                         cell.IsFocuse = ((ActChangedData)data) != null && cell.Time == ((ActChangedData)data).CellTime;
                     ReLoadScheduleData((ActChangedData)data);
@@ -97,7 +97,7 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
                 // Clearing Data first defeats the same-entity shortcut in ReLoadScheduleData, so
                 // the linked schedule is fetched again for the same act. If there was no previous
                 // data, nothing is reloaded.
-                case Message_ToSurface.CurActChanged:
+                case Message_ToSurface.ScheduleChanged:
                     var lastData = Data;
                     Data = null;
                     ReLoadScheduleData(lastData);

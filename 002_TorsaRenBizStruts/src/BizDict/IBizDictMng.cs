@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using TorsaRen.Framework.Criterion;
-using TorsaRen.Framework.NullableObj;
 
 namespace TorsaRen.BizStruts.BizDict
 {

@@ -1,0 +1,22 @@
+using System;
+using TorsaRen.Framework.GridBind;
+
+namespace Evrinia.SimpleVC.Model {
+    /// <summary>
+    /// 科目
+    /// </summary>
+    [Serializable]
+    public class EnVCCourse : ISlnEntity, IViewEntity {
+        public long AutoId { get; set; }
+        public long SolutionId { get; set; }
+        [GridBindColumn(Title = "名称", Width = 150)]
+        public string Name { get; set; }
+        [GridBindColumn(Title = "简称")]
+        public string ShortName { get; set; }
+        [GridBindColumn(Title = "次序")]
+        public string Sequence { get; set; }
+
+        ISlnEntity IViewEntity.SourceEntity { get { return this; } }
+        string IViewEntity.TheTypeText { get { return "科目"; } }
+    }
+}

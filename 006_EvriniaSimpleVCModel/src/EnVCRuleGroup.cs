@@ -1,0 +1,17 @@
+using System;
+
+namespace Evrinia.SimpleVC.Model {
+    /// <summary>
+    /// 规则集（基础数据分组）
+    /// </summary>
+    [Serializable]
+    public class EnVCRuleGroup {
+        public long AutoId { get; set; }
+        public long SolutionId { get; set; }
+        public string Name { get; set; }
+        /// <summary>
+        /// 成员的类型名：EnVCSquad、EnVCCourse、EnVCTeacher、EnVCClassroom 或 EnVCLesson
+        /// </summary>
+        public string MemberTypeName { get; set; }
+    }
+}

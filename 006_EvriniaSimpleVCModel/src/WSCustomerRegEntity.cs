@@ -1,0 +1,11 @@
+using System;
+
+namespace Evrinia.SimpleVC.Model {
+    /// <summary>
+    /// 新客户注册信息
+    /// </summary>
+    [Serializable]
+    public class WSCustomerRegEntity {
+        public string LoginId { get; set; }
+    }
+}
