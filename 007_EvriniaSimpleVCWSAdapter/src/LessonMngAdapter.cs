@@ -157,11 +157,11 @@ namespace Evrinia.SimpleVC.WSAdapter
                 // reported as an Exception result rather than thrown.
                 var ret = GetSvc().ModifyLessonActStateAndTime(solution.AutoId, remoteArray);
                 var localRet = this.LocalRemote.Convert<WSAdapter.LessonMngRef.KeyTextOfBoolean, KeyText<bool>>(ret);
-                return new KeyText<WSAdapterResultKind>(localRet.Key ? WSAdapterResultKind.Success : WSAdapterResultKind.Fail, localRet.Text);
+                return new KeyText<WSAdapterResultKind>(localRet.Key ? WSAdapterResultKind.Successful : WSAdapterResultKind.ServiceFail, localRet.Text);
             }
             catch (Exception ex)
             {
-                return new KeyText<WSAdapterResultKind>(WSAdapterResultKind.Exception, ex.Message);
+                return new KeyText<WSAdapterResultKind>(WSAdapterResultKind.AdapterFail, ex.Message);
             }
         }
 
@@ -182,11 +182,11 @@ namespace Evrinia.SimpleVC.WSAdapter
                 // Only the reply goes through the converter. The request went out as a byte
                 // buffer.
                 var localRet = this.LocalRemote.Convert<WSAdapter.LessonMngRef.KeyTextOfBoolean, KeyText<bool>>(ret);
-                return new KeyText<WSAdapterResultKind>(localRet.Key ? WSAdapterResultKind.Success : WSAdapterResultKind.Fail, localRet.Text);
+                return new KeyText<WSAdapterResultKind>(localRet.Key ? WSAdapterResultKind.Successful : WSAdapterResultKind.ServiceFail, localRet.Text);
             }
             catch (Exception ex)
             {
-                return new KeyText<WSAdapterResultKind>(WSAdapterResultKind.Exception, ex.Message);
+                return new KeyText<WSAdapterResultKind>(WSAdapterResultKind.AdapterFail, ex.Message);
             }
         }        
 

@@ -84,7 +84,7 @@ namespace Evrinia.SimpleVC.WSAdapter
             }
             catch
             {
-                return new KeyValue<SM::VcWebPublishResultKind, SM::DataContainerSln_Publish>(SM::VcWebPublishResultKind.IsError, null);
+                return new KeyValue<SM::VcWebPublishResultKind, SM::DataContainerSln_Publish>(SM::VcWebPublishResultKind.NetworkIsDisable, null);
             }
 
             if (e.Value == null || e.Key != SVCS.VcWebPublishResultKind.IsEnabled)

@@ -191,7 +191,7 @@ namespace Evrinia.SimpleVC.WSAdapter
             //上次登录事务还没结束，就尝试重新登录....
             EndHeartbeat();
             // Reuses the last successful credentials; before any successful Login both are null.
-            var result = UserMng.Login(null, NowLoginName, NowPassword, new WSLoginParams() { LoginKind = LoginKind.ReLogin_3 });
+            var result = UserMng.Login(null, NowLoginName, NowPassword, new WSLoginParams() { LoginKind = LoginKind.ReLink });
             if(result.User != null) StartHeartbeat();
             return result.User != null;
         }
