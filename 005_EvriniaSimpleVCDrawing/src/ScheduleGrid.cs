@@ -104,9 +104,9 @@ namespace Evrinia.SimpleVC.Drawing
             DayOfWeekCellCount = 1;
 
             //初始化星期表头
-            if (Solution.RecycleMode == VcTimeRecycleMode.ABDay)
+            if (Solution.RecycleMode == VcTimeRecycleMode.SDWeeks)
             {
-                // In ABDay mode only the first 7 day flags are read. Each active day i adds two
+                // In SDWeeks mode only the first 7 day flags are read. Each active day i adds two
                 // adjacent columns, i for the A week and i+7 for the B week, so DayOfWeekCellCount
                 // grows by 2.
                 for (int i = 0; i < 7; i++)
@@ -145,7 +145,7 @@ namespace Evrinia.SimpleVC.Drawing
             else
             {
 
-                // Outside ABDay mode all 14 day flags are checked, so each active day gets one
+                // Outside SDWeeks mode all 14 day flags are checked, so each active day gets one
                 // column. DayOfWeekBorder has 15 slots: the corner plus up to 14 days.
                 for (int i = 0; i < 14; i++)
                 {
@@ -336,14 +336,14 @@ namespace Evrinia.SimpleVC.Drawing
             {
                 if (dbCell == null) continue;
               
-                    // In ABDay mode, A-week cells (Day < 7) are shifted 2 pixels right and every
+                    // In SDWeeks mode, A-week cells (Day < 7) are shifted 2 pixels right and every
                     // day cell is 2 pixels narrower. This leaves a visible gap inside each A/B
                     // pair.
                     dbCell.Border.Left = rect.Left + clmWdh * dbCell.Clm +
-                        ((Solution.RecycleMode == VcTimeRecycleMode.ABDay && dbCell.Day < 7) ? 2 : 0);
+                        ((Solution.RecycleMode == VcTimeRecycleMode.SDWeeks && dbCell.Day < 7) ? 2 : 0);
                     dbCell.Border.Top = rect.Top + rowHgh * dbCell.Row;
                     dbCell.Border.Width = clmWdh -
-                        (Solution.RecycleMode == VcTimeRecycleMode.ABDay ? 2 : 0);
+                        (Solution.RecycleMode == VcTimeRecycleMode.SDWeeks ? 2 : 0);
                     dbCell.Border.Height = rowHgh * dbCell.Hgh;
              
             }// end for() i
@@ -366,7 +366,7 @@ namespace Evrinia.SimpleVC.Drawing
                                   x => x != null && x.Day == time.Day);
 
                 this[time].Left = rect.Left + clmWdh * topCell.Clm +
-                                      ((Solution.RecycleMode == VcTimeRecycleMode.ABDay && topCell.Day < 7)
+                                      ((Solution.RecycleMode == VcTimeRecycleMode.SDWeeks && topCell.Day < 7)
                                           ? 2
                                           : 0);
                 // A time cell takes its row and height from its period header, so it lines up with
@@ -375,7 +375,7 @@ namespace Evrinia.SimpleVC.Drawing
                                      rowHgh *
                                      SectionBorder[(int)time.Section, time.SectionsOrder].Row;
                 this[time].Width = clmWdh -
-                                       (Solution.RecycleMode == VcTimeRecycleMode.ABDay
+                                       (Solution.RecycleMode == VcTimeRecycleMode.SDWeeks
                                            ? 2
                                            : 0);
                 this[time].Height = rowHgh *
@@ -403,13 +403,13 @@ namespace Evrinia.SimpleVC.Drawing
                 if (dbCell == null) continue;
 
                 dbCell.Border.Left = rect.Left;
-                // In ABDay mode the 2-pixel A-week shift and narrowing apply to Y and height here,
+                // In SDWeeks mode the 2-pixel A-week shift and narrowing apply to Y and height here,
                 // since days are rows.
                 dbCell.Border.Top = rect.Top + rowHgh * dbCell.Clm +
-                    ((Solution.RecycleMode == VcTimeRecycleMode.ABDay && dbCell.Day < 7) ? 2 : 0);
+                    ((Solution.RecycleMode == VcTimeRecycleMode.SDWeeks && dbCell.Day < 7) ? 2 : 0);
                 dbCell.Border.Width = clmWdh * dbCell.Hgh;
                 dbCell.Border.Height = rowHgh -
-                    (Solution.RecycleMode == VcTimeRecycleMode.ABDay ? 2 : 0);
+                    (Solution.RecycleMode == VcTimeRecycleMode.SDWeeks ? 2 : 0);
             }// end for() i
             foreach (BorderCellDirect dbCell in SectionBorder)
             {
@@ -433,13 +433,13 @@ namespace Evrinia.SimpleVC.Drawing
                 this[time].Left = rect.Left + clmWdh *
                                       SectionBorder[(int)time.Section, time.SectionsOrder].Row;
                 this[time].Top = rect.Top + rowHgh * topCell.Clm +
-                                     ((Solution.RecycleMode == VcTimeRecycleMode.ABDay && topCell.Day < 7)
+                                     ((Solution.RecycleMode == VcTimeRecycleMode.SDWeeks && topCell.Day < 7)
                                          ? 2
                                          : 0);
                 this[time].Width = clmWdh *
                                        SectionBorder[(int)time.Section, time.SectionsOrder].Hgh;
                 this[time].Height = rowHgh -
-                                        (Solution.RecycleMode == VcTimeRecycleMode.ABDay
+                                        (Solution.RecycleMode == VcTimeRecycleMode.SDWeeks
                                             ? 2
                                             : 0);
             }// end foreach() time
