@@ -312,20 +312,11 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose {
             // statement. Such names are rejected up front.
             if (tableName.IndexOfAny(new[] { '[', ']' }) >= 0)
                 throw new ArgumentException("Sheet名包含无效字符：" + strSheetName, "strSheetName");
-            System.Data.OleDb.OleDbConnectionStringBuilder connBuilder = new System.Data.OleDb.OleDbConnectionStringBuilder();
-            connBuilder.Provider = "Microsoft.Jet.OLEDB.4.0";
-            connBuilder.DataSource = strExcelFileName;
-            connBuilder["Extended Properties"] = "Excel 8.0;HDR=YES;IMEX=1";
-
-            using (System.Data.OleDb.OleDbConnection conn = new System.Data.OleDb.OleDbConnection(connBuilder.ConnectionString)) {
-                conn.Open();
-                System.Data.OleDb.OleDbDataAdapter oda = new System.Data.OleDb.OleDbDataAdapter();
-                oda.SelectCommand = new System.Data.OleDb.OleDbCommand("Select * From [" + tableName + "$] ", conn);
-                System.Data.DataSet ds = new System.Data.DataSet();
-                oda.Fill(ds, strSheetName);
-
-                return ds.Tables[0];
-            }
+            // Jet 不在此：经 MicrosoftOledbXls 读，结果同 Jet（HDR=YES;IMEX=1）
+            KeyText<System.Data.DataTable> data = TorsaRen.Extend.DB.MicrosoftOledbXls.LoadExcelData_Jet(strExcelFileName, tableName + "$");
+            if (data.Key == null)
+                throw new System.Data.DataException(data.Text);
+            return data.Key;
         }
 
 		/// <summary>

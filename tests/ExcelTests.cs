@@ -1,0 +1,147 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using TorsaRen.ExcelImportExport;
+using TorsaRen.ExcelImportExportImpl_Aspose;
+using TorsaRen.Extend.DB;
+using Xunit;
+
+namespace SimpleVC.Tests
+{
+    public class ExcelTests
+    {
+        [ExcelSheet("学生")]
+        public class Student
+        {
+            [ExcelColumn(Title = "姓名", Sequence = 1)]
+            public string Name { get; set; }
+            [ExcelColumn(Title = "编号", Sequence = 2)]
+            public long Id { get; set; }
+            [ExcelColumn(Title = "成绩", Sequence = 3)]
+            public double Score { get; set; }
+            [ExcelColumn(Title = "入学", Sequence = 4)]
+            public DateTime Enrolled { get; set; }
+            [ExcelColumnBoolean(Title = "住校", Sequence = 5, TrueString = "是", FalseString = "否")]
+            public bool Boarder { get; set; }
+        }
+
+        // Same sheet, columns in another order: import maps by title, not by position.
+        [ExcelSheet("学生")]
+        public class StudentByTitle
+        {
+            [ExcelColumn(Title = "住校")]
+            public string Boarder { get; set; }
+            [ExcelColumn(Title = "编号")]
+            public long Id { get; set; }
+            [ExcelColumn(Title = "姓名")]
+            public string Name { get; set; }
+        }
+
+        [ExcelSheet("教师")]
+        public class Teacher
+        {
+            [ExcelColumn(Title = "姓名")]
+            public string Name { get; set; }
+        }
+
+        static string TempFile() {
+            return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
+        }
+
+        [Fact]
+        public void ExportPlane_ImportPlane_RoundTrip() {
+            string file = TempFile();
+            IExcelImportExport excel = new ExcelImportExportImpl();
+            DateTime when = new DateTime(2024, 3, 5, 8, 9, 10);
+            var rows = new List<Student> {
+                new Student { Name = "张三", Id = 1234567890123, Score = 92.5, Enrolled = when, Boarder = true },
+                new Student { Name = "李四", Id = 2, Score = 60, Enrolled = when.AddDays(1), Boarder = false },
+            };
+            Assert.True(excel.ExportPlane(file, rows).Key);
+
+            var back = excel.ImportPlane<Student>(file);
+            Assert.Equal(2, back.Key.Count);
+            Assert.Equal("张三", back.Key[0].Name);
+            Assert.Equal(1234567890123, back.Key[0].Id);
+            Assert.Equal(92.5, back.Key[0].Score);
+            Assert.Equal(when, back.Key[0].Enrolled);
+            Assert.True(back.Key[0].Boarder);
+            Assert.False(back.Key[1].Boarder);
+
+            var byTitle = excel.ImportPlane<StudentByTitle>(file).Key;
+            Assert.Equal("李四", byTitle[1].Name);
+            Assert.Equal(2, byTitle[1].Id);
+            Assert.Equal("否", byTitle[1].Boarder);
+        }
+
+        [Fact]
+        public void ExportHeterogeneity_WritesOneSheetPerType() {
+            string file = TempFile();
+            IExcelImportExport excel = new ExcelImportExportImpl();
+            var lists = new List<IList> {
+                new List<Student> { new Student { Name = "张三", Id = 1 } },
+                new List<Teacher> { new Teacher { Name = "王老师" }, new Teacher { Name = "赵老师" } },
+            };
+            Assert.True(excel.ExportHeterogeneity(file, lists).Key);
+
+            var sheets = MicrosoftOledbXls.ListExcelSheets_Jet(file).Key;
+            Assert.Equal(new[] { "学生$", "教师$" }, new[] { sheets[0].TABLE_NAME, sheets[1].TABLE_NAME });
+            var back = excel.ImportHeterogeneity(file, new List<Type> { typeof(Teacher), typeof(Student) }).Key;
+            Assert.Equal("赵老师", ((IList<Teacher>)back[0])[1].Name);
+            Assert.Equal("张三", ((IList<Student>)back[1])[0].Name);
+        }
+
+        [Fact]
+        public void CreateTempletPlane_WritesHeaderRow() {
+            string file = TempFile();
+            Assert.True(new ExcelImportExportImpl().CreateTempletPlane<Student>(file).Key);
+
+            DataTable table = MicrosoftOledbXls.LoadExcelData_Jet(file, "学生$").Key;
+            Assert.Equal(0, table.Rows.Count);
+            Assert.Equal(new[] { "姓名", "编号", "成绩", "入学", "住校" },
+                new[] { table.Columns[0].ColumnName, table.Columns[1].ColumnName, table.Columns[2].ColumnName,
+                    table.Columns[3].ColumnName, table.Columns[4].ColumnName });
+        }
+
+        [Fact]
+        public void BindToExcel_DataSetToExcel_WritesEachTable() {
+            string file = TempFile();
+            DataSet data = new DataSet();
+            foreach (string name in new[] { "年级", "班级" }) {
+                DataTable table = data.Tables.Add(name);
+                table.Columns.Add("名称");
+                table.Columns.Add("人数", typeof(int));
+                table.Rows.Add(name + "一", 40);
+            }
+            Assert.True(new BindToExcelImpl().DataSetToExcel(data, file).Key);
+
+            foreach (string name in new[] { "年级", "班级" }) {
+                DataTable table = MicrosoftOledbXls.LoadExcelData_Jet(file, name + "$").Key;
+                Assert.Equal(name + "一", table.Rows[0]["名称"]);
+                Assert.Equal("40", table.Rows[0]["人数"]);
+            }
+        }
+
+        [Fact]
+        public void BlankHeaderCell_ReadsAsFNamed() {
+            string file = TempFile();
+            Aspose.Cells.Workbook book = new Aspose.Cells.Workbook();
+            Aspose.Cells.Worksheet sheet = book.Worksheets[0];
+            sheet.Cells[0, 0].PutValue("A");
+            sheet.Cells[0, 2].PutValue("C");
+            sheet.Cells[1, 1].PutValue(7);
+            sheet.Cells[1, 2].PutValue("x");
+            book.Save(file);
+
+            DataTable table = MicrosoftOledbXls.LoadExcelData_Jet(file, sheet.Name + "$").Key;
+            Assert.Equal(new[] { "A", "F2", "C" },
+                new[] { table.Columns[0].ColumnName, table.Columns[1].ColumnName, table.Columns[2].ColumnName });
+            Assert.Equal(DBNull.Value, table.Rows[0]["A"]);
+            Assert.Equal("7", table.Rows[0]["F2"]);
+            Assert.Null(MicrosoftOledbXls.LoadExcelData_Jet(file, "无此表$").Key);
+            Assert.Null(MicrosoftOledbXls.ListExcelSheets_Jet(file + ".none").Key);
+        }
+    }
+}
