@@ -54,6 +54,8 @@ namespace TorsaRen.Extend.ControlEx {
 
         public event EventHandler<ButtonGroupEventArgs> ItemClick;
 
+        readonly ToolTip tip = new ToolTip();
+
         protected override void OnCreateControl() {
             base.OnCreateControl();
             foreach (Button b in buttons) {
@@ -63,8 +65,11 @@ namespace TorsaRen.Extend.ControlEx {
             buttons.Clear();
             int itemLeft = ButtonWidth_Group + Distance_GroupItem;
             for (int i = 0; i < Items.Count; i++) {
-                string text = Items[i];
+                // 项为 "标题&提示"：按钮显示标题，提示作为 ToolTip，ItemClick 传标题
+                string[] parts = Items[i].Split(new[] { '&' }, 2);
+                string text = parts[0];
                 Button b = NewButton(text, new Rectangle(itemLeft, i * (ButtonHeight + Distance_ItemItem), ButtonWidth_Item, ButtonHeight));
+                if (parts.Length > 1) tip.SetToolTip(b, parts[1]);
                 b.Click += (s, e) => {
                     if (ItemClick != null) {
                         ItemClick(this, new ButtonGroupEventArgs(text));
