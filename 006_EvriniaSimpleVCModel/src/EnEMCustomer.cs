@@ -6,5 +6,7 @@ namespace Evrinia.SimpleVC.Model {
     /// </summary>
     [Serializable]
     public class EnEMCustomer {
+        public long AutoId { get; set; }
+        public string Name { get; set; }
     }
 }

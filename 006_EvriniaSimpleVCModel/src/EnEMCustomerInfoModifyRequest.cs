@@ -6,5 +6,7 @@ namespace Evrinia.SimpleVC.Model {
     /// </summary>
     [Serializable]
     public class EnEMCustomerInfoModifyRequest {
+        public string CustomerName { get; set; }
+        public string EmployeeName { get; set; }
     }
 }

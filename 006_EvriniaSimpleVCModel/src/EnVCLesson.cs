@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Xml.Serialization;
 
 namespace Evrinia.SimpleVC.Model {
     /// <summary>
@@ -8,6 +9,7 @@ namespace Evrinia.SimpleVC.Model {
     [Serializable]
     public class EnVCLesson : ISlnEntity {
         public long AutoId { get; set; }
+        public long SolutionId { get; set; }
         public LessonCombinedKind CombinedKind { get; set; }
         public int LessonActCount { get; set; }
         public int DblLessonActCount { get; set; }
@@ -34,6 +36,7 @@ namespace Evrinia.SimpleVC.Model {
         /// <summary>
         /// 6个班级位（按位置，未给出的位为 0）
         /// </summary>
+        [XmlIgnore]
         public IList<long> SquadIdList {
             get { return new List<long> { Squad1Id, Squad2Id, Squad3Id, Squad4Id, Squad5Id, Squad6Id }; }
             set {
@@ -41,6 +44,7 @@ namespace Evrinia.SimpleVC.Model {
                 Squad1Id = v[0]; Squad2Id = v[1]; Squad3Id = v[2]; Squad4Id = v[3]; Squad5Id = v[4]; Squad6Id = v[5];
             }
         }
+        [XmlIgnore]
         public IList<long> TeacherIdList {
             get { return new List<long> { Teacher1Id, Teacher2Id, Teacher3Id, Teacher4Id, Teacher5Id, Teacher6Id }; }
             set {
@@ -48,6 +52,7 @@ namespace Evrinia.SimpleVC.Model {
                 Teacher1Id = v[0]; Teacher2Id = v[1]; Teacher3Id = v[2]; Teacher4Id = v[3]; Teacher5Id = v[4]; Teacher6Id = v[5];
             }
         }
+        [XmlIgnore]
         public IList<long> ClassroomIdList {
             get { return new List<long> { Classroom1Id, Classroom2Id, Classroom3Id, Classroom4Id, Classroom5Id, Classroom6Id }; }
             set {

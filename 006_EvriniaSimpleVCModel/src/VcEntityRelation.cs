@@ -6,5 +6,7 @@ namespace Evrinia.SimpleVC.Model {
     /// </summary>
     [Serializable]
     public class VcEntityRelation {
+        public long SourceId { get; set; }
+        public long TargetId { get; set; }
     }
 }

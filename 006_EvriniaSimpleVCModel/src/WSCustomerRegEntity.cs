@@ -6,6 +6,8 @@ namespace Evrinia.SimpleVC.Model {
     /// </summary>
     [Serializable]
     public class WSCustomerRegEntity {
+        public string CustomerName { get; set; }
         public string LoginId { get; set; }
+        public string Password { get; set; }
     }
 }

@@ -238,6 +238,7 @@ namespace Evrinia.SimpleVC.WSAdapter.LessonMngRef {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public partial class EnVCLesson {
         public long AutoId { get; set; }
+        public long SolutionId { get; set; }
         public LessonCombinedKind CombinedKind { get; set; }
         public int LessonActCount { get; set; }
         public int DblLessonActCount { get; set; }
@@ -322,6 +323,8 @@ namespace Evrinia.SimpleVC.WSAdapter.LessonMngRef {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public partial class VcEntityRelation {
+        public long SourceId { get; set; }
+        public long TargetId { get; set; }
     }
 
     /// <remarks/>

@@ -147,6 +147,8 @@ namespace Evrinia.SimpleVC.WSAdapter.UserMngRef {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public partial class EnEMCustomer {
+        public long AutoId { get; set; }
+        public string Name { get; set; }
     }
 
     /// <remarks/>
@@ -177,6 +179,8 @@ namespace Evrinia.SimpleVC.WSAdapter.UserMngRef {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public partial class EnEMCustomerInfoModifyRequest {
+        public string CustomerName { get; set; }
+        public string EmployeeName { get; set; }
     }
 
     /// <remarks/>
@@ -197,6 +201,8 @@ namespace Evrinia.SimpleVC.WSAdapter.UserMngRef {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public partial class WSCustomerRegResult {
+        public EnEMUser User { get; set; }
+        public WSLoginMessage Message { get; set; }
     }
 
     /// <remarks/>
@@ -206,7 +212,9 @@ namespace Evrinia.SimpleVC.WSAdapter.UserMngRef {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public partial class WSCustomerRegEntity {
+        public string CustomerName { get; set; }
         public string LoginId { get; set; }
+        public string Password { get; set; }
     }
 
     /// <remarks/>

@@ -1,0 +1,1 @@
+<%@ WebService Class="Evrinia.SimpleVC.Stub.SimpleVC4SlnPublishSvc, WSServer" %>
