@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using TorsaRen.Extend;
 using Evrinia.SimpleVC.Drawing;
-using Evrinia.SimpleVC.Import;
 using Evrinia.SimpleVC.ClientBizLogic;
 using Evrinia.SimpleVC.Model;
 using TorsaRen.Extend.ControlEx;

@@ -8,17 +8,14 @@ using System.Windows.Forms;
 using TorsaRen.Extend;
 using TorsaRen.Framework;
 using TorsaRen.Framework.Criterion;
-using TorsaRen.Framework.Expression;
 using TorsaRen.Framework.GridBind;
 using TorsaRen.Framework.GridBind.WinForm;
 using Evrinia.SimpleVC.ClientApp.AppForm;
 using Evrinia.SimpleVC.ClientApp.DirectoryFm;
-using Evrinia.SimpleVC.ClientApp.DirectoryFm.BaseData;
 using Evrinia.SimpleVC.ClientApp.ScheduleMng;
 using Evrinia.SimpleVC.Drawing;
 using Evrinia.SimpleVC.Model;
 using Evrinia.SimpleVC.WSAdapter;
-using TorsaRen.Extend.Reflection;
 
 namespace Evrinia.SimpleVC.ClientApp
 {
@@ -1934,9 +1931,9 @@ namespace Evrinia.SimpleVC.ClientApp
                 }
                 else if (e.Value is EnVCTeacher)
                 {
-                    form = new TeacherScheduleEditFm();
+                    form = new TeacherScheduleViewFm();
                     var teacher = WinFmApp.ClientBizLogic.BaseDataMng.TeacherMng.Get(e.Value.AutoId);
-                    (form as TeacherScheduleEditFm).Teacher = teacher;
+                    (form as TeacherScheduleViewFm).Teacher = teacher;
                 }
                 else if (e.Value is EnVCCourse)
                 {

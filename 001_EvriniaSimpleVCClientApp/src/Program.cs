@@ -5,13 +5,10 @@ using System.Web;
 
 using Evrinia.SimpleVC.ClientBizLogic;
 using Evrinia.SimpleVC.ClientBizLogic.ClientData;
-using Evrinia.SimpleVC.ClientData;
 using Evrinia.SimpleVC.Model;
 using Evrinia.SimpleVC.WSAdapter;
-using TorsaRen.PubDataEN.Schema;
 using TorsaRen.Extend;
 using TorsaRen.PubApp;
-using TorsaRen.PubStream;
 namespace Evrinia.SimpleVC.ClientApp
 {
     static class Program

@@ -5,7 +5,6 @@ using Evrinia.SimpleVC.Model;
 using TorsaRen.Framework.Criterion;
 using TorsaRen.Extend.ControlEx;
 using TorsaRen.Extend;
-using Evrinia.SimpleVC.Model.ModelExtend;
 
 namespace Evrinia.SimpleVC.ClientApp
 {

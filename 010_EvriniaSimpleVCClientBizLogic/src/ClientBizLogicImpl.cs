@@ -142,6 +142,14 @@ namespace Evrinia.SimpleVC.ClientBizLogic {
             return Adapter.UserMng.RemoveMessage(value);
         }
 
+        public KeyText<bool> ModifyMessageContent(EnEMMessage value) {
+            return Adapter.UserMng.ModifyMessageContent(value);
+        }
+
+        public IList<EnOnlineUser> ListOnlineUser() {
+            return Adapter.UserMng.ListOnlineUser();
+        }
+
         public EnService GetService_View(long solutionId) {
             return Adapter.SlnPublish.GetService_View(solutionId);
         }

@@ -41,6 +41,8 @@ namespace Evrinia.SimpleVC {
         KeyText<EnEMMessage> AddMessage(EnEMMessage value);
         KeyText<bool> ReceiveMessage(EnEMMessage value);
         KeyText<bool> RemoveMessage(EnEMMessage value);
+        KeyText<bool> ModifyMessageContent(EnEMMessage value);
+        IList<EnOnlineUser> ListOnlineUser();
         EnService GetService_View(long solutionId);
         EnService GetService_K12EM();
         void WriteVCSolutionBizLog(VcSolutionFnItemDef item, long solutionId, bool isSuccessful, string content);

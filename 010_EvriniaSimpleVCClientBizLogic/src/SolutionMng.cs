@@ -54,5 +54,19 @@ namespace Evrinia.SimpleVC.ClientBizLogic {
                 Owner.CloseSolution();
             return ret;
         }
+
+        /// <summary>
+        /// 使用模版输出班级课表（模版输出是后续的工作，现在只回答失败）
+        /// </summary>
+        public KeyText<bool> ExportSolution_WordSqd(string exportFileName, string templateFileName, HashSet20<long> squadIdSet) {
+            return new KeyText<bool>(false, "模版输出课表尚未提供");
+        }
+
+        /// <summary>
+        /// 使用模版输出教师课表（模版输出是后续的工作，现在只回答失败）
+        /// </summary>
+        public KeyText<bool> ExportSolution_WordTch(string exportFileName, string templateFileName, HashSet20<long> teacherIdSet) {
+            return new KeyText<bool>(false, "模版输出课表尚未提供");
+        }
     }
 }

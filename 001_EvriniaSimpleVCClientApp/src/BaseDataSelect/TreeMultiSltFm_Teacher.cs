@@ -5,12 +5,9 @@ using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using Evrinia.SimpleVC.ClientApp.Smart;
 
-using TorsaRen.DataModel;
 using TorsaRen.Extend;
 using TorsaRen.Extend.ControlEx;
-using TorsaRen.Framework.BehavingStorage;
 using Evrinia.SimpleVC.Model;
-using Evrinia.SimpleVC.ScheduleEngine;
 using Evrinia.SimpleVC.Drawing;
 
 namespace Evrinia.SimpleVC.ClientApp.BaseDataSelect {

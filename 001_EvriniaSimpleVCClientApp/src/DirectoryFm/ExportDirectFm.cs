@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Evrinia.SimpleVC.ClientApp;
-using Evrinia.SimpleVC.ClientAppBase;
-using TorsaRen.Extend.Resource;
 using TorsaRen.Extend.ControlEx;
 using TorsaRen.Extend;
 

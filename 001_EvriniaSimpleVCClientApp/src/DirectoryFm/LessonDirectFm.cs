@@ -6,10 +6,8 @@ namespace Evrinia.SimpleVC.ClientApp.DirectoryFm
 	using System.ComponentModel;
 	using Evrinia.SimpleVC.Model;
 	using Evrinia.SimpleVC.Drawing;
-	using Evrinia.SimpleVC.Drawing.Wizard;
 	using Evrinia.SimpleVC.ClientBizLogic;
 	using TorsaRen.Extend;
-	using TorsaRen.GridSheet;
 	using TorsaRen.Framework.GridBind;
 	using TorsaRen.Framework.GridBind.WinForm;
 

@@ -1,10 +1,8 @@
 using System.Windows.Forms;
-using TorsaRen.Pub;
 using Evrinia.SimpleVC.WSAdapter;
 using Evrinia.SimpleVC.Model;
 using TorsaRen.ExcelImportExport;
 using TorsaRen.Extend;
-using TorsaRen.ExcelImportExportImpl_Aspose;
 using Evrinia.SimpleVC.ClientBizLogic;
 using System.Security.Cryptography;
 using System.Web.Services.Protocols;

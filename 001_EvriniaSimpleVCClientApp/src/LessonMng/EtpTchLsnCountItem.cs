@@ -4,7 +4,6 @@ using Evrinia.SimpleVC.Model;
 using TorsaRen.Extend;
 using Evrinia.SimpleVC.ClientBizLogic;
 using Evrinia.SimpleVC.ClientApp.ScheduleMng;
-using Evrinia.SimpleVC.ScheduleEngineLib;
 using TorsaRen.ExcelImportExport;
 
 namespace Evrinia.SimpleVC.ClientApp.LessonMng

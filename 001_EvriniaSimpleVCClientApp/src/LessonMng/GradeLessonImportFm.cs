@@ -3,11 +3,9 @@ using System.Data;
 using System.Windows.Forms;
 using TorsaRen.Extend;
 using TorsaRen.Extend.ControlEx;
-using TorsaRen.Data;
 using TorsaRen.Framework.GridBind.WinForm;
 using Evrinia.SimpleVC.BizCommon;
 using Evrinia.SimpleVC.Drawing;
-using Evrinia.SimpleVC.VCImport;
 
 namespace Evrinia.SimpleVC.ClientApp.LessonMng
 {

@@ -2,11 +2,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using TorsaRen;
-using TorsaRen.Pub;
 using TorsaRen.Extend;
 using TorsaRen.ExcelImportExport;
-using TorsaRen.BizMng;
 using Evrinia.SimpleVC.Model;
 using Evrinia.SimpleVC.Drawing;
 

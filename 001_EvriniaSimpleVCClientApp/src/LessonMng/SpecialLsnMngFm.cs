@@ -8,7 +8,6 @@ using Evrinia.SimpleVC.Model;
 
 namespace Evrinia.SimpleVC.ClientApp.LessonMng
 {
-    using TorsaRen;
 
     /// <summary>
     ///     特殊课务安排窗体

@@ -1,10 +1,5 @@
 using Evrinia.SimpleVC.Model;
-using TorsaRen.Exceptions;
-using TorsaRen.Pub;
 using Evrinia.SimpleVC.ClientBizLogic;
-using TorsaRen.Framework.Data.Accessor;
-using TorsaRen.Framework.NamedValueItem;
-using Evrinia.SimpleVC.ClientApp.ViewModel;
 using TorsaRen.Framework.GridBind;
 
 namespace Evrinia.SimpleVC.ClientApp.LessonMng

@@ -1,14 +1,10 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using Evrinia.SimpleVC.Model;
-using TorsaRen.Pub;
-using TorsaRen.Exceptions;
 using Evrinia.SimpleVC.ClientBizLogic;
 using TorsaRen.ExcelImportExport;
 using Evrinia.SimpleVC.ClientApp.TSServerInfoRef;
-using Evrinia.SimpleVC.ClientApp.ViewModel;
 using TorsaRen.Framework.GridBind;
-using TorsaRen.Framework.NamedValueItem;
 
 namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
 {

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Evrinia.SimpleVC.Model;
 using Evrinia.SimpleVC.Drawing;
-using Evrinia.SimpleVC.ClientApp.DragCtrlLib;
 using TorsaRen.Extend;
 namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
 {

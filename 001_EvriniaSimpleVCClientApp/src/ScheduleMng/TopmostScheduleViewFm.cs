@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Evrinia.SimpleVC.ClientBizLogic;
 using Evrinia.SimpleVC.Model;
-using TorsaRen.Framework.CommMessage;
 using TorsaRen.Extend.ControlEx;
 using Evrinia.SimpleVC.Drawing;
 using TorsaRen.Extend;

@@ -5,13 +5,10 @@ using System.Windows.Forms;
 using Evrinia.SimpleVC.ClientApp.Smart;
 using Evrinia.SimpleVC.Drawing;
 using Evrinia.SimpleVC.Model;
-using Evrinia.SimpleVC.ScheduleEngine;
 
 
-using TorsaRen.DataModel;
 using TorsaRen.Extend;
 using TorsaRen.Extend.ControlEx;
-using TorsaRen.Framework.BehavingStorage;
 using TorsaRen.Framework.GridBind.WinForm;
 
 

@@ -1,10 +1,7 @@
 using System.Windows.Forms;
 using Evrinia.SimpleVC.Model;
-using TorsaRen.Pub;
-using TorsaRen.Exceptions;
 using Evrinia.SimpleVC.ClientBizLogic;
 using TorsaRen.ExcelImportExport;
-using Evrinia.SimpleVC.ClientApp.ViewModel;
 
 namespace Evrinia.SimpleVC.ClientApp.Smart
 {

@@ -121,7 +121,7 @@ namespace TorsaRen.Extend.ControlEx {
     /// <summary>
     /// 图片按钮：显示 Image 及其下的文字(TextColor)
     /// </summary>
-    public class PictureButton : Control {
+    public class PictureButton : Control, System.ComponentModel.ISupportInitialize {
         public PictureButton() {
             TextColor = SystemColors.ControlText;
             SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
@@ -130,6 +130,14 @@ namespace TorsaRen.Extend.ControlEx {
         public Image Image { get; set; }
 
         public Color TextColor { get; set; }
+
+        public void BeginInit() {
+            SuspendLayout();
+        }
+
+        public void EndInit() {
+            ResumeLayout();
+        }
 
         protected override void OnPaint(PaintEventArgs e) {
             base.OnPaint(e);

@@ -1,0 +1,76 @@
+using System.Windows.Forms;
+using Evrinia.SimpleVC.ClientApp.AppForm;
+using Evrinia.SimpleVC.ClientApp.BaseDataMng;
+using Evrinia.SimpleVC.ClientApp.LessonMng;
+using Evrinia.SimpleVC.ClientApp.RuleMng;
+using Evrinia.SimpleVC.ClientApp.Smart;
+using Evrinia.SimpleVC.Model;
+
+namespace Evrinia.SimpleVC.ClientApp
+{
+    /// <summary>
+    /// 按功能号(FunctionTree)打开对应的功能窗体；没有对应窗体的功能号不做任何事
+    /// </summary>
+    public static class FunctionResponse
+    {
+        public static void Response(int id)
+        {
+            Form fm = null;
+            switch (id)
+            {
+                case (int)FunctionTree.BaseData.Squad:
+                    fm = new SquadMngFm();
+                    break;
+                case (int)FunctionTree.BaseData.Course:
+                    fm = new CourseMngFm();
+                    break;
+                case (int)FunctionTree.BaseData.Teacher:
+                    fm = new TeacherMngFm();
+                    break;
+                case (int)FunctionTree.BaseData.Export:
+                    fm = new BaseDataExportFm();
+                    break;
+                case (int)FunctionTree.Lesson.AppointClassroom:
+                    fm = new AppointClassroomFm();
+                    break;
+                case (int)FunctionTree.Lesson.GradeLessonImport:
+                    fm = new GradeLessonImportFm();
+                    break;
+                case (int)FunctionTree.Lesson.SpecialLesson:
+                    fm = new CommonLsnMngFm();
+                    break;
+                case (int)FunctionTree.Rule.GradeRule:
+                    fm = new BaseDataRuleFm { DataType = typeof(EnVCGrade) };
+                    break;
+                case (int)FunctionTree.Rule.SquadRule:
+                    fm = new BaseDataRuleFm { DataType = typeof(EnVCSquad) };
+                    break;
+                case (int)FunctionTree.Rule.CourseRule:
+                    fm = new BaseDataRuleFm { DataType = typeof(EnVCCourse) };
+                    break;
+                case (int)FunctionTree.Rule.TeacherRule:
+                    fm = new BaseDataRuleFm { DataType = typeof(EnVCTeacher) };
+                    break;
+                case (int)FunctionTree.Rule.ClassroomRule:
+                    fm = new BaseDataRuleFm { DataType = typeof(EnVCClassroom) };
+                    break;
+                case (int)FunctionTree.Rule.SpecialLessonRule:
+                    fm = new SpecialLsnRuleFm();
+                    break;
+                case (int)FunctionTree.ScheduleMng.ExportWordSqd:
+                    fm = new ExportToWordSqdFm();
+                    break;
+                case (int)FunctionTree.ScheduleMng.ExportWordTch:
+                    fm = new ExportToWordTchFm();
+                    break;
+                case (int)FunctionTree.misc.ViewConfig:
+                    fm = new ConfigFm_Schedule();
+                    break;
+            }
+            if (fm != null)
+            {
+                fm.ShowDialog();
+            }
+        }
+    }
+}
