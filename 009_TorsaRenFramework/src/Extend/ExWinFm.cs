@@ -21,9 +21,12 @@ namespace TorsaRen.Extend {
             }
             // Mono 的 WinForms 不经 user32，由其 XplatUI 投递
             Type xplat = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
-            MethodInfo m = xplat.GetMethod("PostMessage", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
-            Type msgType = m.GetParameters()[1].ParameterType;
-            return (bool)m.Invoke(null, new object[] { hWnd, Enum.ToObject(msgType, msg), wParam, lParam });
+            foreach (MethodInfo m in xplat.GetMethods(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)) {
+                ParameterInfo[] ps = m.GetParameters();
+                if (m.Name == "PostMessage" && ps.Length == 4 && ps[0].ParameterType == typeof(IntPtr) && ps[1].ParameterType.IsEnum)
+                    return (bool)m.Invoke(null, new object[] { hWnd, Enum.ToObject(ps[1].ParameterType, msg), wParam, lParam });
+            }
+            return false;
         }
 
         public static void ControlClick(this ToolStripItem item) {
