@@ -27,8 +27,8 @@ namespace Evrinia.Update {
             IList<EnFileDepict_View> values = UpdateFiles(cfg, appDir);
             if (values == null) return;
             ClientCommon.WriteUpdateLog(values);
-            if (!string.IsNullOrEmpty(cfg.MainProgramName) && File.Exists(appDir + CommDefine.SplitChar_Folder + cfg.MainProgramName))
-                Process.Start(appDir + CommDefine.SplitChar_Folder + cfg.MainProgramName);
+            if (!string.IsNullOrEmpty(cfg.MainProgramName) && File.Exists(Path.Combine(appDir, cfg.MainProgramName)))
+                Process.Start(Path.Combine(appDir, cfg.MainProgramName));
         }
         /// <summary>
         /// 下载清单，比较MD5，下载新增或变化的文件，备份后替换
