@@ -132,7 +132,11 @@ namespace SimpleVC.Tests
                 Assert.Equal(2, grid.Rows.Count);
                 bind.Current = b;
                 Assert.Same(b, bind.Current);
-                bind.Remove(new List<Entity> { b });
+                var c = new Entity { Name = "c", AutoId = 3 };
+                bind.Current = c;
+                Assert.Same(c, bind.Current);
+                Assert.Equal(2, bind.DataSource.Count);
+                bind.Remove(new List<Entity> { c });
                 Assert.Single(bind.DataSource);
             }
         }

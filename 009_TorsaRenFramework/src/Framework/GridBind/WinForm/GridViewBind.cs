@@ -100,9 +100,17 @@ namespace TorsaRen.Framework.GridBind.WinForm {
                 return row == null || row.Index >= list.Count ? default(T) : list[row.Index];
             }
             set {
+                // 已在列表中则刷新并选中该行，否则以它替换当前行
                 int i = list.IndexOf(value);
                 if (i < 0) {
-                    return;
+                    DataGridViewRow row = Grid.CurrentRow;
+                    if (row == null || row.Index >= list.Count) {
+                        return;
+                    }
+                    i = row.Index;
+                    list[i] = value;
+                } else {
+                    list.ResetItem(i);
                 }
                 foreach (DataGridViewColumn c in Grid.Columns) {
                     if (c.Visible) {
