@@ -11,6 +11,31 @@ namespace Evrinia.SimpleVC.ClientApp.BaseDataMng
     /// </summary>
     static class BaseDataComm
     {
+        /// <summary>
+        /// 向导：逐行新增，跳过空行与已有的名称；某行失败时提示并返回 false，已新增的名称再次确定时跳过
+        /// </summary>
+        internal static bool AddNames<T>(string[] lines, IEnumerable<string> existing, System.Func<string, KeyText<T>> add) where T : class
+        {
+            var names = new HashSet<string>(existing);
+            int n = 0;
+            foreach (string line in lines)
+            {
+                string name = line.Trim();
+                if (name.Length == 0 || names.Contains(name))
+                    continue;
+                var kt = add(name);
+                if (kt.Key == null)
+                {
+                    ExUI.ShowErrInfo("新增 " + name + " 失败，信息：" + kt.Text);
+                    return false;
+                }
+                names.Add(name);
+                n += 1;
+            }
+            ExUI.ShowInfo("成功新增：" + n);
+            return true;
+        }
+
         #region 导入导出班级、课程、班级分组、老师
 
         /// <summary>

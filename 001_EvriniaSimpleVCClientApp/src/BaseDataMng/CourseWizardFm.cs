@@ -30,26 +30,8 @@ namespace Evrinia.SimpleVC.ClientApp.BaseDataMng
             if (DialogResult != DialogResult.OK)
                 return;
             var mng = WinFmApp.ClientBizLogic.BaseDataMng.CourseMng;
-            var names = new HashSet<string>();
-            foreach (EnVCCourse x in mng.ListCourse())
-                names.Add(x.Name);
-            int n = 0;
-            foreach (string line in NamesTb.Lines)
-            {
-                string name = line.Trim();
-                if (name.Length == 0 || names.Contains(name))
-                    continue;
-                var kt = mng.AddCourse(new EnVCCourse { SolutionId = WinFmApp.ClientBizLogic.NowSolution.AutoId, Name = name });
-                if (kt.Key == null)
-                {
-                    ExUI.ShowErrInfo("新增 " + name + " 失败，信息：" + kt.Text);
-                    e.Cancel = true;
-                    return;
-                }
-                names.Add(name);
-                n += 1;
-            }
-            ExUI.ShowInfo("成功新增：" + n);
+            e.Cancel = !BaseDataComm.AddNames(NamesTb.Lines, SGLinq.Select(mng.ListCourse(), (EnVCCourse x) => x.Name),
+                name => mng.AddCourse(new EnVCCourse { SolutionId = WinFmApp.ClientBizLogic.NowSolution.AutoId, Name = name }));
         }
     }
 }

@@ -32,27 +32,9 @@ namespace Evrinia.SimpleVC.ClientApp.BaseDataMng
             if (DialogResult != DialogResult.OK)
                 return;
             var mng = WinFmApp.ClientBizLogic.BaseDataMng.SquadMng;
-            var names = new HashSet<string>();
-            foreach (EnVCSquad x in mng.ListSquad())
-                names.Add(x.Name);
             long gradeId = GradeCb.SelectedItem == null ? 0 : ((EnVCGrade)GradeCb.SelectedItem).AutoId;
-            int n = 0;
-            foreach (string line in NamesTb.Lines)
-            {
-                string name = line.Trim();
-                if (name.Length == 0 || names.Contains(name))
-                    continue;
-                var kt = mng.AddSquad(new EnVCSquad { SolutionId = WinFmApp.ClientBizLogic.NowSolution.AutoId, Name = name, GradeId = gradeId });
-                if (kt.Key == null)
-                {
-                    ExUI.ShowErrInfo("新增 " + name + " 失败，信息：" + kt.Text);
-                    e.Cancel = true;
-                    return;
-                }
-                names.Add(name);
-                n += 1;
-            }
-            ExUI.ShowInfo("成功新增：" + n);
+            e.Cancel = !BaseDataComm.AddNames(NamesTb.Lines, SGLinq.Select(mng.ListSquad(), (EnVCSquad x) => x.Name),
+                name => mng.AddSquad(new EnVCSquad { SolutionId = WinFmApp.ClientBizLogic.NowSolution.AutoId, Name = name, GradeId = gradeId }));
         }
     }
 }

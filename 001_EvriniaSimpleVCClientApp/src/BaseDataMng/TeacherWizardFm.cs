@@ -30,26 +30,8 @@ namespace Evrinia.SimpleVC.ClientApp.BaseDataMng
             if (DialogResult != DialogResult.OK)
                 return;
             var mng = WinFmApp.ClientBizLogic.BaseDataMng.TeacherMng;
-            var names = new HashSet<string>();
-            foreach (EnVCTeacher x in mng.ListTeacher())
-                names.Add(x.Name);
-            int n = 0;
-            foreach (string line in NamesTb.Lines)
-            {
-                string name = line.Trim();
-                if (name.Length == 0 || names.Contains(name))
-                    continue;
-                var kt = mng.AddTeacher(new EnVCTeacher { SolutionId = WinFmApp.ClientBizLogic.NowSolution.AutoId, Name = name });
-                if (kt.Key == null)
-                {
-                    ExUI.ShowErrInfo("新增 " + name + " 失败，信息：" + kt.Text);
-                    e.Cancel = true;
-                    return;
-                }
-                names.Add(name);
-                n += 1;
-            }
-            ExUI.ShowInfo("成功新增：" + n);
+            e.Cancel = !BaseDataComm.AddNames(NamesTb.Lines, SGLinq.Select(mng.ListTeacher(), (EnVCTeacher x) => x.Name),
+                name => mng.AddTeacher(new EnVCTeacher { SolutionId = WinFmApp.ClientBizLogic.NowSolution.AutoId, Name = name }));
         }
     }
 }
