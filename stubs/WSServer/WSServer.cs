@@ -42,6 +42,8 @@ namespace Evrinia.SimpleVC.Stub {
         }
         public void Dispose() {
             listener.Close();
+            // 卸载这个ASP.NET应用程序域, 放开它的文件监视(inotify实例有限)
+            HttpRuntime.UnloadAppDomain();
         }
         private void Loop() {
             while (listener.IsListening) {
