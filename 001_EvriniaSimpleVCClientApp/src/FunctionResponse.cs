@@ -5,6 +5,7 @@ using Evrinia.SimpleVC.ClientApp.LessonMng;
 using Evrinia.SimpleVC.ClientApp.RuleMng;
 using Evrinia.SimpleVC.ClientApp.Smart;
 using Evrinia.SimpleVC.Model;
+using TorsaRen.Extend;
 
 namespace Evrinia.SimpleVC.ClientApp
 {
@@ -18,6 +19,18 @@ namespace Evrinia.SimpleVC.ClientApp
             Form fm = null;
             switch (id)
             {
+                case (int)FunctionTree.System.NewVSolution:
+                    fm = new SolutionPropertyFm();
+                    break;
+                case (int)FunctionTree.System.OpenVSolution:
+                    fm = new SolutionOpenFm();
+                    break;
+                case (int)FunctionTree.System.VSolutionSaveAs:
+                    SaveAsSolution();
+                    break;
+                case (int)FunctionTree.System.SolutionProperty:
+                    fm = new SolutionPropertyFm { Value = WinFmApp.ClientBizLogic.NowSolution };
+                    break;
                 case (int)FunctionTree.BaseData.Squad:
                     fm = new SquadMngFm();
                     break;
@@ -71,6 +84,21 @@ namespace Evrinia.SimpleVC.ClientApp
             {
                 fm.ShowDialog();
             }
+        }
+
+        /// <summary>
+        /// 当前方案连同未保存的课表另存为新方案；选了“另存后打开”时打开它
+        /// </summary>
+        private static void SaveAsSolution()
+        {
+            var fm = new SolutionNameInputFm { SolutionName = WinFmApp.ClientBizLogic.NowSolution.Name };
+            if (fm.ShowDialog() != DialogResult.OK)
+                return;
+            var kt = WinFmApp.ClientBizLogic.SolutionMng.SaveAsSolution(fm.SolutionName);
+            if (kt.Key == null)
+                ExUI.ShowErrInfo("排课方案另存失败，信息：" + kt.Text);
+            else if (fm.OpenIt)
+                SolutionOpenFm.Open(kt.Key);
         }
     }
 }

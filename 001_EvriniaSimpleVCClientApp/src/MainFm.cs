@@ -1525,21 +1525,8 @@ namespace Evrinia.SimpleVC.ClientApp
         private void CloseSolutionMMItem_Click(object sender, EventArgs e)
         {
             //确认
-            if (WinFmApp.ClientBizLogic.ScheduleEngine.IsModified)
-            {
-                // Yes saves and then closes. No closes without saving. Cancel keeps the solution
-                // open. The result of Save is not checked here.
-                DialogResult r = ExUI.ConfirmYesNoCancel("方案 " + WinFmApp.ClientBizLogic.NowSolution.Name + " 的课表已经改变，是否保存？");
-                if (r == DialogResult.Yes)
-                {
-                    WinFmApp.ClientBizLogic.ScheduleEngine.Save();
-                }
-                else if(r == DialogResult.Cancel)
-                {
-                    return;
-                }
-            }
-            WinFmApp.ClientBizLogic.CloseSolution();
+            if (ScheduleFmComm.ConfirmSaveSolution())
+                WinFmApp.ClientBizLogic.CloseSolution();
         }
 
         private void SlnSaveAsMMItem_Click(object sender, EventArgs e)

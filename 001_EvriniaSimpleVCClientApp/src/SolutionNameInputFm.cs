@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 using Evrinia.SimpleVC.Model;
@@ -43,18 +44,8 @@ namespace Evrinia.SimpleVC.ClientApp
 			}
 
 			string name = NameTb.Text.Trim();
-			bool ok = false;
-			if (!String.IsNullOrEmpty(name))
+			if (!CheckName(name, 0))
 			{
-				WhereList where = new WhereList();
-				where.Add(new WhereNodeString("SolutionName", name));
-				// The name counts as unique only when no existing plan has this exact trimmed
-				// name.
-				ok = WinFmApp.ClientBizLogic.SolutionMng.QuerySolution(where).Count <= 0;
-			}
-			if (!ok)
-			{
-				ExUI.ShowErrInfo("排课方案名称不可为空且不可与既有排课方案重复");
 				// Cancelling the close keeps the dialog open so the user can correct the name.
 				e.Cancel = true;
 			}
@@ -63,6 +54,25 @@ namespace Evrinia.SimpleVC.ClientApp
 			OpenIt = OpenItCb.Checked;
 			// This choice is read back on the next Load, and it defaults to true.
 			WinFmApp.ClientConfig.WriteBoolean("SolutionNameInputFm", "OpenIt", OpenItCb.Checked, null);
+		}
+
+		/// <summary>
+		/// 名称不可为空且不可与既有排课方案（exceptId 那个除外）重复，否则提示并返回 false
+		/// </summary>
+		internal static bool CheckName(string name, long exceptId)
+		{
+			bool ok = false;
+			if (!String.IsNullOrEmpty(name))
+			{
+				WhereList where = new WhereList();
+				where.Add(new WhereNodeString("SolutionName", name));
+				// The name counts as unique only when no existing plan other than exceptId has
+				// this exact trimmed name.
+				ok = WinFmApp.ClientBizLogic.SolutionMng.QuerySolution(where).All(x => x.AutoId == exceptId);
+			}
+			if (!ok)
+				ExUI.ShowErrInfo("排课方案名称不可为空且不可与既有排课方案重复");
+			return ok;
 		}
 
 

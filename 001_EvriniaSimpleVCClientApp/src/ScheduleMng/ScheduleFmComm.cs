@@ -139,6 +139,21 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
         }
 
         /// <summary>
+        /// 关闭或换开方案前：课表已经改变时提示保存，选“取消”返回 false
+        /// </summary>
+        public static bool ConfirmSaveSolution()
+        {
+            if (WinFmApp.ClientBizLogic.NowSolution == null || !WinFmApp.ClientBizLogic.ScheduleEngine.IsModified)
+                return true;
+            // Yes saves and goes on. No goes on without saving. Cancel keeps the solution open.
+            // The result of Save is not checked here.
+            DialogResult r = ExUI.ConfirmYesNoCancel("方案 " + WinFmApp.ClientBizLogic.NowSolution.Name + " 的课表已经改变，是否保存？");
+            if (r == DialogResult.Yes)
+                WinFmApp.ClientBizLogic.ScheduleEngine.Save();
+            return r != DialogResult.Cancel;
+        }
+
+        /// <summary>
         /// 关闭表单时保存方案
         /// </summary>
         /// <param name="e"></param>
