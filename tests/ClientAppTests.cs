@@ -48,13 +48,13 @@ namespace SimpleVC.Tests {
             WinFmApp.WinFmAppInit();
         }
 
-        class Step {
+        internal class Step {
             public Type Form;
             public Action<Form> Act;
             public Func<bool> Ready;
         }
 
-        static Step On<T>(Action<T> act) where T : Form {
+        internal static Step On<T>(Action<T> act) where T : Form {
             return new Step { Form = typeof(T), Act = f => act((T)f) };
         }
 
@@ -106,11 +106,11 @@ namespace SimpleVC.Tests {
             return boxes;
         }
 
-        static T Find<T>(Control parent, string name) where T : Control {
+        internal static T Find<T>(Control parent, string name) where T : Control {
             return (T)parent.Controls.Find(name, true).Single();
         }
 
-        static Step LoginStep(string loginId, string password) {
+        internal static Step LoginStep(string loginId, string password) {
             return On<LoginFm>(fm => {
                 Find<TextBox>(fm, "LoginIdTb").Text = loginId;
                 Find<TextBox>(fm, "PasswordTb").Text = password;
@@ -119,6 +119,10 @@ namespace SimpleVC.Tests {
         }
 
         ClientBizLogicImpl Register(string loginId) {
+            return Register(url, loginId);
+        }
+
+        internal static ClientBizLogicImpl Register(string url, string loginId) {
             var biz = new ClientBizLogicImpl(url);
             var reg = biz.Adapter.UserMng.RegisterNewCustomer(new WSCustomerRegEntity { CustomerName = "单位" + loginId, LoginId = loginId, Password = "p" }, new WSLoginParams());
             Assert.NotNull(reg.User);
@@ -128,19 +132,23 @@ namespace SimpleVC.Tests {
         /// <summary>
         /// 像 Program.Main 那样运行主窗体：先以 loginId 登录，主窗体显示后再执行 steps
         /// </summary>
-        static List<string> RunMainFm(string loginId, params Step[] steps) {
+        internal static List<string> RunMainFm(string loginId, params Step[] steps) {
+            return RunMainFm(LoginStep(loginId, "p"), steps);
+        }
+
+        internal static List<string> RunMainFm(Step login, params Step[] steps) {
             var fm = new MainFm();
             bool shown = false;
             fm.Shown += (s, e) => shown = true;
             try {
-                return Drive(() => Application.Run(fm), new[] { LoginStep(loginId, "p") }
+                return Drive(() => Application.Run(fm), new[] { login }
                     .Concat(steps.Select(x => new Step { Form = x.Form, Act = x.Act, Ready = () => shown })).ToArray());
             } finally {
                 WSAdapterImpl.MainFmHandle = IntPtr.Zero;
             }
         }
 
-        static void ClickMenu(MainFm fm, string name) {
+        internal static void ClickMenu(MainFm fm, string name) {
             Func<ToolStripItemCollection, IEnumerable<ToolStripItem>> all = null;
             all = items => items.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem ? all(((ToolStripDropDownItem)i).DropDownItems) : new ToolStripItem[0]));
             all(fm.MainMenuStrip.Items).Single(i => i.Name == name).PerformClick();
