@@ -28,6 +28,8 @@ namespace Evrinia.SimpleVC.Stub {
                 if ((file.EndsWith(".dll") || file.EndsWith(".exe")) && (!File.Exists(target) || File.GetLastWriteTimeUtc(target) < File.GetLastWriteTimeUtc(file)))
                     File.Copy(file, target, true);
             }
+            // 不监视应用目录的文件(每个ASP.NET应用程序域的监视各占inotify实例, 其数目有限)
+            Environment.SetEnvironmentVariable("MONO_MANAGED_WATCHER", "disabled");
             WSServer host = (WSServer)ApplicationHost.CreateApplicationHost(typeof(WSServer), "/", dir);
             host.Listen(port);
             return host;
@@ -42,8 +44,6 @@ namespace Evrinia.SimpleVC.Stub {
         }
         public void Dispose() {
             listener.Close();
-            // 卸载这个ASP.NET应用程序域, 放开它的文件监视(inotify实例有限)
-            HttpRuntime.UnloadAppDomain();
         }
         private void Loop() {
             while (listener.IsListening) {
