@@ -122,7 +122,7 @@ namespace TorsaRen.Framework.Criterion {
         public WhereCtlCodeCb_Int() {
             box.DropDownStyle = ComboBoxStyle.DropDownList;
             AddEditor(box);
-            box.SelectedIndexChanged += (s, e) => OnWhereChanged();
+            box.SelectedIndexChanged += (s, e) => { if (loaded) OnWhereChanged(); };
         }
 
         public WhereCtlCodeCb_Int ParentItem { get; set; }
@@ -146,14 +146,15 @@ namespace TorsaRen.Framework.Criterion {
             if (loaded || LoadItems == null) {
                 return;
             }
-            loaded = true;
             WhereCodeEventArgsInt e = new WhereCodeEventArgsInt();
             LoadItems(this, e);
             box.Items.Add("(全部)");
             foreach (KeyText<long> item in e.Value) {
                 box.Items.Add(item);
             }
+            // 装入时选中"(全部)"不是条件改变，不引发 WhereChanged(窗体 Load 之前就会装入)
             box.SelectedIndex = 0;
+            loaded = true;
         }
     }
 
