@@ -51,17 +51,25 @@ namespace Evrinia.SimpleVC.ClientBizLogic {
 
         #region 查询
         /// <summary>
-        /// 班级的普通课（标准课节）
+        /// 年级课务落到班级的课：班级所在年级有该科目年级课务的标准课节
         /// </summary>
-        public IList<EnVCLesson> ListCommonLsn() {
-            return Local.Lessons.Where(x => x.CombinedKind == LessonCombinedKind.Standard).ToList();
+        private bool IsGradeLsn(EnVCLesson x) {
+            var squad = Owner.BaseDataMng.BaseDataProvider.TryGetSquad(x.Squad1Id);
+            return x.CombinedKind == LessonCombinedKind.Standard && squad != null && Local.GradeLessons.Any(g => g.GradeId == squad.GradeId && g.CourseId == x.Course1Id);
         }
 
         /// <summary>
-        /// 特殊课、组合课等非标准课节
+        /// 班级的普通课（年级课务落到班级的标准课节）
+        /// </summary>
+        public IList<EnVCLesson> ListCommonLsn() {
+            return Local.Lessons.Where(IsGradeLsn).ToList();
+        }
+
+        /// <summary>
+        /// 特殊课务：班级特殊课（不来自年级课务的标准课节）、组合课等
         /// </summary>
         public IList<EnVCLesson> ListSpecialLsnLsn() {
-            return Local.Lessons.Where(x => x.CombinedKind != LessonCombinedKind.Standard).ToList();
+            return Local.Lessons.Where(x => !IsGradeLsn(x)).ToList();
         }
 
         public IList<EnVCGradeLesson> ListGradeLesson() {
@@ -153,8 +161,11 @@ namespace Evrinia.SimpleVC.ClientBizLogic {
             return AfterWrite(ret, ret.Key);
         }
 
+        /// <summary>
+        /// 设置班级的班主任，Teacher 为 null 时取消
+        /// </summary>
         public KeyText<bool> SetHeadTch(IList<VcSquadHeadTch> values) {
-            var list = values.Select(x => new VcEntityRelation() { SourceId = x.Squad.AutoId, TargetId = x.Teacher.AutoId }).ToList();
+            var list = values.Select(x => new VcEntityRelation() { SourceId = x.Squad.AutoId, TargetId = x.Teacher == null ? 0 : x.Teacher.AutoId }).ToList();
             var ret = Owner.Adapter.LessonMng.SetSquadHeadTch(Owner.NowSolution, list);
             return AfterWrite(ret, ret.Key);
         }
