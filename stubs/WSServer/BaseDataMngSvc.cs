@@ -111,14 +111,21 @@ namespace Evrinia.SimpleVC.Stub {
             return Modify(value, x => x.CourseList);
         }
 
+        /// <summary>
+        /// 新班级得到所在年级的年级课务
+        /// </summary>
         [WebMethod(EnableSession = true)]
         public KeyText<EnVCSquad> AddSquad(EnVCSquad value) {
-            return Add(value, x => x.SquadList);
+            KeyText<EnVCSquad> ret = Add(value, x => x.SquadList);
+            if (ret.Key != null)
+                foreach (EnVCGradeLesson gl in Sln(value.SolutionId).Lesson.GradeLessonList.Where(x => x.GradeId == value.GradeId).ToList())
+                    LessonMngSvc.SyncGradeLesson(Sln(value.SolutionId), gl);
+            return ret;
         }
 
         [WebMethod(EnableSession = true)]
         public KeyText<EnVCSquad>[] AddSquadList(EnVCSquad[] values) {
-            return values.Select(x => Add(x, d => d.SquadList)).ToArray();
+            return values.Select(AddSquad).ToArray();
         }
 
         [WebMethod(EnableSession = true)]

@@ -23,7 +23,7 @@ namespace Evrinia.SimpleVC.Stub {
         /// <summary>
         /// 年级课务落到年级各班：每班一个该科目的标准课务
         /// </summary>
-        private static void SyncGradeLesson(SlnData s, EnVCGradeLesson value, bool remove = false) {
+        internal static void SyncGradeLesson(SlnData s, EnVCGradeLesson value, bool remove = false) {
             foreach (EnVCSquad squad in s.BaseData.SquadList.Where(x => x.GradeId == value.GradeId)) {
                 EnVCLesson lesson = s.Lesson.LessonList.FirstOrDefault(x => x.CombinedKind == LessonCombinedKind.Standard && x.Squad1Id == squad.AutoId && x.Course1Id == value.CourseId);
                 if (lesson == null && remove) continue;
@@ -143,7 +143,7 @@ namespace Evrinia.SimpleVC.Stub {
         }
 
         /// <summary>
-        /// 以 values 替换年级的固定课
+        /// 以 values 中排了课时的替换年级的固定课
         /// </summary>
         [WebMethod(EnableSession = true)]
         public KeyText<bool> SetGradeFixedLesson(EnVCGrade grade, EnVCGradeFixedLsnAct[] values) {
@@ -154,7 +154,7 @@ namespace Evrinia.SimpleVC.Stub {
                 if (bad != null) return new KeyText<bool>(false, "不是该年级的课务：" + bad.GradeLessonId);
                 foreach (EnVCGradeFixedLsnAct act in s.Lesson.GradeFixedLsnActList.Where(x => ids.Contains(x.GradeLessonId)).ToList())
                     s.Lesson.GradeFixedLsnActList.Remove(act);
-                foreach (EnVCGradeFixedLsnAct act in values) {
+                foreach (EnVCGradeFixedLsnAct act in values.Where(x => x.TimeValue > 0)) {
                     act.AutoId = Store.NewId();
                     s.Lesson.GradeFixedLsnActList.Add(act);
                 }
@@ -220,17 +220,15 @@ namespace Evrinia.SimpleVC.Stub {
         }
 
         /// <summary>
-        /// 保存年级课务；不是导入时 values 为所涉年级的全部课务，其余的删除。Key 为保存后的课务，失败时 null
+        /// 保存改动的年级课务，课节数为 0 的（同年级同科目）删除。Key 为保存后的课务，失败时 null
         /// </summary>
         [WebMethod(EnableSession = true)]
         public KeyText<List<EnVCGradeLesson>> SetGradeLesson(long solutionId, EnVCGradeLesson[] values, bool isImport) {
             return Do(() => {
                 SlnData s = Sln(solutionId);
-                List<EnVCGradeLesson> ret = values.Select(x => SaveGradeLesson(s, x)).ToList();
-                if (!isImport)
-                    foreach (EnVCGradeLesson old in s.Lesson.GradeLessonList.Where(x => ret.Any(r => r.GradeId == x.GradeId) && !ret.Contains(x)).ToList())
-                        DeleteGradeLesson(s, old);
-                return new KeyText<List<EnVCGradeLesson>>(ret);
+                foreach (EnVCGradeLesson old in s.Lesson.GradeLessonList.Where(x => values.Any(v => v.LessonActCount == 0 && v.GradeId == x.GradeId && v.CourseId == x.CourseId)).ToList())
+                    DeleteGradeLesson(s, old);
+                return new KeyText<List<EnVCGradeLesson>>(values.Where(x => x.LessonActCount > 0).Select(x => SaveGradeLesson(s, x)).ToList());
             });
         }
 
