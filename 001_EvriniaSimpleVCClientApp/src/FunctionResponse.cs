@@ -30,6 +30,21 @@ namespace Evrinia.SimpleVC.ClientApp
                 case (int)FunctionTree.BaseData.Export:
                     fm = new BaseDataExportFm();
                     break;
+                case (int)FunctionTree.Lesson.HeadTeacher:
+                    fm = new HeadTchMngFm();
+                    break;
+                case (int)FunctionTree.Lesson.GradeLesson:
+                    fm = new GradeLessonMngFm();
+                    break;
+                case (int)FunctionTree.Lesson.GradeFixedLesson:
+                    fm = new GradeFixedLsnFm();
+                    break;
+                case (int)FunctionTree.Lesson.AppointTeacher:
+                    fm = new AppointTeacherFm();
+                    break;
+                case (int)FunctionTree.Lesson.GradeLessonExport:
+                    GradeLessonImportFm.ExportData();
+                    break;
                 case (int)FunctionTree.Lesson.AppointClassroom:
                     fm = new AppointClassroomFm();
                     break;

@@ -2169,6 +2169,7 @@ namespace Evrinia.SimpleVC.ClientApp
                         RefreshWindowsItemMMenuText();
                         break;
                     }
+                case Message_ToSurface.LessonChanged:
                 case Message_ToSurface.OnlineUserChanged:
                     RefreshGroupGrid();
                     RefreshFailActBind();

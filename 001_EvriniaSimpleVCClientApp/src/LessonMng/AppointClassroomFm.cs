@@ -91,18 +91,9 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
         //查询数据容器方法
         private void GradeWc_WhereChanged(object sender, TorsaRen.Framework.Criterion.WhereNodeEventArgs e)
         {
-            var gradeItem = GradeWc.WhereAtom;
-            var courseItem = CourseWc.WhereAtom;
-
             // Filtering always restarts from the full Mng.ViewValues list, so both combo boxes'
             // conditions apply together; this handler serves both.
-            IEnumerable<ViewGradeLesson_AptClsrm> q = Mng.ViewValues;
-            if (gradeItem.Enabled)
-                q = q.Where(x => x.GradeId == gradeItem.CompareValue);
-            if (courseItem.Enabled)
-                q = q.Where(x => x.Value.Course1Id == courseItem.CompareValue);
-
-            SquadLessonBind.Binding(q.ToList(), WinFmApp.ClientBizLogic.NowSolution.Name + "_场地安排");
+            SquadLessonBind.Binding(Mng.Filtrate(GradeWc.WhereAtom, CourseWc.WhereAtom), WinFmApp.ClientBizLogic.NowSolution.Name + "_场地安排");
         }
         #endregion
 

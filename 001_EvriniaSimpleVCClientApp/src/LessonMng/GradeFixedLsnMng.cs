@@ -108,11 +108,8 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng {
         if (kv.Value.IsChanged) {
           var rt = WinFmApp.ClientBizLogic.LessonMng.SetGradeFixedLesson(
             kv.Key, kv.Value.ActListInEditing);
-          if (rt.Key) removeList.Add(kv.Key);
-          // The cache is cleared once the first changed grade has been submitted, whatever the
-          // result, so every grade reloads from the database next time.
-          Data = new Dictionary<EnVCGrade, GradeLessonFixedItem>();
-          return rt;
+          if (!rt.Key) return rt;
+          removeList.Add(kv.Key);
         }
       }
       foreach (var x in removeList) Data.Remove(x);

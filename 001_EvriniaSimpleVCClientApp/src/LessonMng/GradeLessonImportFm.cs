@@ -147,6 +147,14 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
 
         private void ExportDataTs_Click(object sender, EventArgs e)
         {
+            ExportData();
+        }
+
+        /// <summary>
+        /// 导出当前数据(年级课务导出)
+        /// </summary>
+        internal static void ExportData()
+        {
             DataSet ds = GradeLessonImportExportMng.BuildExportData();
 
             string fileName = ExIO.GetSaveFileName(

@@ -4,7 +4,7 @@ using TorsaRen.Framework.GridBind;
 namespace Evrinia.SimpleVC.ClientApp.LessonMng
 {
     /// <summary>
-    /// 安排场地的一行：班级的一门课及其场地(ClassroomId 为 0 表示未安排)
+    /// 安排场地、安排教师的一行：班级的一门课及其场地、教师(ClassroomId、TeacherId 为 0 表示未安排)
     /// </summary>
     public class ViewGradeLesson_AptClsrm
     {
@@ -19,6 +19,7 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
             SquadName = squad == null ? null : squad.Name;
             CourseName = course == null ? null : course.Name;
             TeacherName = teacher == null ? null : teacher.Name;
+            TeacherId = teacher == null ? 0 : teacher.AutoId;
             ClassroomId = room == null ? 0 : room.AutoId;
             ClassroomName = room == null ? null : room.Name;
         }
@@ -26,6 +27,7 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
         public EnVCLesson Value { get; set; }
         public long GradeId { get; set; }
         public long ClassroomId { get; set; }
+        public long TeacherId { get; set; }
 
         [GridBindColumn(Title = "班级", Sequence = 1)]
         public string SquadName { get; set; }
