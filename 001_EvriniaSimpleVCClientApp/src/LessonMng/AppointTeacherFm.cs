@@ -32,8 +32,7 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
 
         private void GradeWc_LoadItems(object sender, TorsaRen.Framework.Criterion.WhereCodeEventArgsInt e)
         {
-            foreach (var item in Mng.GradeList)
-                e.Value.Add(item);
+            LessonFmComm.LoadGradeItems(e);
         }
 
         private void CourseWc_LoadItems(object sender, TorsaRen.Framework.Criterion.WhereCodeEventArgsInt e)
