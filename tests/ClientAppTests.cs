@@ -61,7 +61,7 @@ namespace SimpleVC.Tests {
         /// <summary>
         /// 运行 show，其间依次对所属类型的窗体执行各步骤；返回出现过的消息框文字。30 秒后关闭剩下的窗体
         /// </summary>
-        static List<string> Drive(Action show, params Step[] steps) {
+        internal static List<string> Drive(Action show, params Step[] steps) {
             var boxes = new List<string>();
             Exception error = null;
             int next = 0;

@@ -2156,6 +2156,7 @@ namespace Evrinia.SimpleVC.ClientApp
                         RefreshWindowsItemMMenuText();
                         break;
                     }
+                case Message_ToSurface.LessonChanged:
                 case Message_ToSurface.OnlineUserChanged:
                     RefreshGroupGrid();
                     RefreshFailActBind();
