@@ -2,10 +2,10 @@ using System;
 
 namespace Evrinia.SimpleVC.Model {
     /// <summary>
-    /// 规则集（基础数据分组）
+    /// 规则集（基础数据分组）；分组的时间规则作用于各成员
     /// </summary>
     [Serializable]
-    public class EnVCRuleGroup {
+    public class EnVCRuleGroup : ISlnEntity {
         public long AutoId { get; set; }
         public long SolutionId { get; set; }
         public string Name { get; set; }

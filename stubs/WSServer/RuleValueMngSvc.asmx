@@ -1,0 +1,1 @@
+<%@ WebService Class="Evrinia.SimpleVC.Stub.RuleValueMngSvc, WSServer" %>
