@@ -38,6 +38,11 @@ namespace Evrinia.SimpleVC.Model
         /// 分组的成员，可为 null
         /// </summary>
         IList<IViewEntity> ListMember(IViewEntity group);
+        /// <summary>
+        /// 实体（班级、教师、场地、科目、课节）在该时间的规则，含其所在分组的；
+        /// 不是 AbsRule.Empty 时规则不允许在该时间排课
+        /// </summary>
+        AbsRule GetRule(ISlnEntity entity, VcTime time);
         VcFailLsnActContainer GetFailedActList();
         VcTeacherFailActContainer GetTeacherFailActList();
     }

@@ -178,7 +178,7 @@ namespace Evrinia.SimpleVC.ClientBizLogic.ScheduleEngine {
 
         #region 失败列表
         /// <summary>
-        /// 未排或排在无效时间的为待排；同一时间共用教师（或非共享场地）的为冲突；排在规则值不为空的时间的为违反规则。
+        /// 未排或排在无效时间的为待排；同一时间共用教师（或非共享场地）的为冲突；排在规则（GetRule）不为空的时间的为违反规则。
         /// 活动不记录是否连堂，连堂开始时间列表为空
         /// </summary>
         public VcFailLsnActContainer GetFailedActList() {
@@ -194,7 +194,7 @@ namespace Evrinia.SimpleVC.ClientBizLogic.ScheduleEngine {
                 AddClash(ret.TchClashActList, slot, x => x.Lesson.TeacherIdList);
                 AddClash(ret.ClsrmClashActList, slot, x => x.Lesson.ClassroomIdList.Where(id => { var c = p.TryGetClassroom(id); return c != null && !c.IsShare; }));
             }
-            foreach (var act in placed.Where(IsEstop)) ret.EstopActList.Add(act);
+            foreach (var act in placed.Where(x => GetRule(x.Lesson, x.Time) != AbsRule.Empty)) ret.EstopActList.Add(act);
             return ret;
         }
 
@@ -205,12 +205,22 @@ namespace Evrinia.SimpleVC.ClientBizLogic.ScheduleEngine {
                     if (!list.Contains(x.Act)) list.Add(x.Act);
         }
 
-        private bool IsEstop(EnVCLessonActEgn act) {
+        /// <summary>
+        /// 实体在该时间的规则：实体自己的，或其所在分组的；课节还有其班级、教师、场地和科目的。
+        /// 没有时为 Empty，不是 Empty 的时间不能排该实体的课（排了即违反规则）
+        /// </summary>
+        public AbsRule GetRule(ISlnEntity entity, VcTime time) {
+            var l = entity as EnVCLesson;
+            var members = l == null ? new[] { Tuple.Create(RuleValueMng.ModelType(entity.GetType()), entity.AutoId) }
+                : l.SquadIdList.Select(id => Tuple.Create(typeof(EnVCSquad), id))
+                    .Concat(l.TeacherIdList.Select(id => Tuple.Create(typeof(EnVCTeacher), id)))
+                    .Concat(l.ClassroomIdList.Select(id => Tuple.Create(typeof(EnVCClassroom), id)))
+                    .Concat(new[] { Tuple.Create(typeof(EnVCCourse), l.Course1Id), Tuple.Create(typeof(EnVCLesson), l.AutoId) });
             var rule = Owner.RuleValueMng;
-            var l = act.Lesson;
-            Func<Type, IEnumerable<long>, bool> any = (type, ids) => ids.Any(id => id > 0 && rule.GetRule(type, id, act.Time) != AbsRule.Empty);
-            return any(typeof(EnVCSquad), l.SquadIdList) || any(typeof(EnVCTeacher), l.TeacherIdList) || any(typeof(EnVCClassroom), l.ClassroomIdList)
-                || any(typeof(EnVCCourse), new[] { l.Course1Id }) || any(typeof(EnVCLesson), new[] { l.AutoId });
+            return members.Where(x => x.Item2 > 0)
+                .SelectMany(x => new[] { rule.GetRule(x.Item1, x.Item2, time) }
+                    .Concat(Owner.RuleGroupMng.ListGroupOf(x.Item1, x.Item2).Select(g => rule.GetRule(typeof(EnVCRuleGroup), g.AutoId, time))))
+                .FirstOrDefault(x => x != AbsRule.Empty);
         }
 
         /// <summary>
