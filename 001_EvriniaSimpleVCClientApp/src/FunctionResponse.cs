@@ -54,6 +54,9 @@ namespace Evrinia.SimpleVC.ClientApp
                 case (int)FunctionTree.Rule.ClassroomRule:
                     fm = new BaseDataRuleFm { DataType = typeof(EnVCClassroom) };
                     break;
+                case (int)FunctionTree.Rule.GroupRule:
+                    fm = new GroupMngFm();
+                    break;
                 case (int)FunctionTree.Rule.SpecialLessonRule:
                     fm = new SpecialLsnRuleFm();
                     break;

@@ -77,6 +77,8 @@ namespace Evrinia.SimpleVC.ClientApp
             TeacherRule = 4004,
             [Description("场地规则")]
             ClassroomRule = 4005,
+            [Description("基础数据分组及组规则")]
+            GroupRule = 4006,
             [Description("特殊课务规则")]
             SpecialLessonRule = 4101,
         }

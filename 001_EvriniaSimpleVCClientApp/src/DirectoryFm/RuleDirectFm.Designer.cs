@@ -54,9 +54,10 @@ namespace Evrinia.SimpleVC.ClientApp.DirectoryFm
             this.shadowButtonGroup1.Items.Add("科目规则");
             this.shadowButtonGroup1.Items.Add("教师规则");
             this.shadowButtonGroup1.Items.Add("场地规则");
+            this.shadowButtonGroup1.Items.Add("基础数据分组及组规则");
             this.shadowButtonGroup1.Location = new System.Drawing.Point(154, 88);
             this.shadowButtonGroup1.Name = "shadowButtonGroup1";
-            this.shadowButtonGroup1.Size = new System.Drawing.Size(380, 209);
+            this.shadowButtonGroup1.Size = new System.Drawing.Size(380, 244);
             this.shadowButtonGroup1.TabIndex = 0;
             this.shadowButtonGroup1.Text = "基础数据规则";
             this.shadowButtonGroup1.ItemClick += new System.EventHandler<TorsaRen.Extend.ControlEx.ButtonGroupEventArgs>(this.ItemClick);
@@ -74,7 +75,7 @@ namespace Evrinia.SimpleVC.ClientApp.DirectoryFm
             this.shadowButtonGroup2.ImageLeft = -5;
             this.shadowButtonGroup2.ImageTop = -15;
             this.shadowButtonGroup2.Items.Add("特殊课务规则");
-            this.shadowButtonGroup2.Location = new System.Drawing.Point(154, 326);
+            this.shadowButtonGroup2.Location = new System.Drawing.Point(154, 356);
             this.shadowButtonGroup2.Name = "shadowButtonGroup2";
             this.shadowButtonGroup2.Size = new System.Drawing.Size(380, 57);
             this.shadowButtonGroup2.TabIndex = 1;

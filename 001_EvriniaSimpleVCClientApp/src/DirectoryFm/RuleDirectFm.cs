@@ -29,6 +29,9 @@ namespace Evrinia.SimpleVC.ClientApp.DirectoryFm
                 case "场地规则":
                     FunctionResponse.Response((int)FunctionTree.Rule.ClassroomRule);
                     break;
+                case "基础数据分组及组规则":
+                    FunctionResponse.Response((int)FunctionTree.Rule.GroupRule);
+                    break;
                 case "特殊课务规则":
                     FunctionResponse.Response((int)FunctionTree.Rule.SpecialLessonRule);
                     break;
