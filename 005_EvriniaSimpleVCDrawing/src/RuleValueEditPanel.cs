@@ -60,6 +60,8 @@ namespace Evrinia.SimpleVC.Drawing {
             var cell = new RuleValueCell() { Time = time, Parent = this };
             cell.MouseClick += (s, e) => {
                 if (ReadOnly) return;
+                // 格子不能得到焦点，由面板得到，离开面板时调用方的 Leave 才会发生（在其中保存改动）
+                Select();
                 var all = (AbsRule[])Enum.GetValues(typeof(AbsRule));
                 SetValue(cell, all[(Array.IndexOf(all, cell.Value) + 1) % all.Length]);
                 IsModified = true;

@@ -6,7 +6,7 @@ using Evrinia.SimpleVC.Model;
 namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
 {
     /// <summary>
-    /// 场地课表的一格；专用场地(非共享)同一课时有多节课时为冲突，共享场地不是
+    /// 场地课表的一格；专用场地(非共享)同一课时有多节课时为冲突，共享场地不是；排在规则不允许的课时也显示为冲突
     /// </summary>
     public class ClassroomScheduleViewCell : TeacherScheduleViewCell
     {
@@ -29,7 +29,7 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
                 return;
             }
             this.Text = ViewEntityBuilder.BuildText(ViewActs, typeof(EnVCClassroom), _StyleMng.UICfg, "\r\n");
-            if (IsProfessionalClassroom && ViewActs.Count > 1)
+            if ((IsProfessionalClassroom && ViewActs.Count > 1) || Rule != AbsRule.Empty)
                 this.BackColor = _StyleMng.ColorCfg.ClashColor;
             else
                 this.BackColor = IsFocuse ? _StyleMng.ColorCfg.FocusedBackColor : ColorConfig.DefaultBackColor;

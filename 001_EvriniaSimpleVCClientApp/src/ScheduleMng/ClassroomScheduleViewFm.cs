@@ -240,7 +240,10 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
             // Runs after any redraw so the current cells get their acts; a cell takes whatever
             // list the bag holds for its time, and that list may be null.
             foreach (ClassroomScheduleViewCell item in this.classroomDataGrid1.EachCell())
+            {
+                item.Rule = WinFmApp.ClientBizLogic.ScheduleEngine.GetRule(Entity, item.Time);
                 item.ViewActs = bag.Schedule[item.Time];
+            }
         }
 
         private void SetFocuseTime(VcTime time)
@@ -273,6 +276,8 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
                     this.ReLoadSchedule();
                     break;
                 case Message_ToSurface.ScheduleChanged:
+                case Message_ToSurface.RuleValueChanged:
+                case Message_ToSurface.RuleGroupChanged:
                     this.ReLoadScheduleData();
                     break;
                 case Message_ToSurface.FocuseActChanged:

@@ -203,7 +203,10 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
             LessonGridBind.Binding(list);
 
             foreach (TeacherScheduleViewCell cell in this.squadDataGrid1.EachCell())
+            {
+                cell.Rule = WinFmApp.ClientBizLogic.ScheduleEngine.GetRule(Squad, cell.Time);
                 cell.ViewActs = schedule.Schedule[cell.Time];
+            }
         }
 
         private void SetFocuseTime(VcTime time)
@@ -232,6 +235,8 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
                 case Message_ToSurface.BaseDataChanged:
                 case Message_ToSurface.LessonChanged:
                 case Message_ToSurface.ScheduleChanged:
+                case Message_ToSurface.RuleValueChanged:
+                case Message_ToSurface.RuleGroupChanged:
                     this.ReLoadScheduleData();
                     break;
                 case Message_ToSurface.FocuseActChanged:

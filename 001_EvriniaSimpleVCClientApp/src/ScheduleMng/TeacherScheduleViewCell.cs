@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using Evrinia.SimpleVC.Drawing;
 using Evrinia.SimpleVC.Model;
+using TorsaRen.Extend;
 
 namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
 {
@@ -36,6 +37,11 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
             private set { _Time = value; }
         }
  
+        /// <summary>
+        /// 课表实体在本格时间的规则（ScheduleEngine.GetRule），没有课时格子显示它；随 ViewActs 一起刷新
+        /// </summary>
+        public AbsRule Rule { get; set; }
+
         public IList<ViewLessonAct> ViewActs 
         {
             get
@@ -101,7 +107,7 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
             // its lessons shows nothing.
             if ( _ViewActs == null || _ViewActs.Count == 0)
             {
-                this.Text = "";
+                this.Text = Rule == AbsRule.Empty ? "" : Rule.GetDescription();
                 this.BackColor = ColorConfig.DefaultBackColor;
             }
             else
@@ -109,9 +115,9 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
                 this.Text = ViewEntityBuilder.BuildText(
                         _ViewActs, this.IsSquadSchedule ? typeof(EnVCSquad) : typeof(EnVCTeacher), StyleMng.UICfg, "\r\n");
                 
-                // Two or more lessons in one slot count as a clash, and the clash colour overrides
-                // the focus colour.
-                if (_ViewActs.Count > 1)
+                // Two or more lessons in one slot count as a clash, and so does a lesson in a period
+                // its rules forbid (违反规则); the clash colour overrides the focus colour.
+                if (_ViewActs.Count > 1 || Rule != AbsRule.Empty)
                     this.BackColor = StyleMng.ColorCfg.ClashColor;
                 else
                     this.BackColor = _IsFocuse ? StyleMng.ColorCfg.FocusedBackColor : ColorConfig.DefaultBackColor;

@@ -255,6 +255,7 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
             foreach (TeacherScheduleViewCell cell in this.techerDataGrid1.EachCell())
             {
                 // Each cell gets the act list the bag holds for its time.
+                cell.Rule = WinFmApp.ClientBizLogic.ScheduleEngine.GetRule(Entity, cell.Time);
                 cell.ViewActs = schedule.Schedule[cell.Time];
             }
         }
@@ -289,6 +290,8 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
                     break;
                 case Message_ToSurface.LessonChanged:
                 case Message_ToSurface.ScheduleChanged:
+                case Message_ToSurface.RuleValueChanged:
+                case Message_ToSurface.RuleGroupChanged:
                     // Lesson changes keep the grid layout and only reload the data.
                     this.ReLoadScheduleData();
                     break;
