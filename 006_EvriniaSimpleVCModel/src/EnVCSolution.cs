@@ -20,5 +20,17 @@ namespace Evrinia.SimpleVC.Model {
         /// 每段（早晨，上午，中午，下午，晚上）的节数
         /// </summary>
         public int[] SectionSizeArr { get; set; } = new int[5] { 0, 4, 0, 4, 0 };
+        /// <summary>
+        /// 课表已在网上发布（公开）
+        /// </summary>
+        public bool IsWebPublished { get; set; }
+        /// <summary>
+        /// 网上公开的课表名称（自定义，空时用方案名称）
+        /// </summary>
+        public string WebPublishName { get; set; }
+        /// <summary>
+        /// 网上公开的授课日期（课表自此日起施行）
+        /// </summary>
+        public DateTime WebPublishDate { get; set; }
     }
 }

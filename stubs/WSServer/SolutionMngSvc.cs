@@ -41,7 +41,7 @@ namespace Evrinia.SimpleVC.Stub {
                 SlnData copy = (SlnData)ExGZip.DeserializeObject(ExGZip.SerializerObject(source));
                 copy.Solution.AutoId = Store.NewId();
                 copy.Solution.Name = newName;
-                copy.IsPublished = false;
+                copy.Solution.IsWebPublished = false;
                 copy.PublishBuf = null;
                 foreach (object entity in copy.EachEntity()) Store.Set(entity, "SolutionId", copy.Solution.AutoId);
                 foreach (EnVCLessonAct act in transientActs ?? new EnVCLessonAct[0]) {
@@ -79,13 +79,15 @@ namespace Evrinia.SimpleVC.Stub {
         }
 
         /// <summary>
-        /// 发布方案到网站（此后可预览、取发布数据）
+        /// 保存方案的网上发布：发布状态、公开授课日期、公开名称（发布的方案可预览、取发布数据）
         /// </summary>
         [WebMethod(EnableSession = true)]
         public KeyText<bool> ModifySolution_WebPublish(EnVCSolution value) {
             return Do(() => {
                 SlnData s = Sln(value.AutoId);
-                s.IsPublished = true;
+                s.Solution.IsWebPublished = value.IsWebPublished;
+                s.Solution.WebPublishName = value.WebPublishName;
+                s.Solution.WebPublishDate = value.WebPublishDate;
                 s.PublishBuf = null;
                 return Ok();
             });

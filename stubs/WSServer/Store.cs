@@ -29,7 +29,6 @@ namespace Evrinia.SimpleVC.Stub {
     internal class SlnData {
         public EnVCSolution Solution;
         public long CustomerId;
-        public bool IsPublished;
         public byte[] PublishBuf;
         public DataContainerBaseData BaseData = new DataContainerBaseData {
             GradeList = new List<EnVCGrade>(), SquadList = new List<EnVCSquad>(), CourseList = new List<EnVCCourse>(),

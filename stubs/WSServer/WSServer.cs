@@ -1,7 +1,8 @@
 // Stand-in for the SimpleVC web-service server (not in the tree): hosts the *.asmx services of this folder with
 // ASP.NET in-process (xsp4 does not start under Debian's Mono); an HttpListener on 127.0.0.1 hands each request
 // to HttpRuntime.ProcessRequest. The application directory is the folder of WSServer.exe (the build copies the
-// .asmx files there). Usage: WSServer.exe <port>; the client's service URL is then http://127.0.0.1:<port>/
+// .asmx files there); the published-timetable page (SimpleVC4SlnPublishSvc.ViewPath) is written by the host itself.
+// Usage: WSServer.exe <port>; the client's service URL is then http://127.0.0.1:<port>/
 using System;
 using System.IO;
 using System.Net;
@@ -48,13 +49,25 @@ namespace Evrinia.SimpleVC.Stub {
         private void Loop() {
             while (listener.IsListening) {
                 try {
-                    HttpRuntime.ProcessRequest(new ListenerWorkerRequest(listener.GetContext()));
+                    HttpListenerContext context = listener.GetContext();
+                    long solutionId;
+                    if (context.Request.Url.AbsolutePath == SimpleVC4SlnPublishSvc.ViewPath && long.TryParse(context.Request.QueryString["solutionId"], out solutionId))
+                        WritePage(context, SimpleVC4SlnPublishSvc.ViewPage(solutionId));
+                    else
+                        HttpRuntime.ProcessRequest(new ListenerWorkerRequest(context));
                 } catch (HttpListenerException) {
                     return;
                 } catch (ObjectDisposedException) {
                     return;
                 }
             }
+        }
+        private static void WritePage(HttpListenerContext context, string html) {
+            byte[] body = System.Text.Encoding.UTF8.GetBytes(html);
+            context.Response.ContentType = "text/html; charset=utf-8";
+            context.Response.ContentLength64 = body.Length;
+            context.Response.OutputStream.Write(body, 0, body.Length);
+            context.Response.Close();
         }
         static void Main(string[] args) {
             if (args.Length != 1) {
@@ -77,6 +90,9 @@ namespace Evrinia.SimpleVC.Stub {
         public ListenerWorkerRequest(HttpListenerContext context)
             : base(context.Request.Url.AbsolutePath.TrimStart('/'), context.Request.Url.Query.TrimStart('?'), null) {
             this.context = context;
+        }
+        public override int GetLocalPort() {
+            return context.Request.Url.Port;
         }
         public override string GetHttpVerbName() {
             return context.Request.HttpMethod;

@@ -127,6 +127,9 @@ namespace Evrinia.SimpleVC.WSAdapter.SolutionMngRef {
         public VcTimeRecycleMode RecycleMode { get; set; }
         public bool[] ActiveDayArr { get; set; }
         public int[] SectionSizeArr { get; set; }
+        public bool IsWebPublished { get; set; }
+        public string WebPublishName { get; set; }
+        public System.DateTime WebPublishDate { get; set; }
     }
 
     /// <remarks/>
