@@ -42,6 +42,32 @@ namespace Evrinia.SimpleVC.Drawing {
         }
 
         /// <summary>
+        /// 不经打印控制器画出各页（预览用：Mono 在没有打印机时不能生成 PrintPreviewDialog 的页面）。
+        /// 有打印机时按页面设置，否则为 A4 纸（1/100 英寸），四边留 1 英寸
+        /// </summary>
+        public List<Bitmap> DrawPages() {
+            Rectangle paper = new Rectangle(0, 0, 827, 1169), margin = new Rectangle(100, 100, 627, 969);
+            if (PrinterSettings.IsValid) {
+                paper = DefaultPageSettings.Bounds;
+                Margins m = DefaultPageSettings.Margins;
+                margin = new Rectangle(m.Left, m.Top, paper.Width - m.Left - m.Right, paper.Height - m.Top - m.Bottom);
+            }
+            var pages = new List<Bitmap>();
+            PrintPageEventArgs e;
+            OnBeginPrint(new PrintEventArgs());
+            do {
+                var page = new Bitmap(paper.Width, paper.Height);
+                using (Graphics g = Graphics.FromImage(page)) {
+                    g.Clear(Color.White);
+                    e = new PrintPageEventArgs(g, margin, paper, new PageSettings());
+                    OnPrintPage(e);
+                }
+                pages.Add(page);
+            } while (e.HasMorePages);
+            return pages;
+        }
+
+        /// <summary>
         /// 在矩形内画一个课表
         /// </summary>
         private void DrawSchedule(Graphics g, Rectangle bounds, EntitySchedule<IViewEntity> schedule) {

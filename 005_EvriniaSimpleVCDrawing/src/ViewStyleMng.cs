@@ -93,7 +93,7 @@ namespace Evrinia.SimpleVC.Drawing {
         /// <summary>
         /// 输出所用的设置：AllLikeUICfg 时为 UICfg
         /// </summary>
-        internal ScheduleViewCfg GetCfg(ScheduleViewCfg cfg) {
+        public ScheduleViewCfg GetCfg(ScheduleViewCfg cfg) {
             return AllLikeUICfg ? UICfg : cfg;
         }
 

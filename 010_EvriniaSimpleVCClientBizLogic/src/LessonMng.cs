@@ -117,6 +117,36 @@ namespace Evrinia.SimpleVC.ClientBizLogic {
             if (rest.Count > 0) ret.Add(new VcGroupMemberBag<T>() { MemberList = rest });
             return ret;
         }
+
+        /// <summary>
+        /// 教师课时统计：各教师所任课务的课节数
+        /// </summary>
+        public IList<VcTchLsnCountItem> ListTchLsnCount() {
+            return Owner.BaseDataMng.TeacherMng.ListTeacher().Select(x => new VcTchLsnCountItem() {
+                TeacherMainCourse = x.MainCourse, TeacherName = x.Name, SquadSequence = x.Sequence,
+                NormalLessonCount = ActCount(l => l.TeacherIdList.Contains(x.AutoId), false), SelfStudyLessonCount = ActCount(l => l.TeacherIdList.Contains(x.AutoId), true)
+            }).ToList();
+        }
+
+        /// <summary>
+        /// 班级课时统计：各班级所上课务的课节数
+        /// </summary>
+        public IList<VcSqdLsnCountItem> ListSqdLsnCount() {
+            return Owner.BaseDataMng.BaseDataProvider.EachSquad().Select(x => {
+                var grade = Owner.BaseDataMng.GradeMng.Get(x.GradeId);
+                return new VcSqdLsnCountItem() {
+                    GradeName = grade == null ? null : grade.Name, SquadName = x.Name, SquadShortName = x.ShortName, SquadSequence = x.Sequence,
+                    NormalLessonCount = ActCount(l => l.SquadIdList.Contains(x.AutoId), false), SelfStudyLessonCount = ActCount(l => l.SquadIdList.Contains(x.AutoId), true)
+                };
+            }).ToList();
+        }
+
+        /// <summary>
+        /// 满足条件的课务的课节数之和：辅导课（特殊课务）或其余的正课
+        /// </summary>
+        private int ActCount(Func<EnVCLesson, bool> involves, bool isSelfStudy) {
+            return Local.Lessons.Where(x => involves(x) && (x.CombinedKind == LessonCombinedKind.Self) == isSelfStudy).Sum(x => x.LessonActCount);
+        }
         #endregion
 
         #region 修改
