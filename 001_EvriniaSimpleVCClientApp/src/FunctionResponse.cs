@@ -1,13 +1,17 @@
 using System.Windows.Forms;
 using Evrinia.SimpleVC.ClientApp.AppForm;
 using Evrinia.SimpleVC.ClientApp.BaseDataMng;
+using Evrinia.SimpleVC.ClientApp.BaseDataSelect;
 using Evrinia.SimpleVC.ClientApp.LessonMng;
 using Evrinia.SimpleVC.ClientApp.RuleMng;
+using Evrinia.SimpleVC.ClientApp.ScheduleMng;
 using Evrinia.SimpleVC.ClientApp.Smart;
 using Evrinia.SimpleVC.Model;
 
 namespace Evrinia.SimpleVC.ClientApp
 {
+    using System.Linq;
+
     /// <summary>
     /// 按功能号(FunctionTree)打开对应的功能窗体；没有对应窗体的功能号不做任何事
     /// </summary>
@@ -56,6 +60,30 @@ namespace Evrinia.SimpleVC.ClientApp
                     break;
                 case (int)FunctionTree.Rule.SpecialLessonRule:
                     fm = new SpecialLsnRuleFm();
+                    break;
+                case (int)FunctionTree.ScheduleMng.PrintSquadSchedule:
+                    TreeMultiSltFm_Squad squadFm = new TreeMultiSltFm_Squad { OnlyHasLsn = true };
+                    if (squadFm.ShowDialog() == DialogResult.OK)
+                        fm = new PrintPreviewFm { Document = ScheduleFmComm.GetPrintDoc(squadFm.Values, "班级课表") };
+                    break;
+                case (int)FunctionTree.ScheduleMng.PrintTeacherSchedule:
+                    TreeMultiSltFm_Teacher teacherFm = new TreeMultiSltFm_Teacher { OnlyHasLsn = true };
+                    if (teacherFm.ShowDialog() == DialogResult.OK)
+                        fm = new PrintPreviewFm { Document = ScheduleFmComm.GetPrintDoc(teacherFm.Values, "教师课表") };
+                    break;
+                case (int)FunctionTree.ScheduleMng.ExportExcel:
+                    ScheduleFmComm.ExportExcel("课表", ScheduleFmComm.ExportScheduleExcel);
+                    break;
+                case (int)FunctionTree.ScheduleMng.Publish:
+                    fm = new SolutionPublishFm();
+                    break;
+                case (int)FunctionTree.ScheduleMng.TchLsnCount:
+                    ScheduleFmComm.ExportExcel("教师课时统计", fileName => WinFmApp.ExcelImportExport.ExportPlane(fileName,
+                        WinFmApp.ClientBizLogic.LessonMng.ListTchLsnCount().Select(x => new EtpTchLsnCountItem(x)).ToList()));
+                    break;
+                case (int)FunctionTree.ScheduleMng.SqdLsnCount:
+                    ScheduleFmComm.ExportExcel("班级课时统计", fileName => WinFmApp.ExcelImportExport.ExportPlane(fileName,
+                        WinFmApp.ClientBizLogic.LessonMng.ListSqdLsnCount().Select(x => new EtpSqdLsnCountItem(x)).ToList()));
                     break;
                 case (int)FunctionTree.ScheduleMng.ExportWordSqd:
                     fm = new ExportToWordSqdFm();

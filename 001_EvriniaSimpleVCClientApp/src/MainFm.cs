@@ -1853,12 +1853,7 @@ namespace Evrinia.SimpleVC.ClientApp
             // handler.
             try
             {
-                PrintDoc doc = PrintDoc.GetInstance();
-                doc.User = WinFmApp.ClientBizLogic.LoginInfo.User;
-                doc.BaseDataProvider = WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider;
-                doc.DocumentName = (ViewEntityBuilder.GetViewEntity(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, sln).Name) + "课表";
-                doc.Schedules = new List<EntitySchedule<IViewEntity>> { ScheduleFmComm.GetPrintSchedule(sln) };
-                doc.Config = DrawComm.ViewStyle.PrintCfg;
+                PrintDoc doc = ScheduleFmComm.GetPrintDoc(new[] { sln }, ViewEntityBuilder.GetViewEntity(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, sln).Name + "课表");
                 doc.Print();
             }
             catch (Exception ex)
@@ -1876,14 +1871,9 @@ namespace Evrinia.SimpleVC.ClientApp
                 return;
             var sln = (this.ActiveMdiChild as IEntityScheduleFm).Entity;
 
-            PrintDoc doc = PrintDoc.GetInstance();
-            doc.User = WinFmApp.ClientBizLogic.LoginInfo.User;
-            doc.BaseDataProvider = WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider;
-            doc.DocumentName = (ViewEntityBuilder.GetViewEntity(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, sln).Name) + "课表";
-            doc.Schedules = new List<EntitySchedule<IViewEntity>> { ScheduleFmComm.GetPrintSchedule(sln) };
-            doc.Config = DrawComm.ViewStyle.PrintCfg;
+            PrintDoc doc = ScheduleFmComm.GetPrintDoc(new[] { sln }, ViewEntityBuilder.GetViewEntity(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, sln).Name + "课表");
           
-            PrintPreviewDialog dialog = new PrintPreviewDialog();
+            PrintPreviewFm dialog = new PrintPreviewFm();
             dialog.Document = doc;
             dialog.ShowDialog();
         }

@@ -181,7 +181,7 @@ namespace Evrinia.SimpleVC.ClientApp.AppForm
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
 			this.Name = "ExportToWordTchFm";
-			this.Text = "使用模版输出班级课表";
+			this.Text = "使用模版输出教师课表";
 			this.Load += new System.EventHandler(this.ExportToWordTchFm_Load);
 			this.panel1.ResumeLayout(false);
 			this.ResumeLayout(false);

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Windows.Forms;
 using Evrinia.SimpleVC.Model;
 using Evrinia.SimpleVC.Drawing;
@@ -82,6 +84,48 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
             }
 
             return schedule;
+        }
+
+        /// <summary>
+        /// 实体（班级、教师等）课表的打印文档：每个实体一页，按打印的显示设置
+        /// </summary>
+        public static PrintDoc GetPrintDoc(IEnumerable<ISlnEntity> entities, string documentName)
+        {
+            PrintDoc doc = PrintDoc.GetInstance();
+            doc.User = WinFmApp.ClientBizLogic.LoginInfo.User;
+            doc.BaseDataProvider = WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider;
+            doc.DocumentName = documentName;
+            doc.Schedules = new List<EntitySchedule<IViewEntity>>();
+            foreach (ISlnEntity entity in entities)
+                doc.Schedules.Add(GetPrintSchedule(entity));
+            doc.Config = DrawComm.ViewStyle.PrintCfg;
+            return doc;
+        }
+
+        /// <summary>
+        /// 班级课表与教师课表写到一个工作簿（各一张表，可作 Word 邮件合并的数据源）
+        /// </summary>
+        public static KeyText<bool> ExportScheduleExcel(string fileName)
+        {
+            var data = new DataSet();
+            data.Tables.Add(WinFmApp.ClientBizLogic.SolutionMng.GetScheduleTable(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider.EachSquad(), "班级"));
+            data.Tables.Add(WinFmApp.ClientBizLogic.SolutionMng.GetScheduleTable(WinFmApp.ClientBizLogic.BaseDataMng.TeacherMng.ListTeacher(), "教师"));
+            return WinFmApp.BindToExcel.DataSetToExcel(data, fileName);
+        }
+
+        /// <summary>
+        /// 询问文件名（缺省为 方案名_name）后由 export 写出工作簿，并报告结果
+        /// </summary>
+        public static void ExportExcel(string name, Func<string, KeyText<bool>> export)
+        {
+            string fileName = ExIO.GetSaveFileName("xls files(*.xls)|*.xls|All files(*.*)|*.*", WinFmApp.ClientBizLogic.NowSolution.Name + "_" + name);
+            if (string.IsNullOrEmpty(fileName))
+                return;
+            KeyText<bool> result = export(fileName);
+            if (result.Key)
+                ExUI.ShowInfo("成功导出" + name + "到文件：" + fileName);
+            else
+                ExUI.ShowErrInfo("导出" + name + "失败，信息：" + result.Text);
         }
 
         /// <summary>
