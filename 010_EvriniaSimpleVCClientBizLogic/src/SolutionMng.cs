@@ -118,7 +118,6 @@ namespace Evrinia.SimpleVC.ClientBizLogic {
         /// 读不了的模版（如 .doc）以读取时的错误信息为失败原因
         /// </summary>
         private static KeyText<bool> ExportSolution_Word(string exportFileName, string templateFileName, DataTable table) {
-            if (table.Rows.Count == 0) return new KeyText<bool>(false, "没有要输出的课表");
             try {
                 byte[] template = File.ReadAllBytes(templateFileName);
                 XWPFDocument doc = null;
