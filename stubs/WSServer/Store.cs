@@ -1,6 +1,6 @@
 // Stand-in for the SimpleVC web-service server's data: everything the services keep lives in memory while the server
 // runs (customers, users, messages, solutions with their data, config items); nothing is seeded, a customer is
-// registered first (RegisterNewCustomer).
+// registered first (RegisterNewCustomer); the account registered under AdminLoginId is the administrator.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -66,11 +66,14 @@ namespace Evrinia.SimpleVC.Stub {
         /// </summary>
         public static readonly Dictionary<string, EnEMUser> Online = new Dictionary<string, EnEMUser>();
         public static readonly List<EnEMMessage> Messages = new List<EnEMMessage>();
-        public static readonly List<KeyValue<long, EnEMCustomerInfoModifyRequest>> ModifyRequests = new List<KeyValue<long, EnEMCustomerInfoModifyRequest>>();
         public static readonly List<string> BizLog = new List<string>();
         public static readonly Dictionary<long, SlnData> Solutions = new Dictionary<long, SlnData>();
         public static readonly List<ConfigItem> Configs = new List<ConfigItem>();
         public static readonly List<EnWhereRemItem> WhereRems = new List<EnWhereRemItem>();
+        /// <summary>
+        /// 以此帐号注册的用户为管理员(CustomerState.TSAdmin)，WSServer.exe 的第二个参数
+        /// </summary>
+        public static string AdminLoginId;
 
         public static long NewId() {
             return ++lastId;

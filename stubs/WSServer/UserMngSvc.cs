@@ -16,13 +16,19 @@ namespace Evrinia.SimpleVC.Stub {
         }
 
         /// <summary>
-        /// 保存用户信息的修改申请
+        /// 用户信息的修改申请：即时改掉本单位的名称与本人的名称
         /// </summary>
         [WebMethod(EnableSession = true)]
         public KeyText<bool> ModifyUserInfo(EnEMCustomerInfoModifyRequest value) {
             return Do(() => {
-                Store.ModifyRequests.Add(new KeyValue<long, EnEMCustomerInfoModifyRequest>(NowUser.AutoId, value));
-                return Ok("修改申请已提交");
+                if (string.IsNullOrWhiteSpace(value.CustomerName) || string.IsNullOrWhiteSpace(value.EmployeeName))
+                    return new KeyText<bool>(false, "单位名称与用户名称都不能为空");
+                EnEMUser user = NowUser;
+                Store.Customers.First(x => x.AutoId == user.CustomerId).Name = value.CustomerName.Trim();
+                foreach (UserRec rec in Store.Users.Where(x => x.User.CustomerId == user.CustomerId))
+                    rec.User.CustomerName = value.CustomerName.Trim();
+                user.EmployeeName = value.EmployeeName.Trim();
+                return Ok("用户信息已修改");
             });
         }
 
@@ -50,7 +56,7 @@ namespace Evrinia.SimpleVC.Stub {
         [WebMethod(EnableSession = true)]
         public WSServerInfo GetServiceInfo() {
             EnEMUser user = Session["User"] as EnEMUser;
-            bool has = Read(() => user != null && Store.Messages.Any(x => x.ReceiverUserId == user.AutoId && !x.IsReceived));
+            bool has = Read(() => user != null && Store.Messages.Any(x => x.ReceiverUserId == MsgUserId(user) && !x.IsReceived));
             return new WSServerInfo { ServiceVersion = typeof(UserMngSvc).Assembly.GetName().Version.ToString(), Paras = new[] { "HasNewMessage=" + has } };
         }
 
@@ -70,7 +76,8 @@ namespace Evrinia.SimpleVC.Stub {
                 if (error != null) return new WSCustomerRegResult { Message = new WSLoginMessage { Content = error } };
                 EnEMCustomer customer = new EnEMCustomer { AutoId = Store.NewId(), Name = value.CustomerName.Trim() };
                 Store.Customers.Add(customer);
-                EnEMUser user = new EnEMUser { AutoId = Store.NewId(), CustomerId = customer.AutoId, CustomerName = customer.Name, EmployeeName = value.LoginId.Trim(), IsAdmin = true };
+                EnEMUser user = new EnEMUser { AutoId = Store.NewId(), CustomerId = customer.AutoId, CustomerName = customer.Name, EmployeeName = value.LoginId.Trim(), IsAdmin = true,
+                    CustomerState = value.LoginId.Trim() == Store.AdminLoginId ? CustomerState.TSAdmin : CustomerState.Normal };
                 Store.Users.Add(new UserRec { User = user, LoginId = value.LoginId.Trim(), Password = value.Password });
                 return new WSCustomerRegResult { User = user };
             }
@@ -108,12 +115,13 @@ namespace Evrinia.SimpleVC.Stub {
         }
 
         /// <summary>
-        /// 本单位的在线用户
+        /// 各单位的在线用户（管理员的 AutoId 为 0，同消息）；未登录时没有
         /// </summary>
         [WebMethod(EnableSession = true)]
         public EnOnlineUser[] ListOnlineUser() {
-            return Read(() => Store.Online.Values.Where(x => x.CustomerId == NowUser.CustomerId).Distinct()
-                .Select(x => new EnOnlineUser { AutoId = x.AutoId, CustomerId = x.CustomerId, CustomerName = x.CustomerName, EmployeeName = x.EmployeeName, IsAdmin = x.IsAdmin }).ToArray());
+            EnEMUser user = Session["User"] as EnEMUser;
+            return Read(() => Store.Online.Values.Where(x => user != null).Distinct()
+                .Select(x => new EnOnlineUser { AutoId = MsgUserId(x), CustomerId = x.CustomerId, CustomerName = x.CustomerName, EmployeeName = x.EmployeeName, IsAdmin = x.IsAdmin }).ToArray());
         }
 
         /// <summary>
@@ -127,7 +135,7 @@ namespace Evrinia.SimpleVC.Stub {
                 EnEMUser receiver = value.ReceiverUserId == 0 ? null : Store.Users.Select(x => x.User).FirstOrDefault(x => x.AutoId == value.ReceiverUserId);
                 if (value.ReceiverUserId != 0 && receiver == null) return new KeyText<EnEMMessage>(null, "接收人不存在");
                 value.AutoId = Store.NewId();
-                value.SenderUserId = sender.AutoId;
+                value.SenderUserId = MsgUserId(sender);
                 value.SenderCustomerId = sender.CustomerId;
                 value.SenderCustomerName = sender.CustomerName;
                 value.SenderUserName = sender.EmployeeName;
@@ -142,11 +150,18 @@ namespace Evrinia.SimpleVC.Stub {
         }
 
         /// <summary>
+        /// 消息中的用户 Id：管理员(CustomerState.TSAdmin)为 0
+        /// </summary>
+        private static long MsgUserId(EnEMUser user) {
+            return user.CustomerState == CustomerState.TSAdmin ? 0 : user.AutoId;
+        }
+
+        /// <summary>
         /// 发送人在对方接收前可删除或修改
         /// </summary>
         private EnEMMessage OwnUnreceived(EnEMMessage value) {
             EnEMMessage m = Store.Messages.FirstOrDefault(x => x.AutoId == value.AutoId);
-            if (m == null || m.SenderUserId != NowUser.AutoId) throw new Exception("消息不存在或不是本人发送的");
+            if (m == null || m.SenderUserId != MsgUserId(NowUser)) throw new Exception("消息不存在或不是本人发送的");
             if (m.IsReceived) throw new Exception("消息已被接收");
             return m;
         }
@@ -173,7 +188,7 @@ namespace Evrinia.SimpleVC.Stub {
         [WebMethod(EnableSession = true)]
         public KeyText<bool> ReceiveMessage(EnEMMessage value) {
             return Do(() => {
-                EnEMMessage m = Store.Messages.FirstOrDefault(x => x.AutoId == value.AutoId && x.ReceiverUserId == NowUser.AutoId);
+                EnEMMessage m = Store.Messages.FirstOrDefault(x => x.AutoId == value.AutoId && x.ReceiverUserId == MsgUserId(NowUser));
                 if (m == null) return new KeyText<bool>(false, "消息不存在");
                 if (!m.IsReceived) {
                     m.IsReceived = true;
@@ -189,7 +204,8 @@ namespace Evrinia.SimpleVC.Stub {
         [WebMethod(EnableSession = true)]
         public EnEMMessage[] QueryMessage(string where) {
             WhereList list = WhereListApply.StringToList(where);
-            return Read(() => Store.Messages.Where(x => (x.SenderUserId == NowUser.AutoId || x.ReceiverUserId == NowUser.AutoId) && list.IsMatch(x)).ToArray());
+            long id = MsgUserId(NowUser);
+            return Read(() => Store.Messages.Where(x => (x.SenderUserId == id || x.ReceiverUserId == id) && list.IsMatch(x)).ToArray());
         }
     }
 }

@@ -1,7 +1,8 @@
 // Stand-in for the SimpleVC web-service server (not in the tree): hosts the *.asmx services of this folder with
 // ASP.NET in-process (xsp4 does not start under Debian's Mono); an HttpListener on 127.0.0.1 hands each request
 // to HttpRuntime.ProcessRequest. The application directory is the folder of WSServer.exe (the build copies the
-// .asmx files there). Usage: WSServer.exe <port>; the client's service URL is then http://127.0.0.1:<port>/
+// .asmx files there). Usage: WSServer.exe <port> [admin login id]; the client's service URL is then
+// http://127.0.0.1:<port>/, and the account registered with the admin login id is the administrator (TSAdmin).
 using System;
 using System.IO;
 using System.Net;
@@ -17,9 +18,9 @@ namespace Evrinia.SimpleVC.Stub {
         private readonly HttpListener listener = new HttpListener();
 
         /// <summary>
-        /// 在exe所在目录上建立ASP.NET宿主并开始监听; Dispose停止
+        /// 在exe所在目录上建立ASP.NET宿主并开始监听; Dispose停止. adminLoginId: 注册为管理员的帐号
         /// </summary>
-        public static WSServer Start(int port) {
+        public static WSServer Start(int port, string adminLoginId = null) {
             string dir = Path.GetDirectoryName(new Uri(typeof(WSServer).Assembly.CodeBase).LocalPath);
             // ASP.NET loads the application's assemblies from <dir>/bin only
             string bin = Directory.CreateDirectory(Path.Combine(dir, "bin")).FullName;
@@ -29,13 +30,14 @@ namespace Evrinia.SimpleVC.Stub {
                     File.Copy(file, target, true);
             }
             WSServer host = (WSServer)ApplicationHost.CreateApplicationHost(typeof(WSServer), "/", dir);
-            host.Listen(port);
+            host.Listen(port, adminLoginId);
             return host;
         }
         public override object InitializeLifetimeService() {
             return null;
         }
-        public void Listen(int port) {
+        public void Listen(int port, string adminLoginId) {
+            Store.AdminLoginId = adminLoginId;
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
             new Thread(Loop) { IsBackground = true }.Start();
@@ -57,11 +59,11 @@ namespace Evrinia.SimpleVC.Stub {
             }
         }
         static void Main(string[] args) {
-            if (args.Length != 1) {
-                Console.WriteLine("usage: WSServer.exe <port>");
+            if (args.Length != 1 && args.Length != 2) {
+                Console.WriteLine("usage: WSServer.exe <port> [admin login id]");
                 return;
             }
-            Start(int.Parse(args[0]));
+            Start(int.Parse(args[0]), args.Length == 2 ? args[1] : null);
             Console.WriteLine("serving on http://127.0.0.1:" + args[0] + "/");
             Thread.Sleep(Timeout.Infinite);
         }
