@@ -2197,7 +2197,7 @@ namespace Evrinia.SimpleVC.ClientApp
         {
             // Before login completes, all controls keep their designer state.
             if (WinFmApp.ClientBizLogic == null || WinFmApp.ClientBizLogic.LoginInfo == null) return;
-            // Users whose CustomerState is Demon cannot message the administrator.
+            // The administrator (CustomerState TSAdmin) cannot message the administrator.
             SendMsgToAdminMenuItem.Enabled = WinFmApp.ClientBizLogic.LoginInfo.User.CustomerState != CustomerState.TSAdmin;
             
             bool upSolution = WinFmApp.ClientBizLogic.NowSolution != null;
@@ -2531,7 +2531,7 @@ namespace Evrinia.SimpleVC.ClientApp
             //找到未读消息
             WhereList list = new WhereList();
             list.Add(new WhereNodeBoolean("IsReceived", false));
-            // Users whose CustomerState is Demon query messages addressed to receiver id 0.
+            // The administrator (CustomerState TSAdmin) queries messages addressed to receiver id 0.
             list.Add(new WhereNodeInt("ReceiverUserId", WinFmApp.ClientBizLogic.LoginInfo.User.CustomerState == CustomerState.TSAdmin
                                                             ? 0
                                                             : WinFmApp.ClientBizLogic.LoginInfo.User.AutoId));
@@ -2561,7 +2561,7 @@ namespace Evrinia.SimpleVC.ClientApp
                     if(!WinFmApp.MessageReceiveFmDict.ContainsKey(item.SenderUserId))
                     {
                         var fm = new AppForm.MessageReceiveFm();
-                        fm.TargetUser = new EnOnlineUser() { AutoId = item.SenderUserId, CustomerId = item.SenderCustomerId, CustomerName = item.SenderCustomerName, EmployeeName = item.ReceiverUserName };
+                        fm.TargetUser = new EnOnlineUser() { AutoId = item.SenderUserId, CustomerId = item.SenderCustomerId, CustomerName = item.SenderCustomerName, EmployeeName = item.SenderUserName };
                         WinFmApp.MessageReceiveFmDict.Add(item.SenderUserId, fm);
                         fm.Show();
                     }

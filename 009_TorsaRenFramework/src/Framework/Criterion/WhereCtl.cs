@@ -45,6 +45,11 @@ namespace TorsaRen.Framework.Criterion {
         /// </summary>
         public abstract WhereNode GetWhereNode();
 
+        /// <summary>
+        /// 显示条件 node（GetWhereNode 的结果）
+        /// </summary>
+        public abstract void SetWhereNode(WhereNode node);
+
         protected void AddEditor(Control editor) {
             editor.Dock = DockStyle.Fill;
             Controls.Add(editor);
@@ -73,6 +78,10 @@ namespace TorsaRen.Framework.Criterion {
             string v = box.Text.Trim();
             return v.Length == 0 ? null : new WhereNodeString(BindProperty, v, true);
         }
+
+        public override void SetWhereNode(WhereNode node) {
+            box.Text = ((WhereNodeString)node).Value;
+        }
     }
 
     /// <summary>
@@ -92,6 +101,11 @@ namespace TorsaRen.Framework.Criterion {
         public override WhereNode GetWhereNode() {
             return picker.Checked ? new WhereNodeDate(BindProperty, picker.Value) : null;
         }
+
+        public override void SetWhereNode(WhereNode node) {
+            picker.Value = ((WhereNodeDate)node).Value;
+            picker.Checked = true;
+        }
     }
 
     /// <summary>
@@ -109,6 +123,10 @@ namespace TorsaRen.Framework.Criterion {
 
         public override WhereNode GetWhereNode() {
             return box.CheckState == CheckState.Indeterminate ? null : new WhereNodeBoolean(BindProperty, box.Checked);
+        }
+
+        public override void SetWhereNode(WhereNode node) {
+            box.CheckState = ((WhereNodeBoolean)node).Value ? CheckState.Checked : CheckState.Unchecked;
         }
     }
 
@@ -141,6 +159,14 @@ namespace TorsaRen.Framework.Criterion {
             return atom.Enabled ? new WhereNodeInt(BindProperty, atom.CompareValue) : null;
         }
 
+        public override void SetWhereNode(WhereNode node) {
+            foreach (object item in box.Items) {
+                if (item is KeyText<long> && ((KeyText<long>)item).Key == ((WhereNodeInt)node).Value) {
+                    box.SelectedItem = item;
+                }
+            }
+        }
+
         protected override void OnCreateControl() {
             base.OnCreateControl();
             if (loaded || LoadItems == null) {
@@ -158,17 +184,39 @@ namespace TorsaRen.Framework.Criterion {
     }
 
     /// <summary>
-    /// 查询面板：收集其中各条件控件的条件，引发 Query；条件改变 QuerySleep 毫秒后自动查询
+    /// 查询面板：收集其中各条件控件的条件，引发 Query；条件改变 QuerySleep 毫秒后自动查询。
+    /// 给出 WhereRem 时，所在窗体下次打开时显示并查询上次所用的条件
     /// </summary>
     public class WhereControlPanel : Panel {
         Timer timer = new Timer();
+        IWhereRem whereRem;
+        string remembered = string.Empty;
 
         public WhereControlPanel() {
             QuerySleep = 500;
             timer.Tick += (s, e) => DoQuery();
         }
 
-        public IWhereRem WhereRem { get; set; }
+        /// <summary>
+        /// 记住的查询条件，键为 窗体名.面板名；设置时显示其中的默认条件并查询
+        /// </summary>
+        public IWhereRem WhereRem {
+            get { return whereRem; }
+            set {
+                whereRem = value;
+                foreach (WhereRemItem item in whereRem.ListItems(RemKey)) {
+                    if (item.IsDefault) {
+                        remembered = WhereListApply.ListToString(item.Where);
+                        SetWhere(this, item.Where);
+                    }
+                }
+                DoQuery();
+            }
+        }
+
+        string RemKey {
+            get { return FindForm().Name + "." + Name; }
+        }
 
         /// <summary>
         /// 缺省返回条数
@@ -183,6 +231,11 @@ namespace TorsaRen.Framework.Criterion {
             timer.Stop();
             WhereList where = new WhereList();
             Collect(this, where);
+            string text = WhereListApply.ListToString(where);
+            if (whereRem != null && text != remembered) {
+                remembered = text;
+                whereRem.Save(new WhereRemItem(new EnWhereRemItem() { Key = RemKey, Name = "上次查询条件", Value = text, IsDefault = true }));
+            }
             if (Query != null) {
                 Query(this, new WhereEventArgs(where));
             }
@@ -208,6 +261,21 @@ namespace TorsaRen.Framework.Criterion {
                 }
                 if (ctl == null) {
                     Collect(c, where);
+                }
+            }
+        }
+
+        static void SetWhere(Control parent, WhereList where) {
+            foreach (Control c in parent.Controls) {
+                WhereCtlBase ctl = c as WhereCtlBase;
+                if (ctl == null) {
+                    SetWhere(c, where);
+                    continue;
+                }
+                foreach (WhereNode node in where) {
+                    if (node.Property == ctl.BindProperty) {
+                        ctl.SetWhereNode(node);
+                    }
                 }
             }
         }
