@@ -106,6 +106,14 @@ namespace Evrinia.SimpleVC.ClientApp
             this.PublishTeacher_SquadIsShortNameCb = new System.Windows.Forms.CheckBox();
             this.PublishTeacher_CourseIsShortNameCb = new System.Windows.Forms.CheckBox();
             this.AllLikeUICfgCb = new System.Windows.Forms.CheckBox();
+            this.ColorTp = new System.Windows.Forms.TabPage();
+            this.label26 = new System.Windows.Forms.Label();
+            this.FocusedBackColorPnl = new System.Windows.Forms.Panel();
+            this.label27 = new System.Windows.Forms.Label();
+            this.LikeFocusedBackColorPnl = new System.Windows.Forms.Panel();
+            this.label28 = new System.Windows.Forms.Label();
+            this.ClashColorPnl = new System.Windows.Forms.Panel();
+            this.label29 = new System.Windows.Forms.Label();
             this.panel2 = new System.Windows.Forms.Panel();
             this.label13 = new System.Windows.Forms.Label();
             this.FontSizeCfgNud = new System.Windows.Forms.NumericUpDown();
@@ -115,6 +123,7 @@ namespace Evrinia.SimpleVC.ClientApp
             this.PrintTp.SuspendLayout();
             this.ExportTp.SuspendLayout();
             this.PublishTp.SuspendLayout();
+            this.ColorTp.SuspendLayout();
             this.panel2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.FontSizeCfgNud)).BeginInit();
             this.SuspendLayout();
@@ -179,6 +188,7 @@ namespace Evrinia.SimpleVC.ClientApp
             this.ConfigTc.Controls.Add(this.PrintTp);
             this.ConfigTc.Controls.Add(this.ExportTp);
             this.ConfigTc.Controls.Add(this.PublishTp);
+            this.ConfigTc.Controls.Add(this.ColorTp);
             this.ConfigTc.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ConfigTc.Location = new System.Drawing.Point(0, 104);
             this.ConfigTc.Name = "ConfigTc";
@@ -836,6 +846,86 @@ namespace Evrinia.SimpleVC.ClientApp
             this.PublishTp.Text = "网上课表发布";
             this.PublishTp.UseVisualStyleBackColor = true;
             // 
+            // ColorTp
+            // 
+            this.ColorTp.Controls.Add(this.label26);
+            this.ColorTp.Controls.Add(this.FocusedBackColorPnl);
+            this.ColorTp.Controls.Add(this.label27);
+            this.ColorTp.Controls.Add(this.LikeFocusedBackColorPnl);
+            this.ColorTp.Controls.Add(this.label28);
+            this.ColorTp.Controls.Add(this.ClashColorPnl);
+            this.ColorTp.Controls.Add(this.label29);
+            this.ColorTp.Location = new System.Drawing.Point(4, 21);
+            this.ColorTp.Name = "ColorTp";
+            this.ColorTp.Padding = new System.Windows.Forms.Padding(3);
+            this.ColorTp.Size = new System.Drawing.Size(589, 417);
+            this.ColorTp.TabIndex = 4;
+            this.ColorTp.Text = "配色";
+            this.ColorTp.UseVisualStyleBackColor = true;
+            // 
+            // label26
+            // 
+            this.label26.AutoSize = true;
+            this.label26.Location = new System.Drawing.Point(30, 34);
+            this.label26.Name = "label26";
+            this.label26.Size = new System.Drawing.Size(101, 12);
+            this.label26.TabIndex = 0;
+            this.label26.Text = "焦点背景色：";
+            // 
+            // FocusedBackColorPnl
+            // 
+            this.FocusedBackColorPnl.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.FocusedBackColorPnl.Location = new System.Drawing.Point(150, 30);
+            this.FocusedBackColorPnl.Name = "FocusedBackColorPnl";
+            this.FocusedBackColorPnl.Size = new System.Drawing.Size(80, 20);
+            this.FocusedBackColorPnl.TabIndex = 1;
+            this.FocusedBackColorPnl.DoubleClick += new System.EventHandler(this.ColorPnl_DoubleClick);
+            // 
+            // label27
+            // 
+            this.label27.AutoSize = true;
+            this.label27.Location = new System.Drawing.Point(30, 66);
+            this.label27.Name = "label27";
+            this.label27.Size = new System.Drawing.Size(101, 12);
+            this.label27.TabIndex = 2;
+            this.label27.Text = "相关焦点背景色：";
+            // 
+            // LikeFocusedBackColorPnl
+            // 
+            this.LikeFocusedBackColorPnl.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.LikeFocusedBackColorPnl.Location = new System.Drawing.Point(150, 62);
+            this.LikeFocusedBackColorPnl.Name = "LikeFocusedBackColorPnl";
+            this.LikeFocusedBackColorPnl.Size = new System.Drawing.Size(80, 20);
+            this.LikeFocusedBackColorPnl.TabIndex = 3;
+            this.LikeFocusedBackColorPnl.DoubleClick += new System.EventHandler(this.ColorPnl_DoubleClick);
+            // 
+            // label28
+            // 
+            this.label28.AutoSize = true;
+            this.label28.Location = new System.Drawing.Point(30, 98);
+            this.label28.Name = "label28";
+            this.label28.Size = new System.Drawing.Size(101, 12);
+            this.label28.TabIndex = 4;
+            this.label28.Text = "冲突背景色：";
+            // 
+            // ClashColorPnl
+            // 
+            this.ClashColorPnl.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.ClashColorPnl.Location = new System.Drawing.Point(150, 94);
+            this.ClashColorPnl.Name = "ClashColorPnl";
+            this.ClashColorPnl.Size = new System.Drawing.Size(80, 20);
+            this.ClashColorPnl.TabIndex = 5;
+            this.ClashColorPnl.DoubleClick += new System.EventHandler(this.ColorPnl_DoubleClick);
+            // 
+            // label29
+            // 
+            this.label29.AutoSize = true;
+            this.label29.Location = new System.Drawing.Point(30, 134);
+            this.label29.Name = "label29";
+            this.label29.Size = new System.Drawing.Size(149, 12);
+            this.label29.TabIndex = 6;
+            this.label29.Text = "双击色块，在调色板中选取颜色";
+            // 
             // label23
             // 
             this.label23.AutoSize = true;
@@ -1088,6 +1178,8 @@ namespace Evrinia.SimpleVC.ClientApp
             this.ExportTp.PerformLayout();
             this.PublishTp.ResumeLayout(false);
             this.PublishTp.PerformLayout();
+            this.ColorTp.ResumeLayout(false);
+            this.ColorTp.PerformLayout();
             this.panel2.ResumeLayout(false);
             this.panel2.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.FontSizeCfgNud)).EndInit();
@@ -1180,5 +1272,13 @@ namespace Evrinia.SimpleVC.ClientApp
         private System.Windows.Forms.Label label24;
         private System.Windows.Forms.ComboBox Publish_SplitOfAct;
         private System.Windows.Forms.Label label25;
+        private System.Windows.Forms.TabPage ColorTp;
+        private System.Windows.Forms.Label label26;
+        private System.Windows.Forms.Panel FocusedBackColorPnl;
+        private System.Windows.Forms.Label label27;
+        private System.Windows.Forms.Panel LikeFocusedBackColorPnl;
+        private System.Windows.Forms.Label label28;
+        private System.Windows.Forms.Panel ClashColorPnl;
+        private System.Windows.Forms.Label label29;
     }
 }

@@ -23,6 +23,11 @@ namespace Evrinia.SimpleVC.ClientApp
             InitializeComponent();
         }
 
+        /// <summary>
+        /// 打开时显示配色页(功能 配色)
+        /// </summary>
+        public bool IsColorConfig { get; set; }
+
         private void ColorPnl_DoubleClick(object sender, EventArgs e)
         {
             // sender must be a Panel. The dialog opens on the panel's current colour, and
@@ -106,6 +111,10 @@ namespace Evrinia.SimpleVC.ClientApp
 
 
 
+            DrawComm.ViewStyle.ColorCfg.FocusedBackColor = FocusedBackColorPnl.BackColor;
+            DrawComm.ViewStyle.ColorCfg.LikeFocusedBackColor = LikeFocusedBackColorPnl.BackColor;
+            DrawComm.ViewStyle.ColorCfg.ClashColor = ClashColorPnl.BackColor;
+
             DrawComm.ViewStyle.AutoSave = AutoSaveCb.Checked;
             DrawComm.ViewStyle.AllLikeUICfg = AllLikeUICfgCb.Checked;
 
@@ -116,6 +125,8 @@ namespace Evrinia.SimpleVC.ClientApp
             // The save runs once, after every field above has been assigned, so the stored config
             // is written as a whole.
             DrawComm.ViewStyle.SaveScheduleViewCfg();
+            // 打开的课表窗口按新的设置重画
+            WinFmApp.UI.ToSurfaceMessageHandler(this, Message_ToSurface.ViewStyleChanged, null);
         }
 
         private void ConfigViewFm_Load(object sender, EventArgs e)
@@ -207,6 +218,12 @@ namespace Evrinia.SimpleVC.ClientApp
             PublishClassroom_CourseIsShortNameCb.Checked = DrawComm.ViewStyle.PublishCfg.Classroom_CourseIsShortName;
 
 
+
+            FocusedBackColorPnl.BackColor = DrawComm.ViewStyle.ColorCfg.FocusedBackColor;
+            LikeFocusedBackColorPnl.BackColor = DrawComm.ViewStyle.ColorCfg.LikeFocusedBackColor;
+            ClashColorPnl.BackColor = DrawComm.ViewStyle.ColorCfg.ClashColor;
+            if (IsColorConfig)
+                ConfigTc.SelectedTab = ColorTp;
 
             AutoSaveCb.Checked = DrawComm.ViewStyle.AutoSave;
             AllLikeUICfgCb.Checked = DrawComm.ViewStyle.AllLikeUICfg;

@@ -66,6 +66,18 @@ namespace Evrinia.SimpleVC.ClientApp
                 case (int)FunctionTree.misc.ViewConfig:
                     fm = new ConfigFm_Schedule();
                     break;
+                case (int)FunctionTree.misc.SetColorConfig:
+                    fm = new ConfigFm_Schedule { IsColorConfig = true };
+                    break;
+                case (int)FunctionTree.misc.VC4ViewUserInfo:
+                    fm = new UserInfoFm();
+                    break;
+                case (int)FunctionTree.misc.UserEdit:
+                    fm = new UserInfoFm { IsEdit = true };
+                    break;
+                case (int)FunctionTree.misc.VC4ModifyPwd:
+                    fm = new ModifyPasswordFm();
+                    break;
             }
             if (fm != null)
             {

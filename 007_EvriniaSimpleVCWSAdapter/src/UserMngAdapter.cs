@@ -63,7 +63,10 @@ namespace Evrinia.SimpleVC.WSAdapter
             // The user argument is never sent. The service applies the change to the account tied
             // to the current session, so oldValue and newValue are the only inputs.
             UserMngRef.KeyTextOfBoolean remoteReturnValue = GetSvc().ModifyUserPassword(oldValue, newValue);
-            return LocalRemote.Convert<UserMngRef.KeyTextOfBoolean, KeyText<bool>>(remoteReturnValue);
+            KeyText<bool> localReturnValue = LocalRemote.Convert<UserMngRef.KeyTextOfBoolean, KeyText<bool>>(remoteReturnValue);
+            // ReLogin 用新口令
+            if (localReturnValue.Key) ThisModule.NowPassword = newValue;
+            return localReturnValue;
         }
 
         public void WriteVCSolutionBizLog(int userEventId, long solutionId, bool isSuccessfulEvent, string eventContent)

@@ -123,6 +123,23 @@ namespace Evrinia.SimpleVC.ClientBizLogic {
                 return new KeyText<bool>(false, ex.Message);
             }
         }
+
+        public EnEMCustomer GetCustomerInfo() {
+            return Adapter.UserMng.GetCustomerInfo();
+        }
+
+        public KeyText<bool> AddUserInfoModifyRequest(EnEMCustomerInfoModifyRequest value) {
+            var kt = Adapter.UserMng.AddUserInfoModifyRequest(value);
+            if (kt.Key) {
+                LoginInfo.User.CustomerName = value.CustomerName;
+                LoginInfo.User.EmployeeName = value.EmployeeName;
+            }
+            return kt;
+        }
+
+        public KeyText<bool> ModifyUserPassword(string oldValue, string newValue) {
+            return Adapter.UserMng.ModifyUserPassword(LoginInfo.User, oldValue, newValue);
+        }
         #endregion
 
         #region 消息与服务

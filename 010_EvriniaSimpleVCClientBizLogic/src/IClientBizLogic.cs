@@ -36,6 +36,12 @@ namespace Evrinia.SimpleVC {
         IConfig GetUserConfig();
         IWhereRem GetUserWhereRem();
         KeyText<bool> ResetUserConfig();
+        EnEMCustomer GetCustomerInfo();
+        /// <summary>
+        /// 修改单位与用户的名称；成功时 LoginInfo.User 随之改名
+        /// </summary>
+        KeyText<bool> AddUserInfoModifyRequest(EnEMCustomerInfoModifyRequest value);
+        KeyText<bool> ModifyUserPassword(string oldValue, string newValue);
 
         IList<EnEMMessage> QueryMessage(WhereList where);
         KeyText<EnEMMessage> AddMessage(EnEMMessage value);

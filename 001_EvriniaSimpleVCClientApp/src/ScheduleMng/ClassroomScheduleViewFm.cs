@@ -267,6 +267,7 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
             switch (message)
             {
                 case Message_ToSurface.NowSolutionChanged:
+                case Message_ToSurface.ViewStyleChanged:
                 case Message_ToSurface.LessonChanged:
                     // These messages redraw the grid; the cases below only reload the data into
                     // it.

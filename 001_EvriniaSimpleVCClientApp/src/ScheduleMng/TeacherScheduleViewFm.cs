@@ -285,6 +285,7 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
             switch (message)
             {
                 case Message_ToSurface.NowSolutionChanged:
+                case Message_ToSurface.ViewStyleChanged:
                     this.ReLoadSchedule();
                     break;
                 case Message_ToSurface.LessonChanged:

@@ -82,6 +82,7 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
             switch (message)
             {
                 case Message_ToSurface.NowSolutionChanged:
+                case Message_ToSurface.ViewStyleChanged:
                 case Message_ToSurface.BaseDataChanged:
                 case Message_ToSurface.LessonChanged:
                     ReLoadSchedule();
