@@ -27,7 +27,7 @@ namespace SimpleVC.Tests {
             l.Start();
             int port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
-            server = WSServer.Start(port);
+            server = WSServer.Start(port, "admin");
             Url = "http://127.0.0.1:" + port + "/";
         }
 
@@ -118,7 +118,7 @@ namespace SimpleVC.Tests {
             });
         }
 
-        ClientBizLogicImpl Register(string loginId) {
+        internal ClientBizLogicImpl Register(string loginId) {
             return Register(url, loginId);
         }
 
