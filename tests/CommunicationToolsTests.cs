@@ -114,6 +114,9 @@ namespace SimpleVC.Tests {
                     Assert.Equal("m2b", Find<WhereCtlString>(fm, "whereCtlString3").Controls.OfType<TextBox>().Single().Text);
                     Assert.Equal(1, Find<DataGridView>(fm, "MainGrid").Rows.Count);
                     Click(fm, "ReceiveTs");
+                    // 已打开的聊天窗口再次“查看与接受”只是提到前面
+                    Click(fm, "ReceiveTs");
+                    Assert.Single(Application.OpenForms.OfType<MessageReceiveFm>());
                 }),
                 On<MessageReceiveFm>(fm => fm.Close()),
                 On<MessageMngFm>(fm => fm.Close()),

@@ -133,10 +133,17 @@ namespace Evrinia.SimpleVC.ClientApp.AppForm
 
         private void ReceiveTs_Click(object sender, EventArgs e)
         {
-            var foo = new MessageReceiveFm();
-            foo.TargetUser = GetTarget(Bind.Current);
+            var target = GetTarget(Bind.Current);
             // Windows are registered by the target's AutoId, so administrator targets share one
-            // key.
+            // key; a window already open for the target is brought to the front.
+            MessageReceiveFm foo;
+            if (WinFmApp.MessageReceiveFmDict.TryGetValue(target.AutoId, out foo))
+            {
+                foo.Activate();
+                return;
+            }
+            foo = new MessageReceiveFm();
+            foo.TargetUser = target;
             WinFmApp.MessageReceiveFmDict.Add(foo.TargetUser.AutoId, foo);
             foo.Show();
         }
