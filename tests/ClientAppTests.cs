@@ -94,6 +94,8 @@ namespace SimpleVC.Tests {
                     }));
                 }
             };
+            // Mono 只把计时器挂到已有消息队列的线程上，否则要等某个窗体被激活；先给本线程建好队列
+            Application.DoEvents();
             timer.Start();
             try {
                 show();
