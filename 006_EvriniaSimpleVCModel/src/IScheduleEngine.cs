@@ -43,6 +43,18 @@ namespace Evrinia.SimpleVC.Model
         /// 不是 AbsRule.Empty 时规则不允许在该时间排课
         /// </summary>
         AbsRule GetRule(ISlnEntity entity, VcTime time);
+        /// <summary>
+        /// 活动排在该时间时与其它已排活动（except 除外）共用班级、教师或非共享场地；time 为 null 时为 false
+        /// </summary>
+        bool IsClash(EnVCLessonActEgn act, VcTime time, EnVCLessonActEgn except);
+        /// <summary>
+        /// 把活动排到该时间（null 为取出待排）；swapAct 不为 null 时它排到 act 原来的时间
+        /// </summary>
+        void MoveAct(EnVCLessonActEgn act, VcTime time, EnVCLessonActEgn swapAct);
+        /// <summary>
+        /// 按排课的种类自动排课，锁定与固定的活动不动
+        /// </summary>
+        void Schedule(ScheduleKind kind);
         VcFailLsnActContainer GetFailedActList();
         VcTeacherFailActContainer GetTeacherFailActList();
     }

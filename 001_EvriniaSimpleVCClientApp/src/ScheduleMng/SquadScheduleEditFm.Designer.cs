@@ -20,6 +20,7 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
             this.MainSplit = new System.Windows.Forms.SplitContainer();
             this.SquadLsnGrid = new System.Windows.Forms.DataGridView();
             this.squadDataGrid1 = new Evrinia.SimpleVC.ClientApp.ScheduleMng.TeacherScheduleViewGrid();
+            this.ToBeArrangedGrid = new System.Windows.Forms.DataGridView();
             this.MTool = new System.Windows.Forms.ToolStrip();
             this.CloseOtherScheduleFmTs = new System.Windows.Forms.ToolStripButton();
             this.LockTs = new System.Windows.Forms.ToolStripButton();
@@ -30,6 +31,7 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
             this.MainSplit.Panel2.SuspendLayout();
             this.MainSplit.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.SquadLsnGrid)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ToBeArrangedGrid)).BeginInit();
             this.MTool.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -49,8 +51,9 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
             // MainSplit.Panel2
             // 
             this.MainSplit.Panel2.Controls.Add(this.squadDataGrid1);
+            this.MainSplit.Panel2.Controls.Add(this.ToBeArrangedGrid);
             this.MainSplit.Panel2MinSize = 125;
-            this.MainSplit.Size = new System.Drawing.Size(472, 322);
+            this.MainSplit.Size = new System.Drawing.Size(672, 422);
             this.MainSplit.SplitterDistance = 75;
             this.MainSplit.TabIndex = 1;
             // 
@@ -64,7 +67,7 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
             this.SquadLsnGrid.Name = "SquadLsnGrid";
             this.SquadLsnGrid.ReadOnly = true;
             this.SquadLsnGrid.RowTemplate.Height = 23;
-            this.SquadLsnGrid.Size = new System.Drawing.Size(472, 75);
+            this.SquadLsnGrid.Size = new System.Drawing.Size(672, 75);
             this.SquadLsnGrid.TabIndex = 0;
             this.SquadLsnGrid.DoubleClick += new System.EventHandler(this.SquadLsnGrid_DoubleClick);
             // 
@@ -74,8 +77,25 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
             this.squadDataGrid1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.squadDataGrid1.Location = new System.Drawing.Point(0, 0);
             this.squadDataGrid1.Name = "squadDataGrid1";
-            this.squadDataGrid1.Size = new System.Drawing.Size(472, 243);
+            this.squadDataGrid1.Size = new System.Drawing.Size(472, 343);
             this.squadDataGrid1.TabIndex = 1;
+            // 
+            // ToBeArrangedGrid
+            // 
+            this.ToBeArrangedGrid.AllowUserToAddRows = false;
+            this.ToBeArrangedGrid.AllowUserToDeleteRows = false;
+            this.ToBeArrangedGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.ToBeArrangedGrid.Dock = System.Windows.Forms.DockStyle.Right;
+            this.ToBeArrangedGrid.Location = new System.Drawing.Point(472, 0);
+            this.ToBeArrangedGrid.MultiSelect = false;
+            this.ToBeArrangedGrid.Name = "ToBeArrangedGrid";
+            this.ToBeArrangedGrid.ReadOnly = true;
+            this.ToBeArrangedGrid.RowTemplate.Height = 23;
+            this.ToBeArrangedGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.ToBeArrangedGrid.Size = new System.Drawing.Size(200, 343);
+            this.ToBeArrangedGrid.TabIndex = 2;
+            this.ToBeArrangedGrid.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ToBeArrangedGrid_MouseDown);
+            this.ToBeArrangedGrid.MouseUp += new System.Windows.Forms.MouseEventHandler(this.DropMouseUp);
             // 
             // MTool
             // 
@@ -89,7 +109,7 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
             this.RuleTs});
             this.MTool.Location = new System.Drawing.Point(0, 0);
             this.MTool.Name = "MTool";
-            this.MTool.Size = new System.Drawing.Size(472, 31);
+            this.MTool.Size = new System.Drawing.Size(672, 31);
             this.MTool.TabIndex = 0;
             this.MTool.Text = "toolStrip1";
             // 
@@ -131,7 +151,7 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(472, 353);
+            this.ClientSize = new System.Drawing.Size(672, 453);
             this.Controls.Add(this.MainSplit);
             this.Controls.Add(this.MTool);
             this.MinimizeBox = false;
@@ -140,10 +160,12 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
             this.Text = "班级课表";
             this.Load += new System.EventHandler(this.SquadScheduleEditFm_Load);
             this.Shown += new System.EventHandler(this.SquadScheduleEditFm_Shown);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SquadScheduleEditFm_FormClosing);
             this.MainSplit.Panel1.ResumeLayout(false);
             this.MainSplit.Panel2.ResumeLayout(false);
             this.MainSplit.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.SquadLsnGrid)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ToBeArrangedGrid)).EndInit();
             this.MTool.ResumeLayout(false);
             this.MTool.PerformLayout();
             this.ResumeLayout(false);
@@ -155,6 +177,7 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
         private TeacherScheduleViewGrid squadDataGrid1;
         private System.Windows.Forms.SplitContainer MainSplit;
         private System.Windows.Forms.DataGridView SquadLsnGrid;
+        private System.Windows.Forms.DataGridView ToBeArrangedGrid;
         private System.Windows.Forms.ToolStrip MTool;
         private System.Windows.Forms.ToolStripButton LockTs;
         private System.Windows.Forms.ToolStripButton unLockTs;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 
 using Evrinia.SimpleVC.ClientBizLogic;
@@ -12,7 +13,8 @@ using TorsaRen.Extend.ControlEx;
 namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
 {
     /// <summary>
-    /// 班级课表：上方为班主任与班级的课务，下方为课表
+    /// 班级课表：上方为班主任与班级的课务，下方为课表与待排的课节。
+    /// 按住课表中未固定、未锁定的课节（或待排列表中的一行）拖到另一格放下即移到该时间（与那里可移动的课节对调），拖到待排列表即取出
     /// </summary>
     public partial class SquadScheduleEditFm : Form, IEntityScheduleFm, IUIModule, IMemoryForm
     {
@@ -55,10 +57,13 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
         }
 
         IGridViewBind<ViewEntityCommon> LessonGridBind;
+        IGridViewBind<ViewLessonAct> ToBeArrangedBind;
+        ScheduleEditDataBag EditData = new ScheduleEditDataBag();
 
         private void SquadScheduleEditFm_Load(object sender, EventArgs e)
         {
             this.LessonGridBind = new GridViewBind<ViewEntityCommon>(this.SquadLsnGrid, WinFmApp.UserConfig, WinFmApp.BindToExcel);
+            this.ToBeArrangedBind = new GridViewBind<ViewLessonAct>(this.ToBeArrangedGrid, WinFmApp.UserConfig, WinFmApp.BindToExcel);
             this.ReLoadSchedule();
         }
 
@@ -72,8 +77,98 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
                 cell.IsSquadSchedule = true;
                 cell.MouseClick += new MouseEventHandler(this.CellClickHandler);
                 cell.MouseDoubleClick += new MouseEventHandler(this.CellDoubleClickHandler);
+                cell.MouseDown += new MouseEventHandler(this.CellMouseDown);
+                cell.MouseUp += new MouseEventHandler(this.DropMouseUp);
             }
         }
+
+        #region 拖放课节
+
+        /// <summary>
+        /// 格子中可与拖来的课节对调的课节：本格时间上第一个未固定、未锁定的其它课节
+        /// </summary>
+        private EnVCLessonActEgn SwapAct(TeacherScheduleViewCell cell, EnVCLessonActEgn act)
+        {
+            if (cell.ViewActs != null)
+                foreach (ViewLessonAct viewAct in cell.ViewActs)
+                    if (viewAct.Value != act && viewAct.Value.IsFree && viewAct.Value.Time == cell.Time)
+                        return viewAct.Value;
+            return null;
+        }
+
+        /// <summary>
+        /// 开始拖放：算出各课时的规则、是否冲突（对调时含对调课节回到原时间）与可否放下（有效课时、规则不禁止、不冲突）
+        /// </summary>
+        private void BeginDrop(EnVCLessonActEgn act)
+        {
+            IScheduleEngine engine = WinFmApp.ClientBizLogic.ScheduleEngine;
+            VcSolution solution = new VcSolution(WinFmApp.ClientBizLogic.NowSolution);
+            EditData.Value = ScheduleEditGridState.InDrop;
+            EditData.DropSourceAct = act;
+            EditData.DropRuleMatrix = new VcTimeMatrix<AbsRule>();
+            EditData.ClashMatrix = new VcTimeMatrix<bool>();
+            EditData.DropAllowMatrix = new VcTimeMatrix<bool>();
+            foreach (TeacherScheduleViewCell cell in this.squadDataGrid1.EachCell())
+            {
+                EnVCLessonActEgn swap = SwapAct(cell, act);
+                EditData.DropRuleMatrix[cell.Time] = engine.GetRule(act.Lesson, cell.Time);
+                EditData.ClashMatrix[cell.Time] = engine.IsClash(act, cell.Time, swap) || (swap != null && engine.IsClash(swap, act.Time, act));
+                EditData.DropAllowMatrix[cell.Time] = solution.TimeIsEnabled(cell.Time, false) && EditData.DropRuleMatrix[cell.Time] == AbsRule.Empty
+                    && !EditData.ClashMatrix[cell.Time] && (swap == null || act.Time == null || engine.GetRule(swap.Lesson, act.Time) == AbsRule.Empty);
+                cell.EditState = cell.Time == act.Time ? ScheduleEditCellState.dropSource
+                    : EditData.DropAllowMatrix[cell.Time] ? ScheduleEditCellState.dropTarget : ScheduleEditCellState.dropCommon;
+                cell.DropClash = EditData.ClashMatrix[cell.Time];
+                cell.Refresh();
+            }
+        }
+
+        private void CellMouseDown(object sender, MouseEventArgs e)
+        {
+            TeacherScheduleViewCell cell = sender as TeacherScheduleViewCell;
+            if (e.Button != MouseButtons.Left || cell.ViewActs == null)
+                return;
+            foreach (ViewLessonAct viewAct in cell.ViewActs)
+            {
+                if (viewAct.Value.IsFree && viewAct.Value.Time == cell.Time)
+                {
+                    BeginDrop(viewAct.Value);
+                    return;
+                }
+            }
+        }
+
+        private void ToBeArrangedGrid_MouseDown(object sender, MouseEventArgs e)
+        {
+            DataGridView.HitTestInfo hit = ToBeArrangedGrid.HitTest(e.X, e.Y);
+            if (e.Button == MouseButtons.Left && hit.RowIndex >= 0)
+                BeginDrop((ToBeArrangedGrid.Rows[hit.RowIndex].DataBoundItem as ViewLessonAct).Value);
+        }
+
+        /// <summary>
+        /// 松开鼠标：放在可以放下的格子上则移到该时间，放在待排列表上则取出；其它地方不动
+        /// </summary>
+        private void DropMouseUp(object sender, MouseEventArgs e)
+        {
+            if (EditData.Value != ScheduleEditGridState.InDrop)
+                return;
+            EnVCLessonActEgn act = EditData.DropSourceAct;
+            EditData.Value = ScheduleEditGridState.Common;
+            foreach (TeacherScheduleViewCell cell in this.squadDataGrid1.EachCell())
+            {
+                cell.EditState = ScheduleEditCellState.common;
+                cell.DropClash = false;
+                cell.Refresh();
+            }
+
+            Point point = Control.MousePosition;
+            TeacherScheduleViewCell target = this.squadDataGrid1.GetChildAtPoint(this.squadDataGrid1.PointToClient(point)) as TeacherScheduleViewCell;
+            if (ToBeArrangedGrid.ClientRectangle.Contains(ToBeArrangedGrid.PointToClient(point)) && act.IsInSchedule)
+                WinFmApp.ClientBizLogic.ScheduleEngine.MoveAct(act, null, null);
+            else if (target != null && target.Time != act.Time && EditData.DropAllowMatrix[target.Time])
+                WinFmApp.ClientBizLogic.ScheduleEngine.MoveAct(act, target.Time, SwapAct(target, act));
+        }
+
+        #endregion
 
         /// <summary>
         /// 单击格子：浮动课表显示该课节第一个教师的课表
@@ -201,6 +296,7 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
             foreach (EnVCLesson lesson in WinFmApp.ClientBizLogic.ScheduleEngine.ListSquadLesson(Squad))
                 list.Add(ViewEntityBuilder.GetViewEntity(provider, lesson));
             LessonGridBind.Binding(list);
+            ToBeArrangedBind.Binding(schedule.ToBeArrangedList);
 
             foreach (TeacherScheduleViewCell cell in this.squadDataGrid1.EachCell())
             {
@@ -248,6 +344,15 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
         private void SquadScheduleEditFm_Shown(object sender, EventArgs e)
         {
             new FormMemoryImpl(this, WinFmApp.ClientConfig, "FormRem");
+        }
+
+        /// <summary>
+        /// 用户设置了自动保存（且上次自动保存没有失败）时，关闭课表即保存；随主窗体关闭时由主窗体询问是否保存
+        /// </summary>
+        private void SquadScheduleEditFm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (DrawComm.ViewStyle.AutoSave && !ScheduleFmComm.CancelAutoSave && e.CloseReason != CloseReason.MdiFormClosing)
+                ScheduleFmComm.SaveSolution(e);
         }
     }
 }

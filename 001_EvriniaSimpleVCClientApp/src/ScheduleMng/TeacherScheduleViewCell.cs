@@ -42,6 +42,12 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
         /// </summary>
         public AbsRule Rule { get; set; }
 
+        /// <summary>
+        /// 班级课表拖放课节时格子的状态（dropSource 源格，dropTarget 可以放下）与放下是否冲突；随下次 Refresh 显示
+        /// </summary>
+        public ScheduleEditCellState EditState { get; set; }
+        public bool DropClash { get; set; }
+
         public IList<ViewLessonAct> ViewActs 
         {
             get
@@ -54,6 +60,8 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
                 // assigned again.
                 _ViewActs = value;
                 this.Refresh();
+                // 固定、锁定的标记在 OnPaint 中画，文字未变时也要重画
+                this.Invalidate();
             }
         }
 
@@ -122,6 +130,12 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
                 else
                     this.BackColor = _IsFocuse ? StyleMng.ColorCfg.FocusedBackColor : ColorConfig.DefaultBackColor;
             }
+            if (EditState == ScheduleEditCellState.dropSource)
+                this.BackColor = StyleMng.ColorCfg.FocusedBackColor;
+            else if (EditState == ScheduleEditCellState.dropTarget)
+                this.BackColor = StyleMng.ColorCfg.LikeFocusedBackColor;
+            else if (DropClash)
+                this.BackColor = StyleMng.ColorCfg.ClashColor;
 
         }
 

@@ -85,6 +85,39 @@ namespace Evrinia.SimpleVC.ClientBizLogic.ScheduleEngine {
         }
 
         /// <summary>
+        /// 把活动排到该时间（time 为 null 时取出为待排）；swapAct 不为 null 时它排到 act 原来的时间
+        /// </summary>
+        public void MoveAct(EnVCLessonActEgn act, VcTime time, EnVCLessonActEgn swapAct) {
+            bool modified = IsModified;
+            if (swapAct != null) swapAct.TimeValue = act.TimeValue;
+            act.TimeValue = time == null ? 0 : time.Int32Value;
+            Changed(modified);
+        }
+
+        /// <summary>
+        /// 简单的排法：按种类取出要排的未锁定、未固定的活动（仅排待安排：待排的；清除重排：全部，先都取出；
+        /// 继续排课：失败列表中的；优化课表：全部），逐个取出再排到方案中第一个规则不禁止、班级教师场地都空闲的课时，
+        /// 没有这样的课时则为待排
+        /// </summary>
+        public void Schedule(ScheduleKind kind) {
+            bool modified = IsModified;
+            var failed = GetFailedActList();
+            IEnumerable<EnVCLessonActEgn> acts = Acts;
+            if (kind == ScheduleKind.OnlyFailedAct) acts = failed.TimeIsVoidActList;
+            else if (kind == ScheduleKind.ContinueSchedule)
+                acts = failed.TchClashActList.Concat(failed.ClsrmClashActList).Concat(failed.EstopActList).Concat(failed.TimeIsVoidActList).Concat(failed.DblLsnStartTimeVoidActList);
+            var list = acts.Where(x => x.IsFree).Distinct().ToList();
+            if (kind == ScheduleKind.ReSchedule) list.ForEach(x => x.TimeValue = 0);
+            var times = new VcSolution(Owner.NowSolution).EachTime().ToList();
+            foreach (var act in list) {
+                act.TimeValue = 0;
+                var time = times.FirstOrDefault(t => GetRule(act.Lesson, t) == AbsRule.Empty && !IsClash(act, t, null));
+                act.TimeValue = time == null ? 0 : time.Int32Value;
+            }
+            Changed(modified);
+        }
+
+        /// <summary>
         /// 把改动过的活动的时间和状态送到服务端
         /// </summary>
         public KeyText<WSAdapterResultKind> Save() {
@@ -184,7 +217,6 @@ namespace Evrinia.SimpleVC.ClientBizLogic.ScheduleEngine {
         public VcFailLsnActContainer GetFailedActList() {
             var ret = new VcFailLsnActContainer();
             var solution = new VcSolution(Owner.NowSolution);
-            var p = Owner.BaseDataMng.BaseDataProvider;
             var placed = new List<EnVCLessonActEgn>();
             foreach (var act in Acts) {
                 if (act.IsInSchedule && solution.TimeIsEnabled(act.Time, false)) placed.Add(act);
@@ -192,10 +224,33 @@ namespace Evrinia.SimpleVC.ClientBizLogic.ScheduleEngine {
             }
             foreach (var slot in placed.GroupBy(x => x.TimeValue)) {
                 AddClash(ret.TchClashActList, slot, x => x.Lesson.TeacherIdList);
-                AddClash(ret.ClsrmClashActList, slot, x => x.Lesson.ClassroomIdList.Where(id => { var c = p.TryGetClassroom(id); return c != null && !c.IsShare; }));
+                AddClash(ret.ClsrmClashActList, slot, x => x.Lesson.ClassroomIdList.Where(IsSingleUse));
             }
             foreach (var act in placed.Where(x => GetRule(x.Lesson, x.Time) != AbsRule.Empty)) ret.EstopActList.Add(act);
             return ret;
+        }
+
+        /// <summary>
+        /// 场地存在且不共享
+        /// </summary>
+        private bool IsSingleUse(long classroomId) {
+            var c = Owner.BaseDataMng.BaseDataProvider.TryGetClassroom(classroomId);
+            return c != null && !c.IsShare;
+        }
+
+        /// <summary>
+        /// 课务占用的班级、教师与非共享场地
+        /// </summary>
+        private IEnumerable<Tuple<Type, long>> Users(EnVCLesson lesson) {
+            return lesson.EachSquadId().Select(id => Tuple.Create(typeof(EnVCSquad), id))
+                .Concat(lesson.TeacherIdList.Where(id => id > 0).Select(id => Tuple.Create(typeof(EnVCTeacher), id)))
+                .Concat(lesson.ClassroomIdList.Where(IsSingleUse).Select(id => Tuple.Create(typeof(EnVCClassroom), id)));
+        }
+
+        public bool IsClash(EnVCLessonActEgn act, VcTime time, EnVCLessonActEgn except) {
+            if (time == null) return false;
+            var users = Users(act.Lesson).ToList();
+            return Acts.Any(x => x != act && x != except && x.TimeValue == time.Int32Value && Users(x.Lesson).Intersect(users).Any());
         }
 
         private static void AddClash(IList<EnVCLessonActEgn> list, IEnumerable<EnVCLessonActEgn> slot, Func<EnVCLessonActEgn, IEnumerable<long>> ids) {
