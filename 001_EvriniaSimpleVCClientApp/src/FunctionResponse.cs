@@ -60,6 +60,12 @@ namespace Evrinia.SimpleVC.ClientApp
                 case (int)FunctionTree.Rule.SpecialLessonRule:
                     fm = new SpecialLsnRuleFm();
                     break;
+                case (int)FunctionTree.ScheduleMng.AutoLesson:
+                    fm = new ScheduleFm();
+                    break;
+                case (int)FunctionTree.ScheduleMng.LockActManager:
+                    fm = new ScheduleMng.LockActMngFm();
+                    break;
                 case (int)FunctionTree.ScheduleMng.ExportWordSqd:
                     fm = new ExportToWordSqdFm();
                     break;

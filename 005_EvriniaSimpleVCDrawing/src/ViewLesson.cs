@@ -104,6 +104,10 @@ namespace Evrinia.SimpleVC.Drawing {
         public string ClassroomNames {
             get { return SquadLesson.ClassroomNames; }
         }
+        [GridBindColumn(Title = "状态", Sequence = 6)]
+        public string StateText {
+            get { return Value.IsFixed ? "固定" : Value.IsLocked ? "锁定" : null; }
+        }
     }
 
     /// <summary>
