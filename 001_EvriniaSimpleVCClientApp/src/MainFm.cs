@@ -831,6 +831,8 @@ namespace Evrinia.SimpleVC.ClientApp
             // 
             this.FunctionNameTb.Name = "FunctionNameTb";
             this.FunctionNameTb.Size = new System.Drawing.Size(100, 25);
+            // Mono 按空文字定 ToolStripTextBox 的宽度，以最小宽度保持设计时的宽度（MemberNameTb 同）
+            this.FunctionNameTb.TextBox.MinimumSize = new System.Drawing.Size(this.FunctionNameTb.Width, 0);
             this.FunctionNameTb.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FunctionTb_KeyDown);
             // 
             // FunctionQueryTs
@@ -990,6 +992,7 @@ namespace Evrinia.SimpleVC.ClientApp
             // 
             this.MemberNameTb.Name = "MemberNameTb";
             this.MemberNameTb.Size = new System.Drawing.Size(100, 25);
+            this.MemberNameTb.TextBox.MinimumSize = new System.Drawing.Size(this.MemberNameTb.Width, 0);
             this.MemberNameTb.ToolTipText = "可以在“基础数据分组及规则”中对班级、科目、教师进行分组以方便选择";
             this.MemberNameTb.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MemberNameTb_KeyDown);
             // 
