@@ -48,20 +48,20 @@ namespace SimpleVC.Tests {
             WinFmApp.WinFmAppInit();
         }
 
-        class Step {
+        internal class Step {
             public Type Form;
             public Action<Form> Act;
             public Func<bool> Ready;
         }
 
-        static Step On<T>(Action<T> act) where T : Form {
+        internal static Step On<T>(Action<T> act) where T : Form {
             return new Step { Form = typeof(T), Act = f => act((T)f) };
         }
 
         /// <summary>
         /// 运行 show，其间依次对所属类型的窗体执行各步骤；返回出现过的消息框文字。30 秒后关闭剩下的窗体
         /// </summary>
-        static List<string> Drive(Action show, params Step[] steps) {
+        internal static List<string> Drive(Action show, params Step[] steps) {
             var boxes = new List<string>();
             Exception error = null;
             int next = 0;
@@ -106,7 +106,7 @@ namespace SimpleVC.Tests {
             return boxes;
         }
 
-        static T Find<T>(Control parent, string name) where T : Control {
+        internal static T Find<T>(Control parent, string name) where T : Control {
             return (T)parent.Controls.Find(name, true).Single();
         }
 
@@ -128,7 +128,7 @@ namespace SimpleVC.Tests {
         /// <summary>
         /// 像 Program.Main 那样运行主窗体：先以 loginId 登录，主窗体显示后再执行 steps
         /// </summary>
-        static List<string> RunMainFm(string loginId, params Step[] steps) {
+        internal static List<string> RunMainFm(string loginId, params Step[] steps) {
             var fm = new MainFm();
             bool shown = false;
             fm.Shown += (s, e) => shown = true;
@@ -140,7 +140,7 @@ namespace SimpleVC.Tests {
             }
         }
 
-        static void ClickMenu(MainFm fm, string name) {
+        internal static void ClickMenu(MainFm fm, string name) {
             Func<ToolStripItemCollection, IEnumerable<ToolStripItem>> all = null;
             all = items => items.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem ? all(((ToolStripDropDownItem)i).DropDownItems) : new ToolStripItem[0]));
             all(fm.MainMenuStrip.Items).Single(i => i.Name == name).PerformClick();

@@ -22,9 +22,9 @@ namespace SimpleVC.Tests {
         /// <summary>
         /// 注册并登录，建一个方案（一个班、一门课、一位教师，一节两课时的课）并打开
         /// </summary>
-        internal static ClientBizLogicImpl LoginAndOpen(int port, out EnVCSolution sln, out EnVCTeacher teacher) {
+        internal static ClientBizLogicImpl LoginAndOpen(int port, out EnVCSolution sln, out EnVCTeacher teacher, string loginId = null) {
             var biz = new ClientBizLogicImpl("http://127.0.0.1:" + port + "/");
-            string id = "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string id = loginId ?? "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
             biz.Adapter.UserMng.RegisterNewCustomer(new WSCustomerRegEntity() { CustomerName = "单位" + id, LoginId = id, Password = "p" }, new WSLoginParams());
             Assert.NotNull(biz.Login(new ClientAppInfo(), id, "p").User);
             sln = biz.SolutionMng.AddSolution(new EnVCSolution() { Name = "方案" + id }).Key;
