@@ -53,13 +53,16 @@ namespace SimpleVC.Tests {
         }
 
         /// <summary>
-        /// 以 loginId 运行主窗体，打开方案与班级课表，对班级课表执行 act 后取消改动并退出
+        /// 建 TwoSquads 的方案，以 loginId 运行主窗体，打开方案与一班的课表，对它执行 act 后取消改动并退出
         /// </summary>
-        static void InSquadSchedule(string loginId, EnVCSolution sln, string squadName, Action<SquadScheduleEditFm, TeacherScheduleViewGrid, DataGridView> act) {
+        void InClassTimetable(string loginId, Action<SquadScheduleEditFm, TeacherScheduleViewGrid, DataGridView> act) {
+            EnVCSolution sln;
+            EnVCTeacher teacher;
+            TwoSquads(loginId, out sln, out teacher);
             RunMainFm(loginId,
                 On<MainFm>(fm => {
                     Assert.True(WinFmApp.ClientBizLogic.OpenSolution(WinFmApp.ClientBizLogic.SolutionMng.GetSolution(sln.AutoId)).Key);
-                    WinFmApp.OpenScheduleFm(null, new TorsaRen.Extend.EventArgs<ISlnEntity>(WinFmApp.ClientBizLogic.BaseDataMng.SquadMng.Query(squadName).Single()));
+                    WinFmApp.OpenScheduleFm(null, new TorsaRen.Extend.EventArgs<ISlnEntity>(WinFmApp.ClientBizLogic.BaseDataMng.SquadMng.Query("一班").Single()));
                 }),
                 On<SquadScheduleEditFm>(fm => {
                     act(fm, Find<TeacherScheduleViewGrid>(fm, "squadDataGrid1"), Find<DataGridView>(fm, "ToBeArrangedGrid"));
@@ -95,10 +98,7 @@ namespace SimpleVC.Tests {
 
         [Fact]
         public void DraggedActIsRefusedOnItsTeachersBusyPeriodAndMovedOntoAFreeOne() {
-            EnVCSolution sln;
-            EnVCTeacher teacher;
-            TwoSquads("s1", out sln, out teacher);
-            InSquadSchedule("s1", sln, "一班", (fm, grid, list) => {
+            InClassTimetable("s1", (fm, grid, list) => {
                 var engine = WinFmApp.ClientBizLogic.ScheduleEngine;
                 var act = engine.GetEntitySchedule(fm.Squad)[0];
                 Mouse(grid[Monday2], "OnMouseDown", Point.Empty);
@@ -118,10 +118,7 @@ namespace SimpleVC.Tests {
 
         [Fact]
         public void ActDroppedFromTheToBeArrangedListLeavesTimeIsVoidActList() {
-            EnVCSolution sln;
-            EnVCTeacher teacher;
-            TwoSquads("s2", out sln, out teacher);
-            InSquadSchedule("s2", sln, "一班", (fm, grid, list) => {
+            InClassTimetable("s2", (fm, grid, list) => {
                 var engine = WinFmApp.ClientBizLogic.ScheduleEngine;
                 Assert.Equal(1, list.Rows.Count);
                 var act = ((Evrinia.SimpleVC.Drawing.ViewLessonAct)list.Rows[0].DataBoundItem).Value;
