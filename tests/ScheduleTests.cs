@@ -44,12 +44,21 @@ namespace SimpleVC.Tests {
         }
 
         /// <summary>
-        /// 在 from 的 at 处按下，指针移到 to 的中间松开
+        /// 指针移到 over 的中间，在 from 上松开（按下的控件收到松开），指针再回到原处
+        /// </summary>
+        static void Release(Control from, Control over) {
+            Point was = Cursor.Position;
+            Cursor.Position = over.PointToScreen(new Point(over.Width / 2, over.Height / 2));
+            Mouse(from, "OnMouseUp", Point.Empty);
+            Cursor.Position = was;
+        }
+
+        /// <summary>
+        /// 在 from 的 at 处按下，到 to 的中间松开
         /// </summary>
         static void Drag(Control from, Point at, Control to) {
             Mouse(from, "OnMouseDown", at);
-            Cursor.Position = to.PointToScreen(new Point(to.Width / 2, to.Height / 2));
-            Mouse(from, "OnMouseUp", at);
+            Release(from, to);
         }
 
         /// <summary>
@@ -105,8 +114,7 @@ namespace SimpleVC.Tests {
                 Assert.Equal(ScheduleEditCellState.dropCommon, grid[Monday1].EditState);
                 Assert.True(grid[Monday1].DropClash);
                 Assert.Equal(ScheduleEditCellState.dropTarget, grid[Tuesday1].EditState);
-                Cursor.Position = grid[Monday1].PointToScreen(new Point(5, 5));
-                Mouse(grid[Monday2], "OnMouseUp", Point.Empty);
+                Release(grid[Monday2], grid[Monday1]);
                 Assert.Equal(Monday2, act.Time);
                 Assert.False(engine.IsModified);
                 Drag(grid[Monday2], Point.Empty, grid[Tuesday1]);
