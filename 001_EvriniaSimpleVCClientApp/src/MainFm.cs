@@ -1843,12 +1843,7 @@ namespace Evrinia.SimpleVC.ClientApp
             // handler.
             try
             {
-                PrintDoc doc = PrintDoc.GetInstance();
-                doc.User = WinFmApp.ClientBizLogic.LoginInfo.User;
-                doc.BaseDataProvider = WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider;
-                doc.DocumentName = (ViewEntityBuilder.GetViewEntity(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, sln).Name) + "课表";
-                doc.Schedules = new List<EntitySchedule<IViewEntity>> { ScheduleFmComm.GetPrintSchedule(sln) };
-                doc.Config = DrawComm.ViewStyle.PrintCfg;
+                PrintDoc doc = ScheduleFmComm.GetPrintDoc(new[] { sln }, ViewEntityBuilder.GetViewEntity(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, sln).Name + "课表");
                 doc.Print();
             }
             catch (Exception ex)
@@ -1866,14 +1861,9 @@ namespace Evrinia.SimpleVC.ClientApp
                 return;
             var sln = (this.ActiveMdiChild as IEntityScheduleFm).Entity;
 
-            PrintDoc doc = PrintDoc.GetInstance();
-            doc.User = WinFmApp.ClientBizLogic.LoginInfo.User;
-            doc.BaseDataProvider = WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider;
-            doc.DocumentName = (ViewEntityBuilder.GetViewEntity(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, sln).Name) + "课表";
-            doc.Schedules = new List<EntitySchedule<IViewEntity>> { ScheduleFmComm.GetPrintSchedule(sln) };
-            doc.Config = DrawComm.ViewStyle.PrintCfg;
+            PrintDoc doc = ScheduleFmComm.GetPrintDoc(new[] { sln }, ViewEntityBuilder.GetViewEntity(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, sln).Name + "课表");
           
-            PrintPreviewDialog dialog = new PrintPreviewDialog();
+            PrintPreviewFm dialog = new PrintPreviewFm();
             dialog.Document = doc;
             dialog.ShowDialog();
         }
@@ -2159,6 +2149,7 @@ namespace Evrinia.SimpleVC.ClientApp
                         RefreshWindowsItemMMenuText();
                         break;
                     }
+                case Message_ToSurface.LessonChanged:
                 case Message_ToSurface.OnlineUserChanged:
                     RefreshGroupGrid();
                     RefreshFailActBind();
@@ -2187,7 +2178,7 @@ namespace Evrinia.SimpleVC.ClientApp
         {
             // Before login completes, all controls keep their designer state.
             if (WinFmApp.ClientBizLogic == null || WinFmApp.ClientBizLogic.LoginInfo == null) return;
-            // Users whose CustomerState is Demon cannot message the administrator.
+            // The administrator (CustomerState TSAdmin) cannot message the administrator.
             SendMsgToAdminMenuItem.Enabled = WinFmApp.ClientBizLogic.LoginInfo.User.CustomerState != CustomerState.TSAdmin;
             
             bool upSolution = WinFmApp.ClientBizLogic.NowSolution != null;
@@ -2521,7 +2512,7 @@ namespace Evrinia.SimpleVC.ClientApp
             //找到未读消息
             WhereList list = new WhereList();
             list.Add(new WhereNodeBoolean("IsReceived", false));
-            // Users whose CustomerState is Demon query messages addressed to receiver id 0.
+            // The administrator (CustomerState TSAdmin) queries messages addressed to receiver id 0.
             list.Add(new WhereNodeInt("ReceiverUserId", WinFmApp.ClientBizLogic.LoginInfo.User.CustomerState == CustomerState.TSAdmin
                                                             ? 0
                                                             : WinFmApp.ClientBizLogic.LoginInfo.User.AutoId));
@@ -2551,7 +2542,7 @@ namespace Evrinia.SimpleVC.ClientApp
                     if(!WinFmApp.MessageReceiveFmDict.ContainsKey(item.SenderUserId))
                     {
                         var fm = new AppForm.MessageReceiveFm();
-                        fm.TargetUser = new EnOnlineUser() { AutoId = item.SenderUserId, CustomerId = item.SenderCustomerId, CustomerName = item.SenderCustomerName, EmployeeName = item.ReceiverUserName };
+                        fm.TargetUser = new EnOnlineUser() { AutoId = item.SenderUserId, CustomerId = item.SenderCustomerId, CustomerName = item.SenderCustomerName, EmployeeName = item.SenderUserName };
                         WinFmApp.MessageReceiveFmDict.Add(item.SenderUserId, fm);
                         fm.Show();
                     }

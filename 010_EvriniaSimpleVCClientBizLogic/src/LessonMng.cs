@@ -51,17 +51,25 @@ namespace Evrinia.SimpleVC.ClientBizLogic {
 
         #region 查询
         /// <summary>
-        /// 班级的普通课（标准课节）
+        /// 年级课务落到班级的课：班级所在年级有该科目年级课务的标准课节
         /// </summary>
-        public IList<EnVCLesson> ListCommonLsn() {
-            return Local.Lessons.Where(x => x.CombinedKind == LessonCombinedKind.Standard).ToList();
+        private bool IsGradeLsn(EnVCLesson x) {
+            var squad = Owner.BaseDataMng.BaseDataProvider.TryGetSquad(x.Squad1Id);
+            return x.CombinedKind == LessonCombinedKind.Standard && squad != null && Local.GradeLessons.Any(g => g.GradeId == squad.GradeId && g.CourseId == x.Course1Id);
         }
 
         /// <summary>
-        /// 特殊课、组合课等非标准课节
+        /// 班级的普通课（年级课务落到班级的标准课节）
+        /// </summary>
+        public IList<EnVCLesson> ListCommonLsn() {
+            return Local.Lessons.Where(IsGradeLsn).ToList();
+        }
+
+        /// <summary>
+        /// 特殊课务：班级特殊课（不来自年级课务的标准课节）、组合课等
         /// </summary>
         public IList<EnVCLesson> ListSpecialLsnLsn() {
-            return Local.Lessons.Where(x => x.CombinedKind != LessonCombinedKind.Standard).ToList();
+            return Local.Lessons.Where(x => !IsGradeLsn(x)).ToList();
         }
 
         public IList<EnVCGradeLesson> ListGradeLesson() {
@@ -117,6 +125,36 @@ namespace Evrinia.SimpleVC.ClientBizLogic {
             if (rest.Count > 0) ret.Add(new VcGroupMemberBag<T>() { MemberList = rest });
             return ret;
         }
+
+        /// <summary>
+        /// 教师课时统计：各教师所任课务的课节数
+        /// </summary>
+        public IList<VcTchLsnCountItem> ListTchLsnCount() {
+            return Owner.BaseDataMng.TeacherMng.ListTeacher().Select(x => new VcTchLsnCountItem() {
+                TeacherMainCourse = x.MainCourse, TeacherName = x.Name, SquadSequence = x.Sequence,
+                NormalLessonCount = ActCount(l => l.TeacherIdList.Contains(x.AutoId), false), SelfStudyLessonCount = ActCount(l => l.TeacherIdList.Contains(x.AutoId), true)
+            }).ToList();
+        }
+
+        /// <summary>
+        /// 班级课时统计：各班级所上课务的课节数
+        /// </summary>
+        public IList<VcSqdLsnCountItem> ListSqdLsnCount() {
+            return Owner.BaseDataMng.BaseDataProvider.EachSquad().Select(x => {
+                var grade = Owner.BaseDataMng.GradeMng.Get(x.GradeId);
+                return new VcSqdLsnCountItem() {
+                    GradeName = grade == null ? null : grade.Name, SquadName = x.Name, SquadShortName = x.ShortName, SquadSequence = x.Sequence,
+                    NormalLessonCount = ActCount(l => l.SquadIdList.Contains(x.AutoId), false), SelfStudyLessonCount = ActCount(l => l.SquadIdList.Contains(x.AutoId), true)
+                };
+            }).ToList();
+        }
+
+        /// <summary>
+        /// 满足条件的课务的课节数之和：辅导课（特殊课务）或其余的正课
+        /// </summary>
+        private int ActCount(Func<EnVCLesson, bool> involves, bool isSelfStudy) {
+            return Local.Lessons.Where(x => involves(x) && (x.CombinedKind == LessonCombinedKind.Self) == isSelfStudy).Sum(x => x.LessonActCount);
+        }
         #endregion
 
         #region 修改
@@ -153,8 +191,11 @@ namespace Evrinia.SimpleVC.ClientBizLogic {
             return AfterWrite(ret, ret.Key);
         }
 
+        /// <summary>
+        /// 设置班级的班主任，Teacher 为 null 时取消
+        /// </summary>
         public KeyText<bool> SetHeadTch(IList<VcSquadHeadTch> values) {
-            var list = values.Select(x => new VcEntityRelation() { SourceId = x.Squad.AutoId, TargetId = x.Teacher.AutoId }).ToList();
+            var list = values.Select(x => new VcEntityRelation() { SourceId = x.Squad.AutoId, TargetId = x.Teacher == null ? 0 : x.Teacher.AutoId }).ToList();
             var ret = Owner.Adapter.LessonMng.SetSquadHeadTch(Owner.NowSolution, list);
             return AfterWrite(ret, ret.Key);
         }

@@ -1,7 +1,9 @@
 // Stand-in for the SimpleVC web-service server (not in the tree): hosts the *.asmx services of this folder with
 // ASP.NET in-process (xsp4 does not start under Debian's Mono); an HttpListener on 127.0.0.1 hands each request
 // to HttpRuntime.ProcessRequest. The application directory is the folder of WSServer.exe (the build copies the
-// .asmx files there). Usage: WSServer.exe <port>; the client's service URL is then http://127.0.0.1:<port>/
+// .asmx files there); the published-timetable page (SimpleVC4SlnPublishSvc.ViewPath) is written by the host itself.
+// Usage: WSServer.exe <port> [admin login id]; the client's service URL is then
+// http://127.0.0.1:<port>/, and the account registered with the admin login id is the administrator (TSAdmin).
 using System;
 using System.IO;
 using System.Net;
@@ -17,9 +19,9 @@ namespace Evrinia.SimpleVC.Stub {
         private readonly HttpListener listener = new HttpListener();
 
         /// <summary>
-        /// 在exe所在目录上建立ASP.NET宿主并开始监听; Dispose停止
+        /// 在exe所在目录上建立ASP.NET宿主并开始监听; Dispose停止. adminLoginId: 注册为管理员的帐号
         /// </summary>
-        public static WSServer Start(int port) {
+        public static WSServer Start(int port, string adminLoginId = null) {
             string dir = Path.GetDirectoryName(new Uri(typeof(WSServer).Assembly.CodeBase).LocalPath);
             // ASP.NET loads the application's assemblies from <dir>/bin only
             string bin = Directory.CreateDirectory(Path.Combine(dir, "bin")).FullName;
@@ -28,27 +30,33 @@ namespace Evrinia.SimpleVC.Stub {
                 if ((file.EndsWith(".dll") || file.EndsWith(".exe")) && (!File.Exists(target) || File.GetLastWriteTimeUtc(target) < File.GetLastWriteTimeUtc(file)))
                     File.Copy(file, target, true);
             }
+            // 不监视应用目录的文件(每个ASP.NET应用程序域的监视各占inotify实例, 其数目有限)
+            Environment.SetEnvironmentVariable("MONO_MANAGED_WATCHER", "disabled");
             WSServer host = (WSServer)ApplicationHost.CreateApplicationHost(typeof(WSServer), "/", dir);
-            host.Listen(port);
+            host.Listen(port, adminLoginId);
             return host;
         }
         public override object InitializeLifetimeService() {
             return null;
         }
-        public void Listen(int port) {
+        public void Listen(int port, string adminLoginId) {
+            Store.AdminLoginId = adminLoginId;
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
             new Thread(Loop) { IsBackground = true }.Start();
         }
         public void Dispose() {
             listener.Close();
-            // 卸载这个ASP.NET应用程序域, 放开它的文件监视(inotify实例有限)
-            HttpRuntime.UnloadAppDomain();
         }
         private void Loop() {
             while (listener.IsListening) {
                 try {
-                    HttpRuntime.ProcessRequest(new ListenerWorkerRequest(listener.GetContext()));
+                    HttpListenerContext context = listener.GetContext();
+                    long solutionId;
+                    if (context.Request.Url.AbsolutePath == SimpleVC4SlnPublishSvc.ViewPath && long.TryParse(context.Request.QueryString["solutionId"], out solutionId))
+                        WritePage(context, SimpleVC4SlnPublishSvc.ViewPage(solutionId));
+                    else
+                        HttpRuntime.ProcessRequest(new ListenerWorkerRequest(context));
                 } catch (HttpListenerException) {
                     return;
                 } catch (ObjectDisposedException) {
@@ -56,12 +64,19 @@ namespace Evrinia.SimpleVC.Stub {
                 }
             }
         }
+        private static void WritePage(HttpListenerContext context, string html) {
+            byte[] body = System.Text.Encoding.UTF8.GetBytes(html);
+            context.Response.ContentType = "text/html; charset=utf-8";
+            context.Response.ContentLength64 = body.Length;
+            context.Response.OutputStream.Write(body, 0, body.Length);
+            context.Response.Close();
+        }
         static void Main(string[] args) {
-            if (args.Length != 1) {
-                Console.WriteLine("usage: WSServer.exe <port>");
+            if (args.Length != 1 && args.Length != 2) {
+                Console.WriteLine("usage: WSServer.exe <port> [admin login id]");
                 return;
             }
-            Start(int.Parse(args[0]));
+            Start(int.Parse(args[0]), args.Length == 2 ? args[1] : null);
             Console.WriteLine("serving on http://127.0.0.1:" + args[0] + "/");
             Thread.Sleep(Timeout.Infinite);
         }
@@ -77,6 +92,9 @@ namespace Evrinia.SimpleVC.Stub {
         public ListenerWorkerRequest(HttpListenerContext context)
             : base(context.Request.Url.AbsolutePath.TrimStart('/'), context.Request.Url.Query.TrimStart('?'), null) {
             this.context = context;
+        }
+        public override int GetLocalPort() {
+            return context.Request.Url.Port;
         }
         public override string GetHttpVerbName() {
             return context.Request.HttpMethod;
