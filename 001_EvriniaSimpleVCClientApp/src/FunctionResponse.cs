@@ -92,6 +92,12 @@ namespace Evrinia.SimpleVC.ClientApp
                 case (int)FunctionTree.Rule.SpecialLessonRule:
                     fm = new SpecialLsnRuleFm();
                     break;
+                case (int)FunctionTree.ScheduleMng.AutoLesson:
+                    fm = new ScheduleFm();
+                    break;
+                case (int)FunctionTree.ScheduleMng.LockActManager:
+                    fm = new ScheduleMng.LockActMngFm();
+                    break;
                 case (int)FunctionTree.ScheduleMng.PrintSquadSchedule:
                     TreeMultiSltFm_Squad squadFm = new TreeMultiSltFm_Squad { OnlyHasLsn = true };
                     if (squadFm.ShowDialog() == DialogResult.OK)
