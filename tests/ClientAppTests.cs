@@ -94,8 +94,6 @@ namespace SimpleVC.Tests {
                     }));
                 }
             };
-            // Mono 只把计时器挂到已有消息队列的线程上，否则要等某个窗体被激活；先给本线程建好队列
-            Application.DoEvents();
             timer.Start();
             try {
                 show();
@@ -143,7 +141,8 @@ namespace SimpleVC.Tests {
             bool shown = false;
             fm.Shown += (s, e) => shown = true;
             try {
-                return Drive(() => Application.Run(fm), new[] { login }
+                // 以模态运行：Mono 的 Application.Run 有时在主窗体关闭后等不到退出消息，测试就挂住了
+                return Drive(() => fm.ShowDialog(), new[] { login }
                     .Concat(steps.Select(x => new Step { Form = x.Form, Act = x.Act, Ready = () => shown })).ToArray());
             } finally {
                 WSAdapterImpl.MainFmHandle = IntPtr.Zero;
