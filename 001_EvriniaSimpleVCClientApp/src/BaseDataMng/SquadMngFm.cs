@@ -80,7 +80,7 @@ namespace Evrinia.SimpleVC.ClientApp.BaseDataMng
 			foreach (EnVCSquadExView d in Bind.SelectedObjects) {
 				kt = WinFmApp.ClientBizLogic.BaseDataMng.SquadMng.RemoveSquad(d);
 				if (kt.Key) {
-					Bind.Remove();
+					Bind.Remove(new[] { d });
 				}
 				else {
 					ExUI.ShowErrInfo("删除失败，信息: " + kt.Text);

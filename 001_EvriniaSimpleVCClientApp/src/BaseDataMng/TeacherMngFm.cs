@@ -75,7 +75,7 @@ namespace Evrinia.SimpleVC.ClientApp.BaseDataMng
             foreach (var bd in this.Bind.SelectedObjects)
             {
                 var kt = WinFmApp.ClientBizLogic.BaseDataMng.TeacherMng.RemoveTeacher(bd);
-                if (kt.Key) Bind.Remove();
+                if (kt.Key) Bind.Remove(new[] { bd });
                 else ExUI.ShowErrInfo("删除失败，信息: " + kt.Text);
             }
             SetControlEnabled();
