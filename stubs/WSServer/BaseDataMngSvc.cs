@@ -61,9 +61,16 @@ namespace Evrinia.SimpleVC.Stub {
             return Add(value, x => x.GradeList);
         }
 
+        /// <summary>
+        /// 年级下有班级时不能删除（班级按 GradeId 找年级）
+        /// </summary>
         [WebMethod(EnableSession = true)]
         public KeyText<bool> RemoveGrade(EnVCGrade value) {
-            return Remove(value, x => x.GradeList);
+            return Do(() => {
+                if (Sln(value.SolutionId).BaseData.SquadList.Any(x => x.GradeId == value.AutoId))
+                    throw new Exception("年级下有班级，不能删除：" + value.Name);
+                return Remove(value, x => x.GradeList);
+            });
         }
 
         [WebMethod(EnableSession = true)]
