@@ -336,7 +336,7 @@ namespace SimpleVC.Tests {
 
         [Fact]
         public void FunctionWithoutAFormOpensNothing() {
-            var boxes = Drive(() => FunctionResponse.Response((int)FunctionTree.BaseData.Grade));
+            var boxes = Drive(() => FunctionResponse.Response((int)FunctionTree.System.ImportVSolution));
             Assert.Empty(boxes);
             Assert.Empty(Application.OpenForms.Cast<Form>());
         }

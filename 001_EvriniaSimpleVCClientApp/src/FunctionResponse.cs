@@ -18,6 +18,9 @@ namespace Evrinia.SimpleVC.ClientApp
             Form fm = null;
             switch (id)
             {
+                case (int)FunctionTree.BaseData.Grade:
+                    fm = new GradeMngFm();
+                    break;
                 case (int)FunctionTree.BaseData.Squad:
                     fm = new SquadMngFm();
                     break;
@@ -27,8 +30,14 @@ namespace Evrinia.SimpleVC.ClientApp
                 case (int)FunctionTree.BaseData.Teacher:
                     fm = new TeacherMngFm();
                     break;
+                case (int)FunctionTree.BaseData.Classroom:
+                    fm = new ClassroomMngFm();
+                    break;
                 case (int)FunctionTree.BaseData.Export:
                     fm = new BaseDataExportFm();
+                    break;
+                case (int)FunctionTree.BaseData.Import:
+                    BaseDataComm.ImportBaseData();
                     break;
                 case (int)FunctionTree.Lesson.AppointClassroom:
                     fm = new AppointClassroomFm();

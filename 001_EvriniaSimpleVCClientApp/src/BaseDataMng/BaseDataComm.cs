@@ -372,6 +372,27 @@ namespace Evrinia.SimpleVC.ClientApp.BaseDataMng
             return new KeyText<bool>(true, "总数据行：" + values.Count + ", 成功导入：" + n);
         }
 
+        /// <summary>
+        /// 基础数据导入：读基础数据导出那样的工作簿（班级、教师、科目、场地四页），各页按名称新增或修改，班级连同其年级；提示各页的行数
+        /// </summary>
+        internal static void ImportBaseData()
+        {
+            string fileName = ExIO.GetOpenFileName("xls files(*.xls)|*.xls|All files(*.*)|*.*", string.Empty, string.Empty);
+            if (string.IsNullOrEmpty(fileName)) { return; }
+
+            var excel = WinFmApp.ExcelImportExport;
+            var result = excel.ImportHeterogeneity(fileName, new List<System.Type> { typeof(EtpSquad), typeof(EtpTeacher), typeof(EtpCourse), typeof(EtpClassroom) });
+            if (result.Key == null)
+            {
+                ExUI.ShowErrInfo("导入基础数据失败，信息：" + result.Text);
+                return;
+            }
+            ExUI.ShowInfo("导入基础数据成功，信息：\r\n班级 " + ImportSquad(excel.FindTList<EtpSquad>(result.Key)).Text
+                + "\r\n教师 " + ImportTeacher(excel.FindTList<EtpTeacher>(result.Key)).Text
+                + "\r\n科目 " + ImportCourse(excel.FindTList<EtpCourse>(result.Key)).Text
+                + "\r\n场地 " + ImportClassroom(excel.FindTList<EtpClassroom>(result.Key)).Text);
+        }
+
         public static string GetBaseDataNameList<T>(IList<T> values) where T : IViewEntity
         {
             // Returns null, not an empty string, for a null or empty list, so callers building

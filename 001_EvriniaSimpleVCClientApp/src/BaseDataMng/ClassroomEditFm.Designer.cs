@@ -1,0 +1,125 @@
+namespace Evrinia.SimpleVC.ClientApp.BaseDataMng
+{
+    partial class ClassroomEditFm
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows 窗体设计器生成的代码
+
+        private void InitializeComponent()
+        {
+            this.label1 = new System.Windows.Forms.Label();
+            this.NameTb = new System.Windows.Forms.TextBox();
+            this.label3 = new System.Windows.Forms.Label();
+            this.SequenceTb = new System.Windows.Forms.TextBox();
+            this.IsShareCb = new System.Windows.Forms.CheckBox();
+            this.OkBtn = new System.Windows.Forms.Button();
+            this.CancelBtn = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(20, 24);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(65, 12);
+            this.label1.Text = "名称：";
+            // 
+            // NameTb
+            // 
+            this.NameTb.Location = new System.Drawing.Point(100, 20);
+            this.NameTb.Name = "NameTb";
+            this.NameTb.Size = new System.Drawing.Size(220, 20);
+            this.NameTb.TabIndex = 0;
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(20, 54);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(65, 12);
+            this.label3.Text = "次序：";
+            // 
+            // SequenceTb
+            // 
+            this.SequenceTb.Location = new System.Drawing.Point(100, 50);
+            this.SequenceTb.Name = "SequenceTb";
+            this.SequenceTb.Size = new System.Drawing.Size(220, 20);
+            this.SequenceTb.TabIndex = 1;
+            // 
+            // IsShareCb
+            // 
+            this.IsShareCb.AutoSize = true;
+            this.IsShareCb.Location = new System.Drawing.Point(100, 82);
+            this.IsShareCb.Name = "IsShareCb";
+            this.IsShareCb.Size = new System.Drawing.Size(72, 16);
+            this.IsShareCb.TabIndex = 2;
+            this.IsShareCb.Text = "共享场地";
+            this.IsShareCb.UseVisualStyleBackColor = true;
+            // 
+            // OkBtn
+            // 
+            this.OkBtn.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.OkBtn.Location = new System.Drawing.Point(164, 120);
+            this.OkBtn.Name = "OkBtn";
+            this.OkBtn.Size = new System.Drawing.Size(75, 23);
+            this.OkBtn.TabIndex = 3;
+            this.OkBtn.Text = "确定";
+            this.OkBtn.UseVisualStyleBackColor = true;
+            // 
+            // CancelBtn
+            // 
+            this.CancelBtn.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.CancelBtn.Location = new System.Drawing.Point(245, 120);
+            this.CancelBtn.Name = "CancelBtn";
+            this.CancelBtn.Size = new System.Drawing.Size(75, 23);
+            this.CancelBtn.TabIndex = 4;
+            this.CancelBtn.Text = "取消";
+            this.CancelBtn.UseVisualStyleBackColor = true;
+            // 
+            // ClassroomEditFm
+            // 
+            this.AcceptButton = this.OkBtn;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.CancelButton = this.CancelBtn;
+            this.ClientSize = new System.Drawing.Size(350, 160);
+            this.Controls.Add(this.CancelBtn);
+            this.Controls.Add(this.OkBtn);
+            this.Controls.Add(this.NameTb);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.SequenceTb);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.IsShareCb);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "ClassroomEditFm";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "新增场地";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ClassroomEditFm_FormClosing);
+            this.Load += new System.EventHandler(this.ClassroomEditFm_Load);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.TextBox NameTb;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.TextBox SequenceTb;
+        private System.Windows.Forms.CheckBox IsShareCb;
+        private System.Windows.Forms.Button OkBtn;
+        private System.Windows.Forms.Button CancelBtn;
+    }
+}

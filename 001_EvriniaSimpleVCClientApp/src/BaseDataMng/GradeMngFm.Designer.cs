@@ -1,0 +1,135 @@
+namespace Evrinia.SimpleVC.ClientApp.BaseDataMng
+{
+    partial class GradeMngFm
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.MainGrid = new System.Windows.Forms.DataGridView();
+            this.MainTs = new System.Windows.Forms.ToolStrip();
+            this.AddTs = new System.Windows.Forms.ToolStripButton();
+            this.EditTs = new System.Windows.Forms.ToolStripButton();
+            this.DeleteTs = new System.Windows.Forms.ToolStripButton();
+            this.QueryUc = new Evrinia.SimpleVC.Drawing.NameQueryPanel();
+            ((System.ComponentModel.ISupportInitialize)(this.MainGrid)).BeginInit();
+            this.MainTs.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // MainGrid
+            // 
+            this.MainGrid.AllowUserToAddRows = false;
+            this.MainGrid.AllowUserToDeleteRows = false;
+            this.MainGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.MainGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.MainGrid.Location = new System.Drawing.Point(0, 78);
+            this.MainGrid.Name = "MainGrid";
+            this.MainGrid.ReadOnly = true;
+            this.MainGrid.RowTemplate.Height = 23;
+            this.MainGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.MainGrid.Size = new System.Drawing.Size(632, 375);
+            this.MainGrid.TabIndex = 1;
+            this.MainGrid.SelectionChanged += new System.EventHandler(this.MainGrid_SelectionChanged);
+            this.MainGrid.DoubleClick += new System.EventHandler(this.MainGrid_DoubleClick);
+            // 
+            // MainTs
+            // 
+            this.MainTs.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.AddTs,
+            this.EditTs,
+            this.DeleteTs});
+            this.MainTs.Location = new System.Drawing.Point(0, 53);
+            this.MainTs.Name = "MainTs";
+            this.MainTs.Size = new System.Drawing.Size(632, 25);
+            this.MainTs.TabIndex = 0;
+            this.MainTs.Text = "toolStrip1";
+            // 
+            // AddTs
+            // 
+            this.AddTs.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.AddTs.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.AddTs.Name = "AddTs";
+            this.AddTs.Size = new System.Drawing.Size(33, 22);
+            this.AddTs.Text = "新增";
+            this.AddTs.Click += new System.EventHandler(this.AddTs_Click);
+            // 
+            // EditTs
+            // 
+            this.EditTs.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.EditTs.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.EditTs.Name = "EditTs";
+            this.EditTs.Size = new System.Drawing.Size(33, 22);
+            this.EditTs.Text = "编辑";
+            this.EditTs.Click += new System.EventHandler(this.EditTs_Click);
+            // 
+            // DeleteTs
+            // 
+            this.DeleteTs.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.DeleteTs.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.DeleteTs.Name = "DeleteTs";
+            this.DeleteTs.Size = new System.Drawing.Size(33, 22);
+            this.DeleteTs.Text = "删除";
+            this.DeleteTs.Click += new System.EventHandler(this.DeleteTs_Click);
+            // 
+            // QueryUc
+            // 
+            this.QueryUc.Dock = System.Windows.Forms.DockStyle.Top;
+            this.QueryUc.IsAutoDoQuery_Load = false;
+            this.QueryUc.IsAutoDoQuery_TextChanged = false;
+            this.QueryUc.Location = new System.Drawing.Point(0, 0);
+            this.QueryUc.Name = "QueryUc";
+            this.QueryUc.NameValue = "";
+            this.QueryUc.Size = new System.Drawing.Size(632, 53);
+            this.QueryUc.TabIndex = 0;
+            this.QueryUc.Query += new System.EventHandler<Evrinia.SimpleVC.Drawing.QueryEventArgs>(this.QueryUc_Query);
+            // 
+            // GradeMngFm
+            // 
+            this.ClientSize = new System.Drawing.Size(632, 453);
+            this.Controls.Add(this.MainGrid);
+            this.Controls.Add(this.MainTs);
+            this.Controls.Add(this.QueryUc);
+            this.MinimizeBox = false;
+            this.MinimumSize = new System.Drawing.Size(640, 480);
+            this.Name = "GradeMngFm";
+            this.Text = "年级维护";
+            this.Load += new System.EventHandler(this.GradeMngFm_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.MainGrid)).EndInit();
+            this.MainTs.ResumeLayout(false);
+            this.MainTs.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+        protected System.Windows.Forms.DataGridView MainGrid;
+        protected System.Windows.Forms.ToolStrip MainTs;
+        protected System.Windows.Forms.ToolStripButton AddTs;
+        protected System.Windows.Forms.ToolStripButton EditTs;
+        protected System.Windows.Forms.ToolStripButton DeleteTs;
+        private Evrinia.SimpleVC.Drawing.NameQueryPanel QueryUc;
+    }
+}
