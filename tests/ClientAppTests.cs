@@ -48,20 +48,20 @@ namespace SimpleVC.Tests {
             WinFmApp.WinFmAppInit();
         }
 
-        class Step {
+        internal class Step {
             public Type Form;
             public Action<Form> Act;
             public Func<bool> Ready;
         }
 
-        static Step On<T>(Action<T> act) where T : Form {
+        internal static Step On<T>(Action<T> act) where T : Form {
             return new Step { Form = typeof(T), Act = f => act((T)f) };
         }
 
         /// <summary>
         /// 运行 show，其间依次对所属类型的窗体执行各步骤；返回出现过的消息框文字。30 秒后关闭剩下的窗体
         /// </summary>
-        static List<string> Drive(Action show, params Step[] steps) {
+        internal static List<string> Drive(Action show, params Step[] steps) {
             var boxes = new List<string>();
             Exception error = null;
             int next = 0;
@@ -106,7 +106,7 @@ namespace SimpleVC.Tests {
             return boxes;
         }
 
-        static T Find<T>(Control parent, string name) where T : Control {
+        internal static T Find<T>(Control parent, string name) where T : Control {
             return (T)parent.Controls.Find(name, true).Single();
         }
 
