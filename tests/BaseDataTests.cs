@@ -24,9 +24,8 @@ namespace SimpleVC.Tests {
             WinFmApp.WinFmAppInit();
             // 界面消息不转给别的测试留下的主窗体
             WinFmApp.UI = null;
-            biz = new ClientBizLogicImpl(fixture.Url);
             string id = "b" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            biz.Adapter.UserMng.RegisterNewCustomer(new WSCustomerRegEntity { CustomerName = "单位" + id, LoginId = id, Password = "p" }, new WSLoginParams());
+            biz = Register(fixture.Url, id);
             Assert.NotNull(biz.Login(new ClientAppInfo(), id, "p").User);
             Open("春季");
             // 如主窗体登录后那样
