@@ -27,7 +27,7 @@ namespace SimpleVC.Tests {
             l.Start();
             int port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
-            server = WSServer.Start(port);
+            server = WSServer.Start(port, "admin");
             Url = "http://127.0.0.1:" + port + "/";
         }
 
@@ -94,6 +94,8 @@ namespace SimpleVC.Tests {
                     }));
                 }
             };
+            // Mono 只把计时器挂到已有消息队列的线程上，否则要等某个窗体被激活；先给本线程建好队列
+            Application.DoEvents();
             timer.Start();
             try {
                 show();
@@ -118,7 +120,7 @@ namespace SimpleVC.Tests {
             });
         }
 
-        ClientBizLogicImpl Register(string loginId) {
+        internal ClientBizLogicImpl Register(string loginId) {
             return Register(url, loginId);
         }
 

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace SimpleVC.Tests {
     public class ClientBizLogicTests {
-        static int FreePort() {
+        internal static int FreePort() {
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
             int port = ((IPEndPoint)l.LocalEndpoint).Port;

@@ -1,14 +1,18 @@
 using System.Windows.Forms;
 using Evrinia.SimpleVC.ClientApp.AppForm;
 using Evrinia.SimpleVC.ClientApp.BaseDataMng;
+using Evrinia.SimpleVC.ClientApp.BaseDataSelect;
 using Evrinia.SimpleVC.ClientApp.LessonMng;
 using Evrinia.SimpleVC.ClientApp.RuleMng;
+using Evrinia.SimpleVC.ClientApp.ScheduleMng;
 using Evrinia.SimpleVC.ClientApp.Smart;
 using Evrinia.SimpleVC.Model;
 using TorsaRen.Extend;
 
 namespace Evrinia.SimpleVC.ClientApp
 {
+    using System.Linq;
+
     /// <summary>
     /// 按功能号(FunctionTree)打开对应的功能窗体；没有对应窗体的功能号不做任何事
     /// </summary>
@@ -52,6 +56,21 @@ namespace Evrinia.SimpleVC.ClientApp
                 case (int)FunctionTree.BaseData.Import:
                     BaseDataComm.ImportBaseData();
                     break;
+                case (int)FunctionTree.Lesson.HeadTeacher:
+                    fm = new HeadTchMngFm();
+                    break;
+                case (int)FunctionTree.Lesson.GradeLesson:
+                    fm = new GradeLessonMngFm();
+                    break;
+                case (int)FunctionTree.Lesson.GradeFixedLesson:
+                    fm = new GradeFixedLsnFm();
+                    break;
+                case (int)FunctionTree.Lesson.AppointTeacher:
+                    fm = new AppointTeacherFm();
+                    break;
+                case (int)FunctionTree.Lesson.GradeLessonExport:
+                    GradeLessonImportFm.ExportData();
+                    break;
                 case (int)FunctionTree.Lesson.AppointClassroom:
                     fm = new AppointClassroomFm();
                     break;
@@ -76,8 +95,41 @@ namespace Evrinia.SimpleVC.ClientApp
                 case (int)FunctionTree.Rule.ClassroomRule:
                     fm = new BaseDataRuleFm { DataType = typeof(EnVCClassroom) };
                     break;
+                case (int)FunctionTree.Rule.GroupRule:
+                    fm = new GroupMngFm();
+                    break;
                 case (int)FunctionTree.Rule.SpecialLessonRule:
                     fm = new SpecialLsnRuleFm();
+                    break;
+                case (int)FunctionTree.ScheduleMng.AutoLesson:
+                    fm = new ScheduleFm();
+                    break;
+                case (int)FunctionTree.ScheduleMng.LockActManager:
+                    fm = new ScheduleMng.LockActMngFm();
+                    break;
+                case (int)FunctionTree.ScheduleMng.PrintSquadSchedule:
+                    TreeMultiSltFm_Squad squadFm = new TreeMultiSltFm_Squad { OnlyHasLsn = true };
+                    if (squadFm.ShowDialog() == DialogResult.OK)
+                        fm = new PrintPreviewFm { Document = ScheduleFmComm.GetPrintDoc(squadFm.Values, "班级课表") };
+                    break;
+                case (int)FunctionTree.ScheduleMng.PrintTeacherSchedule:
+                    TreeMultiSltFm_Teacher teacherFm = new TreeMultiSltFm_Teacher { OnlyHasLsn = true };
+                    if (teacherFm.ShowDialog() == DialogResult.OK)
+                        fm = new PrintPreviewFm { Document = ScheduleFmComm.GetPrintDoc(teacherFm.Values, "教师课表") };
+                    break;
+                case (int)FunctionTree.ScheduleMng.ExportExcel:
+                    ScheduleFmComm.ExportExcel("课表", ScheduleFmComm.ExportScheduleExcel);
+                    break;
+                case (int)FunctionTree.ScheduleMng.Publish:
+                    fm = new SolutionPublishFm();
+                    break;
+                case (int)FunctionTree.ScheduleMng.TchLsnCount:
+                    ScheduleFmComm.ExportExcel("教师课时统计", fileName => WinFmApp.ExcelImportExport.ExportPlane(fileName,
+                        WinFmApp.ClientBizLogic.LessonMng.ListTchLsnCount().Select(x => new EtpTchLsnCountItem(x)).ToList()));
+                    break;
+                case (int)FunctionTree.ScheduleMng.SqdLsnCount:
+                    ScheduleFmComm.ExportExcel("班级课时统计", fileName => WinFmApp.ExcelImportExport.ExportPlane(fileName,
+                        WinFmApp.ClientBizLogic.LessonMng.ListSqdLsnCount().Select(x => new EtpSqdLsnCountItem(x)).ToList()));
                     break;
                 case (int)FunctionTree.ScheduleMng.ExportWordSqd:
                     fm = new ExportToWordSqdFm();
@@ -87,6 +139,18 @@ namespace Evrinia.SimpleVC.ClientApp
                     break;
                 case (int)FunctionTree.misc.ViewConfig:
                     fm = new ConfigFm_Schedule();
+                    break;
+                case (int)FunctionTree.misc.SetColorConfig:
+                    fm = new ConfigFm_Schedule { IsColorConfig = true };
+                    break;
+                case (int)FunctionTree.misc.VC4ViewUserInfo:
+                    fm = new UserInfoFm();
+                    break;
+                case (int)FunctionTree.misc.UserEdit:
+                    fm = new UserInfoFm { IsEdit = true };
+                    break;
+                case (int)FunctionTree.misc.VC4ModifyPwd:
+                    fm = new ModifyPasswordFm();
                     break;
             }
             if (fm != null)

@@ -831,6 +831,8 @@ namespace Evrinia.SimpleVC.ClientApp
             // 
             this.FunctionNameTb.Name = "FunctionNameTb";
             this.FunctionNameTb.Size = new System.Drawing.Size(100, 25);
+            // Mono 按空文字定 ToolStripTextBox 的宽度，以最小宽度保持设计时的宽度（MemberNameTb 同）
+            this.FunctionNameTb.TextBox.MinimumSize = new System.Drawing.Size(this.FunctionNameTb.Width, 0);
             this.FunctionNameTb.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FunctionTb_KeyDown);
             // 
             // FunctionQueryTs
@@ -990,6 +992,7 @@ namespace Evrinia.SimpleVC.ClientApp
             // 
             this.MemberNameTb.Name = "MemberNameTb";
             this.MemberNameTb.Size = new System.Drawing.Size(100, 25);
+            this.MemberNameTb.TextBox.MinimumSize = new System.Drawing.Size(this.MemberNameTb.Width, 0);
             this.MemberNameTb.ToolTipText = "可以在“基础数据分组及规则”中对班级、科目、教师进行分组以方便选择";
             this.MemberNameTb.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MemberNameTb_KeyDown);
             // 
@@ -1840,12 +1843,7 @@ namespace Evrinia.SimpleVC.ClientApp
             // handler.
             try
             {
-                PrintDoc doc = PrintDoc.GetInstance();
-                doc.User = WinFmApp.ClientBizLogic.LoginInfo.User;
-                doc.BaseDataProvider = WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider;
-                doc.DocumentName = (ViewEntityBuilder.GetViewEntity(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, sln).Name) + "课表";
-                doc.Schedules = new List<EntitySchedule<IViewEntity>> { ScheduleFmComm.GetPrintSchedule(sln) };
-                doc.Config = DrawComm.ViewStyle.PrintCfg;
+                PrintDoc doc = ScheduleFmComm.GetPrintDoc(new[] { sln }, ViewEntityBuilder.GetViewEntity(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, sln).Name + "课表");
                 doc.Print();
             }
             catch (Exception ex)
@@ -1863,14 +1861,9 @@ namespace Evrinia.SimpleVC.ClientApp
                 return;
             var sln = (this.ActiveMdiChild as IEntityScheduleFm).Entity;
 
-            PrintDoc doc = PrintDoc.GetInstance();
-            doc.User = WinFmApp.ClientBizLogic.LoginInfo.User;
-            doc.BaseDataProvider = WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider;
-            doc.DocumentName = (ViewEntityBuilder.GetViewEntity(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, sln).Name) + "课表";
-            doc.Schedules = new List<EntitySchedule<IViewEntity>> { ScheduleFmComm.GetPrintSchedule(sln) };
-            doc.Config = DrawComm.ViewStyle.PrintCfg;
+            PrintDoc doc = ScheduleFmComm.GetPrintDoc(new[] { sln }, ViewEntityBuilder.GetViewEntity(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, sln).Name + "课表");
           
-            PrintPreviewDialog dialog = new PrintPreviewDialog();
+            PrintPreviewFm dialog = new PrintPreviewFm();
             dialog.Document = doc;
             dialog.ShowDialog();
         }
@@ -2156,6 +2149,7 @@ namespace Evrinia.SimpleVC.ClientApp
                         RefreshWindowsItemMMenuText();
                         break;
                     }
+                case Message_ToSurface.LessonChanged:
                 case Message_ToSurface.OnlineUserChanged:
                     RefreshGroupGrid();
                     RefreshFailActBind();
@@ -2184,7 +2178,7 @@ namespace Evrinia.SimpleVC.ClientApp
         {
             // Before login completes, all controls keep their designer state.
             if (WinFmApp.ClientBizLogic == null || WinFmApp.ClientBizLogic.LoginInfo == null) return;
-            // Users whose CustomerState is Demon cannot message the administrator.
+            // The administrator (CustomerState TSAdmin) cannot message the administrator.
             SendMsgToAdminMenuItem.Enabled = WinFmApp.ClientBizLogic.LoginInfo.User.CustomerState != CustomerState.TSAdmin;
             
             bool upSolution = WinFmApp.ClientBizLogic.NowSolution != null;
@@ -2518,7 +2512,7 @@ namespace Evrinia.SimpleVC.ClientApp
             //找到未读消息
             WhereList list = new WhereList();
             list.Add(new WhereNodeBoolean("IsReceived", false));
-            // Users whose CustomerState is Demon query messages addressed to receiver id 0.
+            // The administrator (CustomerState TSAdmin) queries messages addressed to receiver id 0.
             list.Add(new WhereNodeInt("ReceiverUserId", WinFmApp.ClientBizLogic.LoginInfo.User.CustomerState == CustomerState.TSAdmin
                                                             ? 0
                                                             : WinFmApp.ClientBizLogic.LoginInfo.User.AutoId));
@@ -2548,7 +2542,7 @@ namespace Evrinia.SimpleVC.ClientApp
                     if(!WinFmApp.MessageReceiveFmDict.ContainsKey(item.SenderUserId))
                     {
                         var fm = new AppForm.MessageReceiveFm();
-                        fm.TargetUser = new EnOnlineUser() { AutoId = item.SenderUserId, CustomerId = item.SenderCustomerId, CustomerName = item.SenderCustomerName, EmployeeName = item.ReceiverUserName };
+                        fm.TargetUser = new EnOnlineUser() { AutoId = item.SenderUserId, CustomerId = item.SenderCustomerId, CustomerName = item.SenderCustomerName, EmployeeName = item.SenderUserName };
                         WinFmApp.MessageReceiveFmDict.Add(item.SenderUserId, fm);
                         fm.Show();
                     }

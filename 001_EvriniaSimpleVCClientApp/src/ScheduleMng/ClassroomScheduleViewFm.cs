@@ -240,7 +240,10 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
             // Runs after any redraw so the current cells get their acts; a cell takes whatever
             // list the bag holds for its time, and that list may be null.
             foreach (ClassroomScheduleViewCell item in this.classroomDataGrid1.EachCell())
+            {
+                item.Rule = WinFmApp.ClientBizLogic.ScheduleEngine.GetRule(Entity, item.Time);
                 item.ViewActs = bag.Schedule[item.Time];
+            }
         }
 
         private void SetFocuseTime(VcTime time)
@@ -267,12 +270,15 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
             switch (message)
             {
                 case Message_ToSurface.NowSolutionChanged:
+                case Message_ToSurface.ViewStyleChanged:
                 case Message_ToSurface.LessonChanged:
                     // These messages redraw the grid; the cases below only reload the data into
                     // it.
                     this.ReLoadSchedule();
                     break;
                 case Message_ToSurface.ScheduleChanged:
+                case Message_ToSurface.RuleValueChanged:
+                case Message_ToSurface.RuleGroupChanged:
                     this.ReLoadScheduleData();
                     break;
                 case Message_ToSurface.FocuseActChanged:

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using Evrinia.SimpleVC.Drawing;
 using Evrinia.SimpleVC.Model;
+using TorsaRen.Extend;
 
 namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
 {
@@ -36,6 +37,17 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
             private set { _Time = value; }
         }
  
+        /// <summary>
+        /// 课表实体在本格时间的规则（ScheduleEngine.GetRule），没有课时格子显示它；随 ViewActs 一起刷新
+        /// </summary>
+        public AbsRule Rule { get; set; }
+
+        /// <summary>
+        /// 班级课表拖放课节时格子的状态（dropSource 源格，dropTarget 可以放下）与放下是否冲突；随下次 Refresh 显示
+        /// </summary>
+        public ScheduleEditCellState EditState { get; set; }
+        public bool DropClash { get; set; }
+
         public IList<ViewLessonAct> ViewActs 
         {
             get
@@ -48,6 +60,8 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
                 // assigned again.
                 _ViewActs = value;
                 this.Refresh();
+                // 固定、锁定的标记在 OnPaint 中画，文字未变时也要重画
+                this.Invalidate();
             }
         }
 
@@ -101,7 +115,7 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
             // its lessons shows nothing.
             if ( _ViewActs == null || _ViewActs.Count == 0)
             {
-                this.Text = "";
+                this.Text = Rule == AbsRule.Empty ? "" : Rule.GetDescription();
                 this.BackColor = ColorConfig.DefaultBackColor;
             }
             else
@@ -109,13 +123,19 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
                 this.Text = ViewEntityBuilder.BuildText(
                         _ViewActs, this.IsSquadSchedule ? typeof(EnVCSquad) : typeof(EnVCTeacher), StyleMng.UICfg, "\r\n");
                 
-                // Two or more lessons in one slot count as a clash, and the clash colour overrides
-                // the focus colour.
-                if (_ViewActs.Count > 1)
+                // Two or more lessons in one slot count as a clash, and so does a lesson in a period
+                // its rules forbid (违反规则); the clash colour overrides the focus colour.
+                if (_ViewActs.Count > 1 || Rule != AbsRule.Empty)
                     this.BackColor = StyleMng.ColorCfg.ClashColor;
                 else
                     this.BackColor = _IsFocuse ? StyleMng.ColorCfg.FocusedBackColor : ColorConfig.DefaultBackColor;
             }
+            if (EditState == ScheduleEditCellState.dropSource)
+                this.BackColor = StyleMng.ColorCfg.FocusedBackColor;
+            else if (EditState == ScheduleEditCellState.dropTarget)
+                this.BackColor = StyleMng.ColorCfg.LikeFocusedBackColor;
+            else if (DropClash)
+                this.BackColor = StyleMng.ColorCfg.ClashColor;
 
         }
 

@@ -85,6 +85,39 @@ namespace Evrinia.SimpleVC.ClientBizLogic.ScheduleEngine {
         }
 
         /// <summary>
+        /// 把活动排到该时间（time 为 null 时取出为待排）；swapAct 不为 null 时它排到 act 原来的时间
+        /// </summary>
+        public void MoveAct(EnVCLessonActEgn act, VcTime time, EnVCLessonActEgn swapAct) {
+            bool modified = IsModified;
+            if (swapAct != null) swapAct.TimeValue = act.TimeValue;
+            act.TimeValue = time == null ? 0 : time.Int32Value;
+            Changed(modified);
+        }
+
+        /// <summary>
+        /// 简单的排法：按种类取出要排的未锁定、未固定的活动（仅排待安排：待排的；清除重排：全部，先都取出；
+        /// 继续排课：失败列表中的；优化课表：全部），逐个取出再排到方案中第一个规则不禁止、班级教师场地都空闲的课时，
+        /// 没有这样的课时则为待排
+        /// </summary>
+        public void Schedule(ScheduleKind kind) {
+            bool modified = IsModified;
+            var failed = GetFailedActList();
+            IEnumerable<EnVCLessonActEgn> acts = Acts;
+            if (kind == ScheduleKind.OnlyFailedAct) acts = failed.TimeIsVoidActList;
+            else if (kind == ScheduleKind.ContinueSchedule)
+                acts = failed.TchClashActList.Concat(failed.ClsrmClashActList).Concat(failed.EstopActList).Concat(failed.TimeIsVoidActList).Concat(failed.DblLsnStartTimeVoidActList);
+            var list = acts.Where(x => x.IsFree).Distinct().ToList();
+            if (kind == ScheduleKind.ReSchedule) list.ForEach(x => x.TimeValue = 0);
+            var times = new VcSolution(Owner.NowSolution).EachTime().ToList();
+            foreach (var act in list) {
+                act.TimeValue = 0;
+                var time = times.FirstOrDefault(t => GetRule(act.Lesson, t) == AbsRule.Empty && !IsClash(act, t, null));
+                act.TimeValue = time == null ? 0 : time.Int32Value;
+            }
+            Changed(modified);
+        }
+
+        /// <summary>
         /// 把改动过的活动的时间和状态送到服务端
         /// </summary>
         public KeyText<WSAdapterResultKind> Save() {
@@ -178,13 +211,12 @@ namespace Evrinia.SimpleVC.ClientBizLogic.ScheduleEngine {
 
         #region 失败列表
         /// <summary>
-        /// 未排或排在无效时间的为待排；同一时间共用教师（或非共享场地）的为冲突；排在规则值不为空的时间的为违反规则。
+        /// 未排或排在无效时间的为待排；同一时间共用教师（或非共享场地）的为冲突；排在规则（GetRule）不为空的时间的为违反规则。
         /// 活动不记录是否连堂，连堂开始时间列表为空
         /// </summary>
         public VcFailLsnActContainer GetFailedActList() {
             var ret = new VcFailLsnActContainer();
             var solution = new VcSolution(Owner.NowSolution);
-            var p = Owner.BaseDataMng.BaseDataProvider;
             var placed = new List<EnVCLessonActEgn>();
             foreach (var act in Acts) {
                 if (act.IsInSchedule && solution.TimeIsEnabled(act.Time, false)) placed.Add(act);
@@ -192,10 +224,33 @@ namespace Evrinia.SimpleVC.ClientBizLogic.ScheduleEngine {
             }
             foreach (var slot in placed.GroupBy(x => x.TimeValue)) {
                 AddClash(ret.TchClashActList, slot, x => x.Lesson.TeacherIdList);
-                AddClash(ret.ClsrmClashActList, slot, x => x.Lesson.ClassroomIdList.Where(id => { var c = p.TryGetClassroom(id); return c != null && !c.IsShare; }));
+                AddClash(ret.ClsrmClashActList, slot, x => x.Lesson.ClassroomIdList.Where(IsSingleUse));
             }
-            foreach (var act in placed.Where(IsEstop)) ret.EstopActList.Add(act);
+            foreach (var act in placed.Where(x => GetRule(x.Lesson, x.Time) != AbsRule.Empty)) ret.EstopActList.Add(act);
             return ret;
+        }
+
+        /// <summary>
+        /// 场地存在且不共享
+        /// </summary>
+        private bool IsSingleUse(long classroomId) {
+            var c = Owner.BaseDataMng.BaseDataProvider.TryGetClassroom(classroomId);
+            return c != null && !c.IsShare;
+        }
+
+        /// <summary>
+        /// 课务占用的班级、教师与非共享场地
+        /// </summary>
+        private IEnumerable<Tuple<Type, long>> Users(EnVCLesson lesson) {
+            return lesson.EachSquadId().Select(id => Tuple.Create(typeof(EnVCSquad), id))
+                .Concat(lesson.TeacherIdList.Where(id => id > 0).Select(id => Tuple.Create(typeof(EnVCTeacher), id)))
+                .Concat(lesson.ClassroomIdList.Where(IsSingleUse).Select(id => Tuple.Create(typeof(EnVCClassroom), id)));
+        }
+
+        public bool IsClash(EnVCLessonActEgn act, VcTime time, EnVCLessonActEgn except) {
+            if (time == null) return false;
+            var users = Users(act.Lesson).ToList();
+            return Acts.Any(x => x != act && x != except && x.TimeValue == time.Int32Value && Users(x.Lesson).Intersect(users).Any());
         }
 
         private static void AddClash(IList<EnVCLessonActEgn> list, IEnumerable<EnVCLessonActEgn> slot, Func<EnVCLessonActEgn, IEnumerable<long>> ids) {
@@ -205,12 +260,22 @@ namespace Evrinia.SimpleVC.ClientBizLogic.ScheduleEngine {
                     if (!list.Contains(x.Act)) list.Add(x.Act);
         }
 
-        private bool IsEstop(EnVCLessonActEgn act) {
+        /// <summary>
+        /// 实体在该时间的规则：实体自己的，或其所在分组的；课节还有其班级、教师、场地和科目的。
+        /// 没有时为 Empty，不是 Empty 的时间不能排该实体的课（排了即违反规则）
+        /// </summary>
+        public AbsRule GetRule(ISlnEntity entity, VcTime time) {
+            var l = entity as EnVCLesson;
+            var members = l == null ? new[] { Tuple.Create(RuleValueMng.ModelType(entity.GetType()), entity.AutoId) }
+                : l.SquadIdList.Select(id => Tuple.Create(typeof(EnVCSquad), id))
+                    .Concat(l.TeacherIdList.Select(id => Tuple.Create(typeof(EnVCTeacher), id)))
+                    .Concat(l.ClassroomIdList.Select(id => Tuple.Create(typeof(EnVCClassroom), id)))
+                    .Concat(new[] { Tuple.Create(typeof(EnVCCourse), l.Course1Id), Tuple.Create(typeof(EnVCLesson), l.AutoId) });
             var rule = Owner.RuleValueMng;
-            var l = act.Lesson;
-            Func<Type, IEnumerable<long>, bool> any = (type, ids) => ids.Any(id => id > 0 && rule.GetRule(type, id, act.Time) != AbsRule.Empty);
-            return any(typeof(EnVCSquad), l.SquadIdList) || any(typeof(EnVCTeacher), l.TeacherIdList) || any(typeof(EnVCClassroom), l.ClassroomIdList)
-                || any(typeof(EnVCCourse), new[] { l.Course1Id }) || any(typeof(EnVCLesson), new[] { l.AutoId });
+            return members.Where(x => x.Item2 > 0)
+                .SelectMany(x => new[] { rule.GetRule(x.Item1, x.Item2, time) }
+                    .Concat(Owner.RuleGroupMng.ListGroupOf(x.Item1, x.Item2).Select(g => rule.GetRule(typeof(EnVCRuleGroup), g.AutoId, time))))
+                .FirstOrDefault(x => x != AbsRule.Empty);
         }
 
         /// <summary>
