@@ -35,6 +35,9 @@ namespace Evrinia.SimpleVC.ClientApp
                 case (int)FunctionTree.System.SolutionProperty:
                     fm = new SolutionPropertyFm { Value = WinFmApp.ClientBizLogic.NowSolution };
                     break;
+                case (int)FunctionTree.BaseData.Grade:
+                    fm = new GradeMngFm();
+                    break;
                 case (int)FunctionTree.BaseData.Squad:
                     fm = new SquadMngFm();
                     break;
@@ -44,8 +47,14 @@ namespace Evrinia.SimpleVC.ClientApp
                 case (int)FunctionTree.BaseData.Teacher:
                     fm = new TeacherMngFm();
                     break;
+                case (int)FunctionTree.BaseData.Classroom:
+                    fm = new ClassroomMngFm();
+                    break;
                 case (int)FunctionTree.BaseData.Export:
                     fm = new BaseDataExportFm();
+                    break;
+                case (int)FunctionTree.BaseData.Import:
+                    BaseDataComm.ImportBaseData();
                     break;
                 case (int)FunctionTree.Lesson.HeadTeacher:
                     fm = new HeadTchMngFm();
