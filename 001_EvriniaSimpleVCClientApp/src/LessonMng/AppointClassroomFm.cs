@@ -100,41 +100,13 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
         //保存内容
         private void SaveBtn_Click(object sender, EventArgs e)
         {
-            KeyText<bool> st = Mng.Save();
-            if (st.Key)
-            {
-                ExUI.ShowInfo("场地安排成功");
-            }
-            else
-                ExUI.ShowErrInfo("场地安排保存失败，信息：" + st.Text);
+            LessonFmComm.Save("场地安排", Mng.Save);
         }
 
+        // 取消按钮或关窗时询问是否保存，其余(如确定)直接保存；保存失败不关闭
         private void AppointClassroomFm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            ExWinFm.ResetCloseReason(this);
-            // A Cancel close with no reason closes at once, with no prompt and no save.
-            if (this.DialogResult == DialogResult.Cancel && e.CloseReason == CloseReason.None)
-                return;
-
-            // Cancel button or window close: No closes without saving, Cancel keeps the form open,
-            // Yes falls through to save.
-            if (this.DialogResult == DialogResult.Cancel && e.CloseReason == CloseReason.UserClosing)
-            {
-                DialogResult result = ExUI.ConfirmYesNoCancel("场地安排，是否保存？");
-                if (result != DialogResult.Yes)
-                {
-                    e.Cancel = (result == DialogResult.Cancel);
-                    return;
-                }
-            }
-            // Every other close, such as OK, saves without asking; a failed save keeps the form
-            // open.
-            KeyText<bool> st = Mng.Save();
-            if (!st.Key)
-            {
-                ExUI.ShowErrInfo("场地安排保存失败，信息：" + st.Text);
-                e.Cancel = true;
-            }
+            LessonFmComm.FormClosing(this, e, true, "场地安排", Mng.Save);
         }
     }
 }
