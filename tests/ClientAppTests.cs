@@ -194,6 +194,11 @@ namespace SimpleVC.Tests {
         }
 
         [Fact]
+        public void CancelledLoginClosesTheMainWindowWithoutAnErrorBox() {
+            Assert.Empty(RunMainFm(On<LoginFm>(fm => Find<Button>(fm, "CancelBtn").PerformClick())));
+        }
+
+        [Fact]
         public void RegisteredCustomerCanLogIn() {
             bool ok = false;
             Action<CustomerRegFm, string> fill = (fm, password2) => {

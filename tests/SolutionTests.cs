@@ -184,6 +184,23 @@ namespace SimpleVC.Tests {
         }
 
         [Fact]
+        public void OnlyTheDaysTheChosenModeListsAreSaved() {
+            EnVCSolution first;
+            RunMainFm("s6", OpenThenClick("s6", false, "SlnPropertyMMItem", out first),
+                On<SolutionPropertyFm>(fm => {
+                    var mode = Find<ComboBox>(fm, "RecycleModeCb");
+                    mode.SelectedIndex = (int)VcTimeRecycleMode.DoubleWeeks;
+                    Find<CheckedListBox>(fm, "DayClb").SetItemChecked(9, true);
+                    mode.SelectedIndex = (int)VcTimeRecycleMode.SingleWeek;
+                    Find<Button>(fm, "OkBtn").PerformClick();
+                }),
+                On<MainFm>(fm => {
+                    Assert.DoesNotContain(true, WinFmApp.ClientBizLogic.SolutionMng.GetSolution(first.AutoId).ActiveDayArr.Skip(7));
+                    ClickMenu(fm, "ExitMMItem");
+                }));
+        }
+
+        [Fact]
         public void LastSolutionReopensAtStartOnlyWithTheBoxTicked() {
             EnVCSolution first;
             Step openThenExit = OpenThenClick("c7", false, "ExitMMItem", out first);

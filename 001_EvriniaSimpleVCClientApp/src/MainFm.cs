@@ -2068,7 +2068,7 @@ namespace Evrinia.SimpleVC.ClientApp
             FunctionResponse.Response((int)FunctionTree.misc.SetColorConfig);
         }
 
-        private void RefreshMainFmText()
+        internal void RefreshMainFmText()
         {
             string title = "终极排课软件4";
             if (WinFmApp.ClientBizLogic != null && WinFmApp.ClientBizLogic.LoginInfo != null)

@@ -72,6 +72,9 @@ namespace Evrinia.SimpleVC.ClientApp
             v.Name = NameTb.Text.Trim();
             v.RecycleMode = (VcTimeRecycleMode)RecycleModeCb.SelectedIndex;
             v.ActiveDayArr = (bool[])days.Clone();
+            // 只保存所选循环方式列出的日子
+            for (int i = DayClb.Items.Count; i < days.Length; i++)
+                v.ActiveDayArr[i] = false;
             v.SectionSizeArr = Array.ConvertAll(sectionNuds, x => (int)x.Value);
             if (!SolutionNameInputFm.CheckName(v.Name, v.AutoId))
             {

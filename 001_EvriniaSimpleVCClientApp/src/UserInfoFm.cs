@@ -38,7 +38,10 @@ namespace Evrinia.SimpleVC.ClientApp
                 return;
             var kt = WinFmApp.ClientBizLogic.AddUserInfoModifyRequest(new EnEMCustomerInfoModifyRequest { CustomerName = CustomerNameTb.Text.Trim(), EmployeeName = EmployeeNameTb.Text.Trim() });
             if (kt.Key)
+            {
+                ((MainFm)WinFmApp.UI).RefreshMainFmText();
                 ExUI.ShowInfo(kt.Text ?? "修改用户信息成功");
+            }
             else
             {
                 ExUI.ShowErrInfo("修改用户信息失败，信息：" + kt.Text);

@@ -71,6 +71,9 @@ namespace TorsaRen.Extend {
         /// </summary>
         public static void FormClose(this Form form) {
             if (form.IsHandleCreated) {
+                // Mono 在 Load 之后随即引发 Shown，.NET 则在推迟的关闭之后：要关闭的窗体不再引发 Shown
+                FieldInfo shown = typeof(Form).GetField("shown_raised", BindingFlags.Instance | BindingFlags.NonPublic);
+                if (shown != null) shown.SetValue(form, true);
                 form.BeginInvoke(new MethodInvoker(form.Close));
             } else {
                 form.Close();
