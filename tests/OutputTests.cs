@@ -143,6 +143,21 @@ namespace SimpleVC.Tests {
         }
 
         [Fact]
+        public void PublishedPageShowsAMovedActOnceSaved() {
+            EnVCSolution sln;
+            EnVCTeacher teacher;
+            var biz = Open(out sln, out teacher);
+            sln.IsWebPublished = true;
+            Assert.True(biz.SolutionMng.ModifySolution_WebPublish(sln).Key);
+            string url = biz.GetService_View(sln.AutoId).Url;
+            var web = new WebClient { Encoding = Encoding.UTF8 };
+            Assert.Contains("<th>一班</th><td>语文 张老师</td><td>语文 张老师</td><td></td>", web.DownloadString(url));
+            biz.ScheduleEngine.GetEntitySchedule(biz.BaseDataMng.SquadMng.ListSquad()[0])[0].TimeValue = 13;
+            Assert.Equal(WSAdapterResultKind.Successful, biz.ScheduleEngine.Save().Key);
+            Assert.Contains("<th>一班</th><td></td><td>语文 张老师</td><td>语文 张老师</td>", web.DownloadString(url));
+        }
+
+        [Fact]
         public void LessonCountsAreTheLessonsActCounts() {
             EnVCSolution sln;
             EnVCTeacher teacher;

@@ -21,7 +21,7 @@ namespace Evrinia.SimpleVC.Stub {
         }
 
         private IList<T> Items<T>(T value, Func<DataContainerBaseData, IList<T>> list) {
-            return list(Sln((long)Store.Get(value, "SolutionId")).BaseData);
+            return list(EditSln((long)Store.Get(value, "SolutionId")).BaseData);
         }
 
         /// <summary>

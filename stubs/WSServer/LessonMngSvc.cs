@@ -91,7 +91,7 @@ namespace Evrinia.SimpleVC.Stub {
         [WebMethod(EnableSession = true)]
         public KeyText<EnVCGradeLessonEx> AddGradeLesson(EnVCGradeLessonEx value) {
             return Do(() => {
-                SlnData s = Sln(value.SolutionId);
+                SlnData s = EditSln(value.SolutionId);
                 if (s.Lesson.GradeLessonList.Any(x => x.GradeId == value.GradeId && x.CourseId == value.CourseId)) return new KeyText<EnVCGradeLessonEx>(null, "该年级已有此科目的课务");
                 value.AutoId = 0;
                 return new KeyText<EnVCGradeLessonEx>((EnVCGradeLessonEx)SaveGradeLesson(s, value));
@@ -102,7 +102,7 @@ namespace Evrinia.SimpleVC.Stub {
         public KeyText<bool> ModifyGradeLesson(EnVCGradeLesson value) {
             return Do(() => {
                 IndexOf(Sln(value.SolutionId).Lesson.GradeLessonList, value);
-                SaveGradeLesson(Sln(value.SolutionId), value);
+                SaveGradeLesson(EditSln(value.SolutionId), value);
                 return Ok();
             });
         }
@@ -110,7 +110,7 @@ namespace Evrinia.SimpleVC.Stub {
         [WebMethod(EnableSession = true)]
         public KeyText<bool> DeleteGradeLesson(EnVCGradeLesson value) {
             return Do(() => {
-                DeleteGradeLesson(Sln(value.SolutionId), value);
+                DeleteGradeLesson(EditSln(value.SolutionId), value);
                 return Ok();
             });
         }
@@ -119,14 +119,14 @@ namespace Evrinia.SimpleVC.Stub {
         public KeyText<EnVCLesson> AddLesson(EnVCLesson value) {
             return Do(() => {
                 value.AutoId = 0;
-                return new KeyText<EnVCLesson>(SaveLesson(Sln(value.SolutionId), value));
+                return new KeyText<EnVCLesson>(SaveLesson(EditSln(value.SolutionId), value));
             });
         }
 
         [WebMethod(EnableSession = true)]
         public KeyText<bool> ModifyLesson(EnVCLesson value) {
             return Do(() => {
-                SaveLesson(Sln(value.SolutionId), value);
+                SaveLesson(EditSln(value.SolutionId), value);
                 return Ok();
             });
         }
@@ -134,7 +134,7 @@ namespace Evrinia.SimpleVC.Stub {
         [WebMethod(EnableSession = true)]
         public KeyText<bool> DeleteLesson(EnVCLesson value) {
             return Do(() => {
-                SlnData s = Sln(value.SolutionId);
+                SlnData s = EditSln(value.SolutionId);
                 EnVCLesson old = s.Lesson.LessonList[IndexOf(s.Lesson.LessonList, value)];
                 s.Lesson.LessonList.Remove(old);
                 SyncActs(s, old, true);
@@ -148,7 +148,7 @@ namespace Evrinia.SimpleVC.Stub {
         [WebMethod(EnableSession = true)]
         public KeyText<bool> SetGradeFixedLesson(EnVCGrade grade, EnVCGradeFixedLsnAct[] values) {
             return Do(() => {
-                SlnData s = Sln(grade.SolutionId);
+                SlnData s = EditSln(grade.SolutionId);
                 List<long> ids = s.Lesson.GradeLessonList.Where(x => x.GradeId == grade.AutoId).Select(x => x.AutoId).ToList();
                 EnVCGradeFixedLsnAct bad = values.FirstOrDefault(x => !ids.Contains(x.GradeLessonId));
                 if (bad != null) return new KeyText<bool>(false, "不是该年级的课务：" + bad.GradeLessonId);
@@ -165,7 +165,7 @@ namespace Evrinia.SimpleVC.Stub {
         [WebMethod(EnableSession = true)]
         public KeyText<bool> ModifyLessonActStateAndTime(long solutionId, EnVCLessonAct[] values) {
             return Do(() => {
-                SlnData s = Sln(solutionId);
+                SlnData s = EditSln(solutionId);
                 foreach (EnVCLessonAct value in values) {
                     EnVCLessonAct act = s.Acts[IndexOf(s.Acts, value)];
                     act.TimeValue = value.TimeValue;
@@ -189,7 +189,7 @@ namespace Evrinia.SimpleVC.Stub {
         [WebMethod(EnableSession = true)]
         public KeyText<bool> AppointLessonTeacher(long solutionId, EnVCLesson[] valueList) {
             return Do(() => {
-                SlnData s = Sln(solutionId);
+                SlnData s = EditSln(solutionId);
                 foreach (EnVCLesson value in valueList) s.Lesson.LessonList[IndexOf(s.Lesson.LessonList, value)].TeacherIdList = value.TeacherIdList;
                 return Ok();
             });
@@ -198,7 +198,7 @@ namespace Evrinia.SimpleVC.Stub {
         [WebMethod(EnableSession = true)]
         public KeyText<bool> AppointLessonClassroom(long solutionId, EnVCLesson[] valueList) {
             return Do(() => {
-                SlnData s = Sln(solutionId);
+                SlnData s = EditSln(solutionId);
                 foreach (EnVCLesson value in valueList) s.Lesson.LessonList[IndexOf(s.Lesson.LessonList, value)].ClassroomIdList = value.ClassroomIdList;
                 return Ok();
             });
@@ -210,7 +210,7 @@ namespace Evrinia.SimpleVC.Stub {
         [WebMethod(EnableSession = true)]
         public KeyText<bool> SetSquadHeadTch(long solutionId, VcEntityRelation[] values) {
             return Do(() => {
-                IList<VcEntityRelation> list = Sln(solutionId).Lesson.SquadHeadTchList;
+                IList<VcEntityRelation> list = EditSln(solutionId).Lesson.SquadHeadTchList;
                 foreach (VcEntityRelation value in values) {
                     foreach (VcEntityRelation old in list.Where(x => x.SourceId == value.SourceId).ToList()) list.Remove(old);
                     if (value.TargetId > 0) list.Add(value);
@@ -225,7 +225,7 @@ namespace Evrinia.SimpleVC.Stub {
         [WebMethod(EnableSession = true)]
         public KeyText<List<EnVCGradeLesson>> SetGradeLesson(long solutionId, EnVCGradeLesson[] values, bool isImport) {
             return Do(() => {
-                SlnData s = Sln(solutionId);
+                SlnData s = EditSln(solutionId);
                 foreach (EnVCGradeLesson old in s.Lesson.GradeLessonList.Where(x => values.Any(v => v.LessonActCount == 0 && v.GradeId == x.GradeId && v.CourseId == x.CourseId)).ToList())
                     DeleteGradeLesson(s, old);
                 return new KeyText<List<EnVCGradeLesson>>(values.Where(x => x.LessonActCount > 0).Select(x => SaveGradeLesson(s, x)).ToList());
@@ -238,7 +238,7 @@ namespace Evrinia.SimpleVC.Stub {
         [WebMethod(EnableSession = true)]
         public KeyText<List<EnVCLesson>> SetSpecialLsn(long solutionId, EnVCLesson[] values, bool isImport, bool isOverrideLike) {
             return Do(() => {
-                SlnData s = Sln(solutionId);
+                SlnData s = EditSln(solutionId);
                 return new KeyText<List<EnVCLesson>>(values.Select(x => SaveLesson(s, x, isOverrideLike)).ToList());
             });
         }

@@ -33,7 +33,7 @@ namespace Evrinia.SimpleVC.Stub {
         }
 
         /// <summary>
-        /// 已发布方案的数据（ExGZip 序列化的 DataContainerSln_Publish），缓存到 isRefreshBuf 或方案清理
+        /// 已发布方案的数据（ExGZip 序列化的 DataContainerSln_Publish），缓存到 isRefreshBuf 或方案数据改动、方案清理
         /// </summary>
         [WebMethod(EnableSession = true)]
         public KeyValue<VcWebPublishResultKind, byte[]> GetSolutionDataStream_Publish(long solutionId, string publishKey, string tempKey, bool isRefreshBuf) {

@@ -117,6 +117,15 @@ namespace Evrinia.SimpleVC.Stub {
         }
 
         /// <summary>
+        /// 改动其发布数据（基础数据、课务、课节活动）的方案：同 Sln，并清除发布数据缓存
+        /// </summary>
+        internal SlnData EditSln(long solutionId) {
+            SlnData s = Sln(solutionId);
+            s.PublishBuf = null;
+            return s;
+        }
+
+        /// <summary>
         /// 在锁内执行；异常变为 Key 为默认值（null/false）的结果
         /// </summary>
         protected static KeyText<T> Do<T>(Func<KeyText<T>> action) {
