@@ -95,6 +95,22 @@ namespace SimpleVC.Tests {
         }
 
         [Fact]
+        public void GradeFixedDoubleActFixesEachSquadsActsThereUntilCleared() {
+            EnVCGrade grade;
+            var biz = Open(out grade);
+            SetGradeLesson(biz, grade, "语文", 2, 1);
+            var mng = new GradeFixedLsnMng();
+            var time = new VcTime(1, VcTimeDaysSection.Forenoon, 2);
+            mng.GetGradeFixedLesson(grade).Single().TimeValue = time.Int32Value;
+            Assert.True(mng.Save().Key);
+            foreach (var squad in biz.BaseDataMng.SquadMng.ListSquad())
+                Assert.Equal(new[] { time.Int32Value, time.Int32Value + 1 }, biz.ScheduleEngine.GetEntitySchedule(squad).Where(x => x.IsFixed).Select(x => x.TimeValue).OrderBy(x => x));
+            mng.GetGradeFixedLesson(grade).Single().TimeValue = 0;
+            Assert.True(mng.Save().Key);
+            Assert.DoesNotContain(biz.BaseDataMng.SquadMng.ListSquad().SelectMany(biz.ScheduleEngine.GetEntitySchedule), x => x.IsFixed || x.IsInSchedule);
+        }
+
+        [Fact]
         public void AppointedTeacherAndRoomAreOnTheLessonAfterReopen() {
             EnVCGrade grade;
             var biz = Open(out grade);

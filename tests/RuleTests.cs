@@ -59,6 +59,22 @@ namespace SimpleVC.Tests {
         }
 
         [Fact]
+        public void GradesForbiddenPeriodBindsTheLessonsOfItsSquads() {
+            int port = ClientBizLogicTests.FreePort();
+            using (WSServer.Start(port)) {
+                EnVCSolution sln;
+                EnVCTeacher teacher;
+                var biz = ClientBizLogicTests.LoginAndOpen(port, out sln, out teacher);
+                var grade = biz.BaseDataMng.GradeMng.AddGrade(new EnVCGrade() { SolutionId = sln.AutoId, Name = "高一" }).Key;
+                var squad = biz.BaseDataMng.SquadMng.ListSquad().Single();
+                squad.GradeId = grade.AutoId;
+                Assert.True(biz.BaseDataMng.SquadMng.ModifySquad(squad).Key);
+                Assert.True(biz.RuleValueMng.SetEntityRule(grade, Forbid(Monday1)).Key);
+                Assert.Equal(AbsRule.Estop, biz.ScheduleEngine.GetRule(biz.ScheduleEngine.GetEntitySchedule(squad)[0].Lesson, Monday1));
+            }
+        }
+
+        [Fact]
         public void GroupWithMembersIsListedByListGroupAndListMember() {
             int port = ClientBizLogicTests.FreePort();
             using (WSServer.Start(port)) {

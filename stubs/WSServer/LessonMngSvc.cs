@@ -143,7 +143,8 @@ namespace Evrinia.SimpleVC.Stub {
         }
 
         /// <summary>
-        /// 以 values 中排了课时的替换年级的固定课
+        /// 以 values 中排了课时的替换年级的固定课：年级各班该科目课务原来固定的活动取出为待排、不再固定，
+        /// 再按固定课取活动（先取待排的）排到其课时（连堂为该节与下一节）并固定
         /// </summary>
         [WebMethod(EnableSession = true)]
         public KeyText<bool> SetGradeFixedLesson(EnVCGrade grade, EnVCGradeFixedLsnAct[] values) {
@@ -158,6 +159,23 @@ namespace Evrinia.SimpleVC.Stub {
                     act.AutoId = Store.NewId();
                     s.Lesson.GradeFixedLsnActList.Add(act);
                 }
+                foreach (EnVCGradeLesson gradeLesson in s.Lesson.GradeLessonList.Where(x => ids.Contains(x.AutoId)))
+                    foreach (EnVCSquad squad in s.BaseData.SquadList.Where(x => x.GradeId == grade.AutoId)) {
+                        EnVCLesson lesson = s.Lesson.LessonList.FirstOrDefault(x => x.CombinedKind == LessonCombinedKind.Standard && x.Squad1Id == squad.AutoId && x.Course1Id == gradeLesson.CourseId);
+                        if (lesson == null) continue;
+                        List<EnVCLessonAct> acts = s.Acts.Where(x => x.LessonId == lesson.AutoId).ToList();
+                        foreach (EnVCLessonAct act in acts.Where(x => x.IsFixed)) {
+                            act.IsFixed = false;
+                            act.TimeValue = 0;
+                        }
+                        foreach (EnVCGradeFixedLsnAct fixedAct in values.Where(x => x.GradeLessonId == gradeLesson.AutoId && x.TimeValue > 0))
+                            foreach (int time in fixedAct.IsDblLessonAct ? new[] { fixedAct.TimeValue, fixedAct.TimeValue + 1 } : new[] { fixedAct.TimeValue }) {
+                                EnVCLessonAct act = acts.Where(x => !x.IsFixed).OrderBy(x => x.TimeValue > 0).FirstOrDefault();
+                                if (act == null) break;
+                                act.TimeValue = time;
+                                act.IsFixed = true;
+                            }
+                    }
                 return Ok();
             });
         }

@@ -261,7 +261,7 @@ namespace Evrinia.SimpleVC.ClientBizLogic.ScheduleEngine {
         }
 
         /// <summary>
-        /// 实体在该时间的规则：实体自己的，或其所在分组的；课节还有其班级、教师、场地和科目的。
+        /// 实体在该时间的规则：实体自己的，或其所在分组的；课节还有其班级、教师、场地和科目的；班级还有其年级的。
         /// 没有时为 Empty，不是 Empty 的时间不能排该实体的课（排了即违反规则）
         /// </summary>
         public AbsRule GetRule(ISlnEntity entity, VcTime time) {
@@ -271,6 +271,8 @@ namespace Evrinia.SimpleVC.ClientBizLogic.ScheduleEngine {
                     .Concat(l.TeacherIdList.Select(id => Tuple.Create(typeof(EnVCTeacher), id)))
                     .Concat(l.ClassroomIdList.Select(id => Tuple.Create(typeof(EnVCClassroom), id)))
                     .Concat(new[] { Tuple.Create(typeof(EnVCCourse), l.Course1Id), Tuple.Create(typeof(EnVCLesson), l.AutoId) });
+            var squads = members.Where(x => x.Item1 == typeof(EnVCSquad)).Select(x => Owner.BaseDataMng.BaseDataProvider.TryGetSquad(x.Item2)).Where(x => x != null);
+            members = members.Concat(squads.Select(x => Tuple.Create(typeof(EnVCGrade), x.GradeId)));
             var rule = Owner.RuleValueMng;
             return members.Where(x => x.Item2 > 0)
                 .SelectMany(x => new[] { rule.GetRule(x.Item1, x.Item2, time) }
