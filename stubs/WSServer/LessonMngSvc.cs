@@ -21,11 +21,18 @@ namespace Evrinia.SimpleVC.Stub {
         }
 
         /// <summary>
+        /// 班级该科目的标准课务（年级课务落到该班的那个），没有时为 null
+        /// </summary>
+        private static EnVCLesson SquadLesson(SlnData s, EnVCSquad squad, long courseId) {
+            return s.Lesson.LessonList.FirstOrDefault(x => x.CombinedKind == LessonCombinedKind.Standard && x.Squad1Id == squad.AutoId && x.Course1Id == courseId);
+        }
+
+        /// <summary>
         /// 年级课务落到年级各班：每班一个该科目的标准课务
         /// </summary>
         internal static void SyncGradeLesson(SlnData s, EnVCGradeLesson value, bool remove = false) {
             foreach (EnVCSquad squad in s.BaseData.SquadList.Where(x => x.GradeId == value.GradeId)) {
-                EnVCLesson lesson = s.Lesson.LessonList.FirstOrDefault(x => x.CombinedKind == LessonCombinedKind.Standard && x.Squad1Id == squad.AutoId && x.Course1Id == value.CourseId);
+                EnVCLesson lesson = SquadLesson(s, squad, value.CourseId);
                 if (lesson == null && remove) continue;
                 if (lesson == null) {
                     lesson = new EnVCLesson { AutoId = Store.NewId(), SolutionId = s.Solution.AutoId, Squad1Id = squad.AutoId, Course1Id = value.CourseId };
@@ -161,7 +168,7 @@ namespace Evrinia.SimpleVC.Stub {
                 }
                 foreach (EnVCGradeLesson gradeLesson in s.Lesson.GradeLessonList.Where(x => ids.Contains(x.AutoId)))
                     foreach (EnVCSquad squad in s.BaseData.SquadList.Where(x => x.GradeId == grade.AutoId)) {
-                        EnVCLesson lesson = s.Lesson.LessonList.FirstOrDefault(x => x.CombinedKind == LessonCombinedKind.Standard && x.Squad1Id == squad.AutoId && x.Course1Id == gradeLesson.CourseId);
+                        EnVCLesson lesson = SquadLesson(s, squad, gradeLesson.CourseId);
                         if (lesson == null) continue;
                         List<EnVCLessonAct> acts = s.Acts.Where(x => x.LessonId == lesson.AutoId).ToList();
                         foreach (EnVCLessonAct act in acts.Where(x => x.IsFixed)) {
