@@ -111,6 +111,35 @@ namespace SimpleVC.Tests {
         }
 
         [Fact]
+        public void GradeFixedPeriodHoldsOneFixedActOfEachSquad() {
+            EnVCGrade grade;
+            var biz = Open(out grade);
+            SetGradeLesson(biz, grade, "语文", 3);
+            SetGradeLesson(biz, grade, "数学", 1);
+            long chinese = biz.BaseDataMng.BaseDataProvider.TryGetCourse("语文").AutoId;
+            // 各班：语文在第1、2节(第3个待排)，数学在第3节
+            foreach (var squad in biz.BaseDataMng.SquadMng.ListSquad()) {
+                var acts = biz.ScheduleEngine.GetEntitySchedule(squad);
+                var chineseActs = acts.Where(x => x.Lesson.Course1Id == chinese).ToList();
+                chineseActs[0].TimeValue = 11;
+                chineseActs[1].TimeValue = 12;
+                acts.Single(x => x.Lesson.Course1Id != chinese).TimeValue = 13;
+            }
+            Assert.Equal(WSAdapterResultKind.Successful, biz.ScheduleEngine.Save().Key);
+            var mng = new GradeFixedLsnMng();
+            var fixedActs = mng.GetGradeFixedLesson(grade).Where(x => x.GradeLessonId == biz.LessonMng.ListGradeLesson().Single(y => y.CourseId == chinese).AutoId).ToList();
+            fixedActs[0].TimeValue = 12;
+            fixedActs[1].TimeValue = 13;
+            Assert.True(mng.Save().Key);
+            foreach (var squad in biz.BaseDataMng.SquadMng.ListSquad()) {
+                var acts = biz.ScheduleEngine.GetEntitySchedule(squad);
+                Assert.Equal(new[] { 11, 12, 13 }, acts.Where(x => x.Lesson.Course1Id == chinese).Select(x => x.TimeValue).OrderBy(x => x));
+                Assert.Equal(new[] { 12, 13 }, acts.Where(x => x.IsFixed).Select(x => x.TimeValue).OrderBy(x => x));
+                Assert.Equal(0, acts.Single(x => x.Lesson.Course1Id != chinese).TimeValue);
+            }
+        }
+
+        [Fact]
         public void AppointedTeacherAndRoomAreOnTheLessonAfterReopen() {
             EnVCGrade grade;
             var biz = Open(out grade);

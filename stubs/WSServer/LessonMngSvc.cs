@@ -151,7 +151,7 @@ namespace Evrinia.SimpleVC.Stub {
 
         /// <summary>
         /// 以 values 中排了课时的替换年级的固定课：年级各班该科目课务原来固定的活动取出为待排、不再固定，
-        /// 再按固定课取活动（先取待排的）排到其课时（连堂为该节与下一节）并固定
+        /// 再按固定课取活动（先取已在该课时的，再取待排的）排到其课时（连堂为该节与下一节）并固定，该班在该课时的其他活动取出为待排
         /// </summary>
         [WebMethod(EnableSession = true)]
         public KeyText<bool> SetGradeFixedLesson(EnVCGrade grade, EnVCGradeFixedLsnAct[] values) {
@@ -171,16 +171,21 @@ namespace Evrinia.SimpleVC.Stub {
                         EnVCLesson lesson = SquadLesson(s, squad, gradeLesson.CourseId);
                         if (lesson == null) continue;
                         List<EnVCLessonAct> acts = s.Acts.Where(x => x.LessonId == lesson.AutoId).ToList();
+                        List<long> squadLessonIds = s.Lesson.LessonList.Where(x => x.EachSquadId().Contains(squad.AutoId)).Select(x => x.AutoId).ToList();
                         foreach (EnVCLessonAct act in acts.Where(x => x.IsFixed)) {
                             act.IsFixed = false;
                             act.TimeValue = 0;
                         }
                         foreach (EnVCGradeFixedLsnAct fixedAct in values.Where(x => x.GradeLessonId == gradeLesson.AutoId && x.TimeValue > 0))
                             foreach (int time in fixedAct.IsDblLessonAct ? new[] { fixedAct.TimeValue, fixedAct.TimeValue + 1 } : new[] { fixedAct.TimeValue }) {
-                                EnVCLessonAct act = acts.Where(x => !x.IsFixed).OrderBy(x => x.TimeValue > 0).FirstOrDefault();
+                                EnVCLessonAct act = acts.Where(x => !x.IsFixed).OrderBy(x => x.TimeValue != time).ThenBy(x => x.TimeValue > 0).FirstOrDefault();
                                 if (act == null) break;
                                 act.TimeValue = time;
                                 act.IsFixed = true;
+                                foreach (EnVCLessonAct other in s.Acts.Where(x => x != act && x.TimeValue == time && squadLessonIds.Contains(x.LessonId))) {
+                                    other.TimeValue = 0;
+                                    other.IsFixed = false;
+                                }
                             }
                     }
                 return Ok();

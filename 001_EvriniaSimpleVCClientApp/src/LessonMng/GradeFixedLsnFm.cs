@@ -65,7 +65,7 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
                 var act = (EnVCGradeFixedLsnAct)view.SourceEntity;
                 if (act.Time == null)
                     continue;
-                var second = new VcTime(act.Time.Day, act.Time.Section, act.Time.SectionsOrder + 1);
+                var second = NextTime(act.Time);
                 foreach (var cell in cells)
                     if (cell.Time == act.Time || (act.IsDblLessonAct && cell.Time == second))
                         cell.Act = view;
@@ -75,7 +75,15 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
         }
 
         /// <summary>
-        /// 单击有课的格子取消该课的固定，单击空格子把选中的课固定到该课时
+        /// 同一天同一时段的下一节
+        /// </summary>
+        private static VcTime NextTime(VcTime time)
+        {
+            return new VcTime(time.Day, time.Section, time.SectionsOrder + 1);
+        }
+
+        /// <summary>
+        /// 单击有课的格子取消该课的固定，单击空格子把选中的课固定到该课时(连堂课只在下一节也是课表格子时)
         /// </summary>
         private void Cell_Click(object sender, EventArgs e)
         {
@@ -83,7 +91,12 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
             if (cell.Act != null)
                 ((EnVCGradeFixedLsnAct)cell.Act.SourceEntity).TimeValue = 0;
             else if (ActBind.Current != null)
-                ((EnVCGradeFixedLsnAct)ActBind.Current.SourceEntity).TimeValue = cell.Time.Int32Value;
+            {
+                var act = (EnVCGradeFixedLsnAct)ActBind.Current.SourceEntity;
+                var second = NextTime(cell.Time);
+                if (!act.IsDblLessonAct || FixedLsnGrid.EachCell().Any(x => x.Time == second))
+                    act.TimeValue = cell.Time.Int32Value;
+            }
             ShowActs();
         }
 
