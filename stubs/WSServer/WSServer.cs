@@ -52,11 +52,15 @@ namespace Evrinia.SimpleVC.Stub {
             while (listener.IsListening) {
                 try {
                     HttpListenerContext context = listener.GetContext();
-                    long solutionId;
-                    if (context.Request.Url.AbsolutePath == SimpleVC4SlnPublishSvc.ViewPath && long.TryParse(context.Request.QueryString["solutionId"], out solutionId))
-                        WritePage(context, SimpleVC4SlnPublishSvc.ViewPage(solutionId));
-                    else
-                        HttpRuntime.ProcessRequest(new ListenerWorkerRequest(context));
+                    try {
+                        long solutionId;
+                        if (context.Request.Url.AbsolutePath == SimpleVC4SlnPublishSvc.ViewPath && long.TryParse(context.Request.QueryString["solutionId"], out solutionId))
+                            WritePage(context, SimpleVC4SlnPublishSvc.ViewPage(solutionId));
+                        else
+                            HttpRuntime.ProcessRequest(new ListenerWorkerRequest(context));
+                    } catch (Exception) {
+                        // 只是这一个请求失败(如客户端已断开, 应答写不出去), 继续服务; 停止监听由GetContext的异常结束循环
+                    }
                 } catch (HttpListenerException) {
                     return;
                 } catch (ObjectDisposedException) {
