@@ -52,6 +52,8 @@ namespace SimpleVC.Tests {
             EnClientCfg cfg = ClientCommon.GetClientCfgFromArgs();
             Assert.Equal("Main.exe", cfg.MainProgramName);
             Assert.Equal("http://host/upd", cfg.Url);
+            Program.Args = new[] { "Main.exe", "https://host/upd/" };
+            Assert.Equal("https://host/upd", ClientCommon.GetClientCfgFromArgs().Url);
             Program.Args = new[] { "Main.txt", "http://host/upd" };
             Assert.Null(ClientCommon.GetClientCfgFromArgs().MainProgramName);
             Program.Args = new[] { "Main.exe" };

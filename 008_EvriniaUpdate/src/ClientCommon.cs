@@ -35,7 +35,7 @@ namespace Evrinia.Update {
             if ((Program.Args == null) || (Program.Args.Length == 0)) return null;
             clientCfg = new EnClientCfg();
             foreach (string item in Program.Args) {
-                if (item.ToLower().StartsWith("http://"))
+                if (item.ToLower().StartsWith("http://") || item.ToLower().StartsWith("https://"))
                     clientCfg.Url = item;
                 else clientCfg.MainProgramName = item;
             }
@@ -86,9 +86,9 @@ namespace Evrinia.Update {
         /// <param name="appFullName">程序完全名称</param>
         /// <returns></returns>
         public static int KillAppExe(string appFullName) {
-            // ProcessName has no extension, so "Main.exe" becomes "Main"; the replace is
-            // case-sensitive, the match below is not.
-            string app = appFullName.Replace(".exe", "");
+            // ProcessName has no extension, so "Main.exe" (or "Main.EXE") becomes "Main"; the match
+            // below is not case-sensitive either.
+            string app = appFullName.ToLower().EndsWith(".exe") ? appFullName.Substring(0, appFullName.Length - 4) : appFullName;
             Process[] proces = System.Diagnostics.Process.GetProcesses();
             int i = 0;
             for (int n = 0; n <= proces.Length - 1; n++) {
