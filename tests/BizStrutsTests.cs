@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using TorsaRen.BizStruts.AuthorityTreeRoleGroup;
 using TorsaRen.BizStruts.BizDict;
 using TorsaRen.BizStruts.BizLog;
 using TorsaRen.BizStruts.Example;
@@ -45,6 +46,34 @@ namespace SimpleVC.Tests
             Assert.Equal("查看字典项", log.BizEventName);
             Assert.Equal("甲", log.BizEventContent);
             Assert.Empty(BizStrutsExample.Run(dac, appender, null, "ExampleKind", "B"));
+
+            // 未保存的对象 Id 为空，照样记日志并查回
+            var logMng = new BizLogMngImpl<BizStrutsExample.Events>(appender, "t", "KeyString");
+            var unsaved = new EnBizDict();
+            logMng.WriteLog(null, BizStrutsExample.Events.Dict.View, unsaved);
+            Assert.Null(Assert.Single(logMng.QueryBizLog_BizData(unsaved)).BizDataId);
+        }
+
+        [RoleGroup("Admin")]
+        public class Rights
+        {
+            public const int Open = 1;
+            [RoleGroup("Teacher")]
+            public const int Own = 2;
+            public class Sub
+            {
+                public const int Deep = 3;
+            }
+        }
+
+        [Fact]
+        public void FieldsAndNestedClassesKeepTheirEnclosingClassesRoleGroups()
+        {
+            Assert.True(AuthorityTreeRoleGroupMng<Rights>.HasRoleGroup(Rights.Open, "Admin"));
+            Assert.False(AuthorityTreeRoleGroupMng<Rights>.HasRoleGroup(Rights.Open, "Teacher"));
+            Assert.True(AuthorityTreeRoleGroupMng<Rights>.HasRoleGroup(Rights.Own, "Teacher"));
+            Assert.False(AuthorityTreeRoleGroupMng<Rights>.HasRoleGroup(Rights.Sub.Deep, "Teacher"));
+            Assert.True(AuthorityTreeRoleGroupMng<Rights>.HasRoleGroup(Rights.Sub.Deep, "Admin"));
         }
     }
 }

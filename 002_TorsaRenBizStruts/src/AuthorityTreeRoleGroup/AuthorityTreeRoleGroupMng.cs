@@ -10,7 +10,7 @@ namespace TorsaRen.BizStruts.AuthorityTreeRoleGroup
     /// <summary>
     /// One table per closed type T: public static integer fields of T and of its public nested
     /// classes, at any depth, are authorization Ids mapped to the role groups declared on each
-    /// field.
+    /// field and on the classes that enclose it.
     /// </summary>
     public static class AuthorityTreeRoleGroupMng<T>
     {
@@ -54,7 +54,7 @@ namespace TorsaRen.BizStruts.AuthorityTreeRoleGroup
                     if (roleGroupDict.ContainsKey(i))
                         throw new Exception("重复的Id: " + i);
 
-                    parentRoleGroup.Append(roleGroup);
+                    roleGroup.Append(parentRoleGroup);
 
                     roleGroupDict.Add(i, roleGroup);
                 }
@@ -68,7 +68,7 @@ namespace TorsaRen.BizStruts.AuthorityTreeRoleGroup
                 if (t.IsClass)
                 {
                     IList<string> thisLevelRoleGroup = GetRoleGroupAttribute(t);
-                    parentRoleGroup.Append(thisLevelRoleGroup);
+                    thisLevelRoleGroup.Append(parentRoleGroup);
                     LoadRoleGroupAttribute(t, thisLevelRoleGroup, roleGroupDict);
                 }
             }
@@ -108,7 +108,8 @@ namespace TorsaRen.BizStruts.AuthorityTreeRoleGroup
             // An Id that is not in the table is never granted.
             if (!RoleGroupDict.TryGetValue(authority, out rgList))
                 return false;
-            // An Id with no role group attribute is open to every role group.
+            // An Id with no role group attribute, on itself or an enclosing class, is open to every
+            // role group.
             if (rgList == null || rgList.Count == 0)
                 return true;
             // The match is exact and case-sensitive.

@@ -34,7 +34,9 @@ namespace TorsaRen.BizStruts.BizDict
         {
             BizDictBufItem rst;
             // On a miss, the whole kind is loaded from Dac in Sequence order and indexed.
-            if (!BizDictBuf.TryGetValue(kind, out rst))
+            lock (BizDictBuf)
+                BizDictBuf.TryGetValue(kind, out rst);
+            if (rst == null)
             {
                 WhereList where = new WhereList();
                 where.Add(new WhereNodeString("Kind", kind));
@@ -137,7 +139,8 @@ namespace TorsaRen.BizStruts.BizDict
             BizDictBufItem item = GetBizDictBufItem(kind);
             // Dropped before writing so the next read reloads from the database, even if a Dac
             // call below throws.
-            BizDictBuf.Remove(kind);
+            lock (BizDictBuf)
+                BizDictBuf.Remove(kind);
 
             //删除的项目
             IEnumerable<EnBizDict> query = item.ItemList_All.Where(x => !values.Any(y => x.AutoId == y.AutoId));

@@ -166,8 +166,9 @@ namespace TorsaRen.BizStruts.BizLog
             PropertyInfo idProp = data.GetType().GetProperty(IdPropertyName);
             if (idProp == null)
                 return null;
-            // The Id is stored as its ToString text, so numeric Ids compare as strings.
-            return idProp.GetValue(data, null).ToString();
+            // The Id is stored as its ToString text, so numeric Ids compare as strings; a null Id
+            // stays null.
+            return idProp.GetValue(data, null)?.ToString();
         }
     }
 
