@@ -83,8 +83,9 @@ namespace TorsaRen.ExcelImportExport
         private ExcelColumnAndPropertyMapBufItem GetBufItem(Type type)
         {
             ExcelColumnAndPropertyMapBufItem rst = null;
-            if (Buf.TryGetValue(type, out rst))
-                return rst;
+            lock (Buf)
+                if (Buf.TryGetValue(type, out rst))
+                    return rst;
             // The item is built outside the lock, so two threads may build the same type. Only the
             // first is stored, but each caller gets the item it built.
             rst = CreateBufItem(type);
@@ -200,7 +201,7 @@ namespace TorsaRen.ExcelImportExport
         private static int Comparison(ExcelColumnAndPropertyMap x, ExcelColumnAndPropertyMap y)
         {
             // Sorts ascending by Sequence.
-            return x.ColumnInfo.Sequence - y.ColumnInfo.Sequence;
+            return x.ColumnInfo.Sequence.CompareTo(y.ColumnInfo.Sequence);
         }
 
         #endregion
