@@ -80,6 +80,10 @@ namespace SimpleVC.Tests {
             again.Login("cfg1", "pw", new WSLoginParams());
             Assert.Equal("42", again.ConfigProvider.ReadString(uid, "AppConfig", "LastSlnId", null));
             Assert.Equal("42", again.DataPacket.ListConfigItems(uid).Single(x => x.Key == "LastSlnId").Value);
+            Assert.Equal("d", again.ConfigProvider.ReadString(uid, "AppConfig", "None", "d"));
+            var load = again.ConfigProvider.GetType().GetMethod("LoadString");
+            Assert.Equal("v", load.Invoke(again.ConfigProvider, new object[] { uid, "AppConfig", "New", "v", "备注" }));
+            Assert.Equal("v", again.ConfigProvider.ReadString(uid, "AppConfig", "New", null));
         }
     }
 }

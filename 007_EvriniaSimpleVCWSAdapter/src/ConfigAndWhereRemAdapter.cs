@@ -50,12 +50,16 @@ namespace Evrinia.SimpleVC.WSAdapter
         #region IConfigProvider,IWhereRemProvider
         public string ReadString(string userId, string section, string key, string defValue)
         {
-            // The value read comes from the service.
-            return this.GetSvc().ConfigReadString(userId, section, key);
+            // The value read comes from the service; a key not stored there gives defValue.
+            return this.GetSvc().ConfigReadString(userId, section, key) ?? defValue;
         }
         public string LoadString(string userId, string section, string key, string defValue, string remark)
         {
-            return this.GetSvc().ConfigReadString(userId, section, key);
+            // A key not stored on the service gets defValue, which is stored there too.
+            string value = this.GetSvc().ConfigReadString(userId, section, key);
+            if (value == null)
+                this.WriteString(userId, section, key, value = defValue, remark);
+            return value;
         }
         public bool WriteString(string userId, string section, string key, string value, string remark)
         {

@@ -123,6 +123,7 @@ namespace Evrinia.SimpleVC.WSAdapter
         internal void StartHeartbeat()
         {
             //会一直存在 见下面EndHeartbeat对象的置null
+            HeartbeatErrCount = 0;
             timer = new System.Threading.Timer(OnTimerCall, null, 0, HeartbeatSpan * 1000);
         }
         internal void EndHeartbeat()
