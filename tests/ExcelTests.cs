@@ -125,6 +125,51 @@ namespace SimpleVC.Tests
         }
 
         [Fact]
+        public void ExcelOperate_BordersHeader_LocksColumnAndRange_BoundsValidations() {
+            string file = TempFile();
+            Aspose.Cells.Workbook book = new Aspose.Cells.Workbook();
+            Aspose.Cells.Worksheet byStatic = book.Worksheets[0], byImpl = book.Worksheets[book.Worksheets.Add()];
+            foreach (Aspose.Cells.Worksheet sheet in book.Worksheets)
+                for (int r = 0; r <= 5; r++)
+                    for (int c = 0; c < 5; c++)
+                        sheet.Cells[r, c].PutValue(r == 0 ? "列" + c : (object)r);
+            ExcelOperate.SetStyle(byStatic);
+            ExcelOperate.LockRange(byStatic, 2, 1, 3, 2);
+            ExcelOperate.SetColumnInt32(byStatic, 1, 1, 100);
+            ExcelOperate.SetColumnFloat(byStatic, 2);
+            ExcelOperate.SetColumnDate(byStatic, 3);
+            ExcelOperateImpl operate = new ExcelOperateImpl(byImpl, 5, 5);
+            operate.LockColumn(byImpl, 4);
+            operate.LockRange(byImpl, 2, 1, 3, 2);
+            operate.SetColumnInt32(byImpl, 1, 1, 100);
+            operate.SetColumnFloat(byImpl, 2);
+            operate.SetColumnDate(byImpl, 3);
+            book.Save(file);
+
+            NPOI.HSSF.UserModel.HSSFWorkbook saved;
+            using (FileStream stream = File.OpenRead(file))
+                saved = new NPOI.HSSF.UserModel.HSSFWorkbook(stream);
+            for (int i = 0; i < 2; i++) {
+                NPOI.SS.UserModel.ISheet sheet = saved.GetSheetAt(i);
+                Assert.Equal(NPOI.SS.UserModel.BorderStyle.Thin, sheet.GetRow(0).GetCell(4).CellStyle.BorderBottom);
+                // LockRange(2, 1, 3, 2) locks rows 2-3 of columns 1-2 only
+                Assert.True(sheet.GetRow(3).GetCell(2).CellStyle.IsLocked);
+                Assert.False(sheet.GetRow(4).GetCell(1).CellStyle.IsLocked);
+                // each rule has both bounds; the float rule spans Excel's whole range (about ±1E+308)
+                var rules = new List<string>();
+                foreach (NPOI.SS.UserModel.IDataValidation rule in sheet.GetDataValidations()) {
+                    var bounds = (NPOI.HSSF.UserModel.DVConstraint)rule.ValidationConstraint;
+                    rules.Add((bounds.Formula1 ?? bounds.Value1.ToString("G3")) + ".." + (bounds.Formula2 ?? bounds.Value2.ToString("G3")));
+                }
+                Assert.Equal(new[] { "1..100", "-1E+308..1E+308",
+                    "DATE(1900,1,1)..DATE(9999,12,31)" }, rules);
+            }
+            // LockColumn(4) locks column 4, not column 0
+            Assert.True(saved.GetSheetAt(1).GetRow(5).GetCell(4).CellStyle.IsLocked);
+            Assert.False(saved.GetSheetAt(1).GetRow(5).GetCell(0).CellStyle.IsLocked);
+        }
+
+        [Fact]
         public void BlankHeaderCell_ReadsAsFNamed() {
             string file = TempFile();
             Aspose.Cells.Workbook book = new Aspose.Cells.Workbook();

@@ -47,7 +47,7 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose
             // Columns.Count is the number of column entries held in the collection, such as 5 when
             // five columns carry settings.
             int columnCount = WorkSheet.Cells.Columns.Count;
-            Range range = WorkSheet.Cells.CreateRange(0, 0, 0, columnCount);
+            Range range = WorkSheet.Cells.CreateRange(0, 0, 1, columnCount);
 
             Style style = WorkSheet.Cells[0, 0].Style;
             style.Borders[BorderType.LeftBorder].LineStyle = CellBorderType.Thin;
@@ -118,9 +118,10 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose
         /// </summary>
         public static void LockRange(Worksheet WorkSheet, int StartX, int StartY, int EndX, int EndY)
         {
-            // CreateRange takes first row, first column, row count and column count, so EndX and
-            // EndY act as counts. For example, (2, 1, 3, 4) covers rows 2 to 4 and columns 1 to 4.
-            Range range = WorkSheet.Cells.CreateRange(StartX, StartY, EndX, EndY);
+            // CreateRange takes first row, first column, row count and column count, so the counts
+            // come from the end row and column, both included. For example, (2, 1, 4, 4) covers rows
+            // 2 to 4 and columns 1 to 4.
+            Range range = WorkSheet.Cells.CreateRange(StartX, StartY, EndX - StartX + 1, EndY - StartY + 1);
             Style style = WorkSheet.Cells[StartX, StartY].Style;
             style.IsLocked = true;
             StyleFlag sf = new StyleFlag();
@@ -148,8 +149,8 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose
             Validation validation1 = WorkSheet.Validations[index];
             validation1.Type = ValidationType.WholeNumber;
             validation1.Operator = OperatorType.Between;
-            validation1.Formula1 = "'" + MinNum + "'";
-            validation1.Formula2 = "'" + MaxNum + "'";
+            validation1.Formula1 = MinNum.ToString();
+            validation1.Formula2 = MaxNum.ToString();
             validation1.ErrorTitle = "系统提示";
             validation1.ErrorMessage = "请输入整型";
             CellArea area1 = new CellArea();
@@ -171,6 +172,9 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose
             Validation validation1 = WorkSheet.Validations[index];
             validation1.Type = ValidationType.Decimal;
             validation1.Operator = OperatorType.Between;
+            //不限大小（Excel 数值的范围），只校验是否为数
+            validation1.Formula1 = "-9.99999999999999E+307";
+            validation1.Formula2 = "9.99999999999999E+307";
             validation1.ErrorTitle = "系统提示";
             validation1.ErrorMessage = "请输入浮点型";
             CellArea area1 = new CellArea();
@@ -188,6 +192,10 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose
             int index = WorkSheet.Validations.Add();
             Validation validation1 = WorkSheet.Validations[index];
             validation1.Type = ValidationType.Date;
+            //Excel 日期的范围
+            validation1.Operator = OperatorType.Between;
+            validation1.Formula1 = "=DATE(1900,1,1)";
+            validation1.Formula2 = "=DATE(9999,12,31)";
             validation1.ErrorTitle = "系统提示";
             validation1.ErrorMessage = "请输入日期格式";
             CellArea area1 = new CellArea();

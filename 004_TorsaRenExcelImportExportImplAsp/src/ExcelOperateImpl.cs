@@ -59,7 +59,7 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose
         #region 设置头样式
         private void SetHeaderStyle(Aspose.Cells.Worksheet WorkSheet)
         {
-            Aspose.Cells.Range range = WorkSheet.Cells.CreateRange(0, 0, 0, ColumnCount);
+            Aspose.Cells.Range range = WorkSheet.Cells.CreateRange(0, 0, 1, ColumnCount);
             Aspose.Cells.Style style = new Aspose.Cells.Style();
             //边框
             style.Borders[Aspose.Cells.BorderType.LeftBorder].LineStyle = Aspose.Cells.CellBorderType.Thin;
@@ -112,17 +112,18 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose
         public void LockColumn(Aspose.Cells.Worksheet WorkSheet, int RowIndex)
         {
             // Starts from the column's current style so only the lock state changes.
-            Aspose.Cells.Style style = WorkSheet.Cells.Columns[0].Style;
+            Aspose.Cells.Style style = WorkSheet.Cells.Columns[RowIndex].Style;
             style.IsLocked = true;
             Aspose.Cells.StyleFlag flag = new Aspose.Cells.StyleFlag();
             flag.Locked = true;
-            WorkSheet.Cells.Columns[0].ApplyStyle(style, flag);
+            WorkSheet.Cells.Columns[RowIndex].ApplyStyle(style, flag);
         }
         #endregion
         #region 锁单元格
         public void LockRange(Worksheet WorkSheet, int StartX, int StartY, int EndX, int EndY)
         {
-            Aspose.Cells.Range range = WorkSheet.Cells.CreateRange(StartX, StartY, EndX, EndY);
+            //止行、止列也锁定
+            Aspose.Cells.Range range = WorkSheet.Cells.CreateRange(StartX, StartY, EndX - StartX + 1, EndY - StartY + 1);
             // Takes the start cell's style as the base. Only Locked is applied across the range.
             Aspose.Cells.Style style = WorkSheet.Cells[StartX, StartY].Style;
             style.IsLocked = true;
@@ -147,8 +148,8 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose
             validation.Type = ValidationType.WholeNumber;
             // Between is inclusive: with MinNum 1 and MaxNum 100, both 1 and 100 pass.
             validation.Operator = OperatorType.Between;
-            validation.Formula1 = "'" + MinNum + "'";
-            validation.Formula2 = "'" + MaxNum + "'";
+            validation.Formula1 = MinNum.ToString();
+            validation.Formula2 = MaxNum.ToString();
             // Title and message shown when an entry is rejected.
             validation.ErrorTitle = "系统提示";
             validation.ErrorMessage = "请输入整型";
@@ -170,6 +171,9 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose
             Aspose.Cells.Validation validation = validations[validations.Add()];
             validation.Type = ValidationType.Decimal;
             validation.Operator = OperatorType.Between;
+            //不限大小（Excel 数值的范围），只校验是否为数
+            validation.Formula1 = "-9.99999999999999E+307";
+            validation.Formula2 = "9.99999999999999E+307";
             validation.ErrorTitle = "系统提示";
             validation.ErrorMessage = "请输入浮点型";
             Aspose.Cells.Column column = WorkSheet.Cells.Columns[ColumnIndex];
@@ -187,6 +191,10 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose
             Aspose.Cells.Validations validations = WorkSheet.Validations;
             Aspose.Cells.Validation validation = validations[validations.Add()];
             validation.Type = ValidationType.Date;
+            //Excel 日期的范围
+            validation.Operator = OperatorType.Between;
+            validation.Formula1 = "=DATE(1900,1,1)";
+            validation.Formula2 = "=DATE(9999,12,31)";
             validation.ErrorTitle = "系统提示";
             validation.ErrorMessage = "请输入日期格式";
             Aspose.Cells.Column column = WorkSheet.Cells.Columns[ColumnIndex];

@@ -52,16 +52,14 @@ namespace Aspose.Cells
         public CellAreaList AreaList { get; private set; }
 
         /// <summary>
-        /// 写入一个区域的有效性。值两边的单引号去掉；未给上下限时不限大小，只校验类型。
+        /// 写入一个区域的有效性。Formula1、Formula2 为数值或以 "=" 起首的公式（如 "=DATE(1900,1,1)"）；
+        /// 缺少或无法识别的同 Excel 不被接受（抛出异常）。
         /// </summary>
         internal void AddArea(CellArea area) {
             IDataValidationHelper helper = sheet.Sheet.GetDataValidationHelper();
-            bool isDate = Type == ValidationType.Date;
-            string min = Formula1 == null ? (isDate ? "=DATE(1900,1,1)" : "-1E+307") : Formula1.Trim('\'');
-            string max = Formula2 == null ? (isDate ? "=DATE(9999,12,31)" : "1E+307") : Formula2.Trim('\'');
-            IDataValidationConstraint constraint = isDate
-                ? helper.CreateDateConstraint((int)Operator, min, max, null)
-                : helper.CreateNumericConstraint((int)Type, (int)Operator, min, max);
+            IDataValidationConstraint constraint = Type == ValidationType.Date
+                ? helper.CreateDateConstraint((int)Operator, Formula1, Formula2, null)
+                : helper.CreateNumericConstraint((int)Type, (int)Operator, Formula1, Formula2);
             IDataValidation validation = helper.CreateValidation(constraint,
                 new CellRangeAddressList(area.StartRow, area.EndRow, area.StartColumn, area.EndColumn));
             validation.CreateErrorBox(ErrorTitle, ErrorMessage);
