@@ -125,6 +125,15 @@ namespace SimpleVC.Tests
         }
 
         [Fact]
+        public void BindToExcel_ArrayToExcel_WritesGridToSheet1() {
+            string file = TempFile();
+            Assert.True(new BindToExcelImpl().ArrayToExcel(new[,] { { "名称", "人数" }, { "一班", "40" } }, file).Key);
+
+            DataTable table = MicrosoftOledbXls.LoadExcelData_Jet(file, "Sheet1$").Key;
+            Assert.Equal("40", table.Rows[0]["人数"]);
+        }
+
+        [Fact]
         public void ExcelOperate_BordersHeader_LocksColumnAndRange_BoundsValidations() {
             string file = TempFile();
             Aspose.Cells.Workbook book = new Aspose.Cells.Workbook();

@@ -172,7 +172,7 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose
             Aspose.Cells.Workbook workbook = new Workbook();
             workbook.Worksheets.Clear();
             Worksheet workSheet = workbook.Worksheets[workbook.Worksheets.Add()];
-            workSheet.Name = "";
+            workSheet.Name = "Sheet1";
             // Dimension 0 is rows and dimension 1 is columns. The grid is copied as-is with no
             // separate header row, so array [r, c] lands in cell [r, c].
             int colCount = dataArr.GetLength(1);

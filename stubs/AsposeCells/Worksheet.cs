@@ -23,14 +23,11 @@ namespace Aspose.Cells
         }
 
         /// <summary>
-        /// 表名；设为空名时保留原名（Excel 不允许空表名）
+        /// 表名；空名或无效的名称同 Excel 不被接受（抛出异常）
         /// </summary>
         public string Name {
             get { return Sheet.SheetName; }
-            set {
-                if (!string.IsNullOrEmpty(value))
-                    Book.Book.SetSheetName(Book.Book.GetSheetIndex(Sheet), value);
-            }
+            set { Book.Book.SetSheetName(Book.Book.GetSheetIndex(Sheet), value); }
         }
 
         public Cells Cells { get; private set; }
