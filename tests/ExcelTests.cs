@@ -46,6 +46,15 @@ namespace SimpleVC.Tests
             public string Name { get; set; }
         }
 
+        // Names each type's sheet with a prefix, as a column manager other than the attribute's may.
+        class PrefixColumnMng : IExcelColumnMng
+        {
+            readonly IExcelColumnMng inner = new ExcelColumnMngImpl();
+            public string GetSheetName(Type type) { return "2024" + inner.GetSheetName(type); }
+            public IList<ExcelColumnAndPropertyMap> ListClmPropertyMap(Type type) { return inner.ListClmPropertyMap(type); }
+            public string GetClmTitle<T>(string propertyName) { return inner.GetClmTitle<T>(propertyName); }
+        }
+
         static string TempFile() {
             return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
         }
@@ -91,6 +100,19 @@ namespace SimpleVC.Tests
             var back = excel.ImportHeterogeneity(file, new List<Type> { typeof(Teacher), typeof(Student) }).Key;
             Assert.Equal("赵老师", ((IList<Teacher>)back[0])[1].Name);
             Assert.Equal("张三", ((IList<Student>)back[1])[0].Name);
+        }
+
+        [Fact]
+        public void ImportHeterogeneity_ReadsColumnMngSheetNames_ReportsMissingSheet() {
+            string file = TempFile();
+            IExcelImportExport excel = new ExcelImportExportImpl(new PrefixColumnMng());
+            Assert.True(excel.ExportPlane(file, new List<Teacher> { new Teacher { Name = "王老师" } }).Key);
+
+            var back = excel.ImportHeterogeneity(file, new List<Type> { typeof(Teacher) }).Key;
+            Assert.Equal("王老师", ((IList<Teacher>)back[0])[0].Name);
+            var missing = excel.ImportHeterogeneity(file, new List<Type> { typeof(Teacher), typeof(Student) });
+            Assert.Null(missing.Key);
+            Assert.Contains("2024学生", missing.Text);
         }
 
         [Fact]

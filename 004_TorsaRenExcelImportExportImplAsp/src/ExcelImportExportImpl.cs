@@ -220,13 +220,17 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose {
 			} catch (Exception e) {
 				return new KeyText<IList<System.Collections.IList>>(null, e.Message);
 			}
-			// Every sheet in the file must belong to one of the templates. One unknown sheet fails
-			// the whole import before any rows are read. The results follow the order of temples,
-			// not the order of the sheets.
+			// Every sheet in the file must belong to one of the templates, and every template's sheet
+			// must be in the file. One unknown or missing sheet fails the whole import before any rows
+			// are read. The results follow the order of temples, not the order of the sheets.
 			foreach (Aspose.Cells.Worksheet worksheet in book.Worksheets) {
 				Type type;
 				if (!dicTemple.TryGetValue(worksheet.Name, out type))
 					return new KeyText<IList<System.Collections.IList>>(null, "Sheet名：" + worksheet.Name + "未被定义, 请保证Sheet名与模板一致");
+			}
+			foreach (string sheetName in dicTemple.Keys) {
+				if (book.Worksheets[sheetName] == null)
+					return new KeyText<IList<System.Collections.IList>>(null, "Sheet名：" + sheetName + "不存在, 请保证Sheet名与模板一致");
 			}
 			return ImportData(filename, temples);
 		}
@@ -294,8 +298,7 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose {
 			List<System.Collections.IList> result = new List<System.Collections.IList>();
 			string resultInfo = "";
 			foreach (Type type in temples) {
-				ExcelSheetAttribute sheet = (ExcelSheetAttribute)Attribute.GetCustomAttribute(type, typeof(ExcelSheetAttribute));
-				string sheetName = sheet == null ? type.Name : sheet.Name;
+				string sheetName = ExcelColumnMng.GetSheetName(type);
 				result.Add(ImportData_Sheet(filename, type, sheetName, ref resultInfo));
 			}
 			return new KeyText<IList<System.Collections.IList>>(result, resultInfo);
