@@ -46,6 +46,19 @@ namespace SimpleVC.Tests
             public string Name { get; set; }
         }
 
+        public enum Term { 上学期, 下学期 }
+
+        [ExcelSheet("名单")]
+        public class Roll
+        {
+            [ExcelColumn(Title = "班号")]
+            public int? SquadNo { get; set; }
+            [ExcelColumn(Title = "座号")]
+            public short Seat { get; set; }
+            [ExcelColumn(Title = "学期")]
+            public Term Term { get; set; }
+        }
+
         // Names each type's sheet with a prefix, as a column manager other than the attribute's may.
         class PrefixColumnMng : IExcelColumnMng
         {
@@ -100,6 +113,20 @@ namespace SimpleVC.Tests
             var back = excel.ImportHeterogeneity(file, new List<Type> { typeof(Teacher), typeof(Student) }).Key;
             Assert.Equal("赵老师", ((IList<Teacher>)back[0])[1].Name);
             Assert.Equal("张三", ((IList<Student>)back[1])[0].Name);
+        }
+
+        [Fact]
+        public void ImportPlane_ConvertsNullableShortAndEnumProperties() {
+            string file = TempFile();
+            IExcelImportExport excel = new ExcelImportExportImpl();
+            Assert.True(excel.ExportPlane(file, new List<Roll> {
+                new Roll { SquadNo = 3, Seat = 12, Term = Term.下学期 }, new Roll { Seat = 1 } }).Key);
+
+            var back = excel.ImportPlane<Roll>(file).Key;
+            Assert.Equal(3, back[0].SquadNo);
+            Assert.Equal((short)12, back[0].Seat);
+            Assert.Equal(Term.下学期, back[0].Term);
+            Assert.Null(back[1].SquadNo);
         }
 
         [Fact]

@@ -388,8 +388,9 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose {
 
 		/// <summary>
 		/// Conversion failures fall back to 0, DateTime.MinValue or false rather than throwing.
-		/// Every property type not listed here receives the cell's text, and "NULL" in any letter
-		/// case becomes null.
+		/// A string property receives the cell's text, and "NULL" in any letter case becomes null.
+		/// Any other type not listed here (such as int?, short or an enum) is converted from that
+		/// text by its TypeConverter, and falls back to its default value when that fails.
 		/// </summary>
 		private static void SetPropertyValue(object t, ExcelColumnAndPropertyMap clmPropertyMap, object value) {
 			if (clmPropertyMap.PropertyInfo.PropertyType == typeof(long))
@@ -416,8 +417,15 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose {
 						value.TryToBoolean(false);
 					clmPropertyMap.PropertyInfo.SetValue(t, isTrue, null);
 				}
-			} else
-				clmPropertyMap.PropertyInfo.SetValue(t, (value.ToString().ToUpper() == "NULL" ? null : value.ToString()), null);
+			} else {
+				string text = value.ToString().ToUpper() == "NULL" ? null : value.ToString();
+				Type type = clmPropertyMap.PropertyInfo.PropertyType;
+				object v = null;
+				try {
+					v = text == null || type.IsAssignableFrom(typeof(string)) ? text : System.ComponentModel.TypeDescriptor.GetConverter(type).ConvertFromInvariantString(text);
+				} catch (Exception) { }
+				clmPropertyMap.PropertyInfo.SetValue(t, v, null);
+			}
 		}
 
 		/// <summary>
