@@ -435,14 +435,14 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose {
 		/// <param name="clmBoolean"></param>
 		/// <returns></returns>
 		private static bool GetBooleanValue(object value, ExcelColumnBooleanAttribute clmBoolean) {
-			// Three modes. With neither string set, the trimmed text must occur in "是1Yy", e.g.
+			// Three modes. With neither string set, the trimmed text must be 是, 1, Y or y, e.g.
 			// "Y" gives true. With only FalseString set, anything that is not FalseString is true.
 			// Once TrueString is set, only a match with TrueString is true and FalseString is
 			// ignored. All comparisons ignore case.
 			bool null_trueString = string.IsNullOrEmpty(clmBoolean.TrueString);
 			bool null_falseString = string.IsNullOrEmpty(clmBoolean.FalseString);
 			if (null_trueString && null_falseString) {
-                return value != null && "是1Yy".Contains(value.ToString().SafeTrim());
+                return value != null && value.ToString().SafeTrim().Length == 1 && "是1Yy".Contains(value.ToString().SafeTrim());
             }
             if (null_trueString && !null_falseString) {
 				if (value == null)
