@@ -220,13 +220,17 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose {
 			} catch (Exception e) {
 				return new KeyText<IList<System.Collections.IList>>(null, e.Message);
 			}
-			// Every sheet in the file must belong to one of the templates. One unknown sheet fails
-			// the whole import before any rows are read. The results follow the order of temples,
-			// not the order of the sheets.
+			// Every sheet in the file must belong to one of the templates, and every template's sheet
+			// must be in the file. One unknown or missing sheet fails the whole import before any rows
+			// are read. The results follow the order of temples, not the order of the sheets.
 			foreach (Aspose.Cells.Worksheet worksheet in book.Worksheets) {
 				Type type;
 				if (!dicTemple.TryGetValue(worksheet.Name, out type))
 					return new KeyText<IList<System.Collections.IList>>(null, "Sheet名：" + worksheet.Name + "未被定义, 请保证Sheet名与模板一致");
+			}
+			foreach (string sheetName in dicTemple.Keys) {
+				if (book.Worksheets[sheetName] == null)
+					return new KeyText<IList<System.Collections.IList>>(null, "Sheet名：" + sheetName + "不存在, 请保证Sheet名与模板一致");
 			}
 			return ImportData(filename, temples);
 		}
@@ -294,8 +298,7 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose {
 			List<System.Collections.IList> result = new List<System.Collections.IList>();
 			string resultInfo = "";
 			foreach (Type type in temples) {
-				ExcelSheetAttribute sheet = (ExcelSheetAttribute)Attribute.GetCustomAttribute(type, typeof(ExcelSheetAttribute));
-				string sheetName = sheet == null ? type.Name : sheet.Name;
+				string sheetName = ExcelColumnMng.GetSheetName(type);
 				result.Add(ImportData_Sheet(filename, type, sheetName, ref resultInfo));
 			}
 			return new KeyText<IList<System.Collections.IList>>(result, resultInfo);
@@ -385,8 +388,9 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose {
 
 		/// <summary>
 		/// Conversion failures fall back to 0, DateTime.MinValue or false rather than throwing.
-		/// Every property type not listed here receives the cell's text, and "NULL" in any letter
-		/// case becomes null.
+		/// A string property receives the cell's text, and "NULL" in any letter case becomes null.
+		/// Any other type not listed here (such as int?, short or an enum) is converted from that
+		/// text by its TypeConverter, and falls back to its default value when that fails.
 		/// </summary>
 		private static void SetPropertyValue(object t, ExcelColumnAndPropertyMap clmPropertyMap, object value) {
 			if (clmPropertyMap.PropertyInfo.PropertyType == typeof(long))
@@ -413,8 +417,15 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose {
 						value.TryToBoolean(false);
 					clmPropertyMap.PropertyInfo.SetValue(t, isTrue, null);
 				}
-			} else
-				clmPropertyMap.PropertyInfo.SetValue(t, (value.ToString().ToUpper() == "NULL" ? null : value.ToString()), null);
+			} else {
+				string text = value.ToString().ToUpper() == "NULL" ? null : value.ToString();
+				Type type = clmPropertyMap.PropertyInfo.PropertyType;
+				object v = null;
+				try {
+					v = text == null || type.IsAssignableFrom(typeof(string)) ? text : System.ComponentModel.TypeDescriptor.GetConverter(type).ConvertFromInvariantString(text);
+				} catch (Exception) { }
+				clmPropertyMap.PropertyInfo.SetValue(t, v, null);
+			}
 		}
 
 		/// <summary>
@@ -424,14 +435,14 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose {
 		/// <param name="clmBoolean"></param>
 		/// <returns></returns>
 		private static bool GetBooleanValue(object value, ExcelColumnBooleanAttribute clmBoolean) {
-			// Three modes. With neither string set, the trimmed text must occur in "是1Yy", e.g.
+			// Three modes. With neither string set, the trimmed text must be 是, 1, Y or y, e.g.
 			// "Y" gives true. With only FalseString set, anything that is not FalseString is true.
 			// Once TrueString is set, only a match with TrueString is true and FalseString is
 			// ignored. All comparisons ignore case.
 			bool null_trueString = string.IsNullOrEmpty(clmBoolean.TrueString);
 			bool null_falseString = string.IsNullOrEmpty(clmBoolean.FalseString);
 			if (null_trueString && null_falseString) {
-                return value != null && "是1Yy".Contains(value.ToString().SafeTrim());
+                return value != null && value.ToString().SafeTrim().Length == 1 && "是1Yy".Contains(value.ToString().SafeTrim());
             }
             if (null_trueString && !null_falseString) {
 				if (value == null)
