@@ -172,6 +172,17 @@ namespace SimpleVC.Tests {
         }
 
         [Fact]
+        public void ErrorWhileTheServiceIsUnreachableIsLoggedAndShown() {
+            MethodInfo handler = typeof(WinFmApp).Assembly.GetType("Evrinia.SimpleVC.ClientApp.Program").GetMethod("Application_ThreadException", BindingFlags.Static | BindingFlags.NonPublic);
+            string gone = "http://127.0.0.1:" + ClientBizLogicTests.FreePort() + "/";
+            WinFmApp.ClientBizLogic = new ClientBizLogicImpl(gone);
+            var boxes = Drive(() => handler.Invoke(null, new object[] { null, new System.Threading.ThreadExceptionEventArgs(new Exception("断网")) }));
+            WinFmApp.ClientBizLogic = null;
+            Assert.StartsWith("软件出错，请联系示例科技报告错误，错误信息：System.Exception: 断网", boxes.Single());
+            Assert.Contains("Service: " + gone + "(", File.ReadAllText(WinFmApp.ClientLog.FileName));
+        }
+
+        [Fact]
         public void LoginShowsTheServersReasonThenSignsInAndSavesTheIdAndUrl() {
             Register("c2");
             bool ok = false;

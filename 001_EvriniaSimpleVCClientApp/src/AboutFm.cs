@@ -48,8 +48,9 @@ namespace Evrinia.SimpleVC.ClientApp
 			this.HomePageLink.Text = Evrinia.SimpleVC.Model.K12Common.Config.WebServerUrl;
 
 			// This queries the connected service each time the dialog loads, to show its version
-			// next to its address.
-			this.NowVCWSLab.Text = "当前服务器：" + WinFmApp.ClientBizLogic.ServiceUrl + "(" + WinFmApp.ClientBizLogic.GetServiceInfo().Key.ServiceVersion + ")";
+			// next to its address (or, when it cannot be reached, the reason).
+			var serviceInfo = WinFmApp.ClientBizLogic.GetServiceInfo();
+			this.NowVCWSLab.Text = "当前服务器：" + WinFmApp.ClientBizLogic.ServiceUrl + "(" + (serviceInfo.Key == null ? serviceInfo.Text : serviceInfo.Key.ServiceVersion) + ")";
 		}
 
 

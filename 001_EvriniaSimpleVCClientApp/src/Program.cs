@@ -46,11 +46,12 @@ namespace Evrinia.SimpleVC.ClientApp
             }
             if (WinFmApp.ClientBizLogic != null)
             {
-                // GetServiceInfo is called here while an error is already being handled, so a
-                // failure in it throws again from inside the handler.
+                // GetServiceInfo is called here while an error is already being handled; when the
+                // service cannot be reached its reason stands in place of the version.
+                var serviceInfo = WinFmApp.ClientBizLogic.GetServiceInfo();
                 clientInfo += "Service: "
                     + WinFmApp.ClientBizLogic.ServiceUrl
-                    + "(" + WinFmApp.ClientBizLogic.GetServiceInfo().Key.ServiceVersion + ")\r\n";
+                    + "(" + (serviceInfo.Key == null ? serviceInfo.Text : serviceInfo.Key.ServiceVersion) + ")\r\n";
             }
             if (WinFmApp.ClientBizLogic != null
                 && WinFmApp.ClientBizLogic.LoginInfo != null)
