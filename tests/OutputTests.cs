@@ -30,6 +30,7 @@ namespace SimpleVC.Tests {
 
         public OutputTests(ClientServerFixture fixture) {
             port = new Uri(fixture.Url).Port;
+            WinFmApp.WSUrl = new WSUrl { Source = "params", Url = fixture.Url };
             WinFmApp.WinFmAppInit();
         }
 
@@ -71,6 +72,30 @@ namespace SimpleVC.Tests {
                 }));
             Assert.Equal(2, pages);
             Assert.StartsWith("打印出错", boxes.Single());
+        }
+
+        [Fact]
+        public void PreviewOfATeacherRemovedWhileTheirTimetableIsOpenIsAnEmptyPage() {
+            EnVCSolution sln;
+            EnVCTeacher teacher;
+            var biz = ClientBizLogicTests.LoginAndOpen(port, out sln, out teacher, "o9");
+            biz.BaseDataMng.TeacherMng.AddTeacher(new EnVCTeacher { SolutionId = sln.AutoId, Name = "李老师" });
+            int pages = 0;
+            ClientAppTests.RunMainFm("o9",
+                ClientAppTests.On<MainFm>(fm => {
+                    Assert.True(WinFmApp.ClientBizLogic.OpenSolution(WinFmApp.ClientBizLogic.SolutionMng.GetSolution(sln.AutoId)).Key);
+                    WinFmApp.OpenScheduleFm(null, new EventArgs<ISlnEntity>(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider.TryGetTeacher("李老师")));
+                }),
+                ClientAppTests.On<TeacherScheduleViewFm>(fm => {
+                    Assert.True(WinFmApp.ClientBizLogic.BaseDataMng.TeacherMng.RemoveTeacher(fm.Teacher).Key);
+                    ClientAppTests.ClickMenu((MainFm)fm.MdiParent, "PrintPreviewMMItem");
+                }),
+                ClientAppTests.On<PrintPreviewFm>(fm => {
+                    pages = ClientAppTests.Find<FlowLayoutPanel>(fm, "PagesPnl").Controls.Count;
+                    fm.Close();
+                }),
+                ClientAppTests.On<MainFm>(fm => ClientAppTests.ClickMenu(fm, "ExitMMItem")));
+            Assert.Equal(1, pages);
         }
 
         [Fact]

@@ -75,10 +75,10 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
             schedule.Schedule = new VcTimeMatrix<Drawing.ViewLesson>();
             var bag = GetScheduleBag(entity);
             // Only the first act in each time slot is printed. Empty or missing slots stay unset
-            // in the printed matrix.
+            // in the printed matrix, as do all slots of an entity that has no schedule bag.
             foreach (VcTime time in schedule.Solution.EachTime())
             {
-                var dd = bag.Schedule[time];
+                var dd = bag == null ? null : bag.Schedule[time];
                 if (dd != null && dd.Count > 0)
                     schedule.Schedule[time] = dd[0].SquadLesson;
             }
