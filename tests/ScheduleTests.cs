@@ -141,6 +141,19 @@ namespace SimpleVC.Tests {
         }
 
         [Fact]
+        public void FloatingTimetableStillShowsTheClickedActsTeacherAfterABaseDataChange() {
+            InClassTimetable("s4", (fm, grid, list) => {
+                ClickMenu((MainFm)fm.MdiParent, "TopmostScheduleMMItem");
+                var top = Application.OpenForms.OfType<TopmostScheduleViewFm>().Single();
+                Mouse(grid[Monday2], "OnMouseClick", Point.Empty);
+                Assert.Single(Find<TeacherScheduleViewGrid>(top, "techerDataGrid1")[Monday1].ViewActs);
+                WinFmApp.ClientBizLogic.BaseDataMng.CourseMng.AddCourse(new EnVCCourse { SolutionId = WinFmApp.ClientBizLogic.NowSolution.AutoId, Name = "数学" });
+                Assert.Single(Find<TeacherScheduleViewGrid>(top, "techerDataGrid1")[Monday1].ViewActs);
+                top.Close();
+            });
+        }
+
+        [Fact]
         public void LockManagersLockSurvivesSaveAndReopen() {
             EnVCSolution sln;
             EnVCTeacher teacher;

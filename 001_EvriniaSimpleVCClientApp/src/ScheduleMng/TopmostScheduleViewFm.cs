@@ -64,7 +64,12 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
                 Evrinia.SimpleVC.Drawing.DrawComm.ViewStyle,
                 WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider,
                 WinFmApp.ClientBizLogic.LessonMng.LessonProvider);
-            ReLoadScheduleData(Data);
+            // The redrawn cells are empty, so the referenced data is fetched again rather than
+            // taken as already shown by the same-entity shortcut in ReLoadScheduleData.
+            var lastData = Data;
+            Data = null;
+            ClearScheduleGrid();
+            ReLoadScheduleData(lastData);
         }
 
         public void ToSurfaceMessageHandler(object sender, Message_ToSurface message, object data)
