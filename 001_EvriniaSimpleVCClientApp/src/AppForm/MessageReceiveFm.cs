@@ -32,7 +32,8 @@ namespace Evrinia.SimpleVC.ClientApp.AppForm
             cri.Add(new TorsaRen.Framework.Criterion.WhereNodeIntMultiattribute("SenderUserId, ReceiverUserId", TargetUser.AutoId));
             IList<EnEMMessage> allMessageList = WinFmApp.ClientBizLogic.QueryMessage(cri);
             cri = new TorsaRen.Framework.Criterion.WhereList();
-            cri.Add(new TorsaRen.Framework.Criterion.WhereNodeIntMultiattribute("SenderUserId, ReceiverUserId", TargetUser.AutoId));
+            cri.Add(new TorsaRen.Framework.Criterion.WhereNodeInt("ReceiverUserId", myUserId));
+            cri.Add(new TorsaRen.Framework.Criterion.WhereNodeInt("SenderUserId", TargetUser.AutoId));
             cri.Add(new TorsaRen.Framework.Criterion.WhereNodeBoolean("IsReceived", false));
             var newMessageList = WinFmApp.ClientBizLogic.QueryMessage(cri);
             var allDict = new Dictionary<long, EnEMMessage>();//放置不重复的消息。一条消息即可能是未读消息，又可能也在所有消息中
