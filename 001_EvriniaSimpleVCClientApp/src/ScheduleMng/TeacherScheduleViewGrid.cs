@@ -28,8 +28,8 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
         }
 
         /// <summary>
-        /// The indexer and EachCell need Grid, which exists only after DrawGridCells has been given
-        /// a non-null solution.
+        /// The indexer and EachCell need Grid, which exists only while the last DrawGridCells was
+        /// given a non-null solution.
         /// </summary>
         public TeacherScheduleViewCell this[Evrinia.SimpleVC.Model.VcTime time]
         {
@@ -44,7 +44,7 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
 
         private void TchScheduleGrid_Resize(object sender, EventArgs e)
         {
-            // Resize can fire before DrawGridCells, while Grid is still null.
+            // Resize can fire before DrawGridCells, or after one given no solution, while Grid is null.
             if (DesignMode || Grid == null)
                 return;
             // The grid fills the control inset by Padding. For example, Width 322 with Padding 5
@@ -78,6 +78,7 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
         public void DrawGridCells(Evrinia.SimpleVC.Model.EnVCSolution solution, ViewStyleMng viewStyleMng, IDataProviderBaseData baseDataView, IDataProviderLesson lessonView)
         {
             if (Grid != null) Grid.Dispose();
+            Grid = null;
             if (solution == null) return;
 
             this.Solution = new VcSolution( solution);
