@@ -157,6 +157,28 @@ namespace SimpleVC.Tests {
         }
 
         [Fact]
+        public void SquadCourseAndTeacherScreensRemoveJustTheDeletedRows() {
+            long sln = biz.NowSolution.AutoId;
+            long grade = biz.BaseDataMng.GradeMng.AddGrade(new EnVCGrade { SolutionId = sln, Name = "高一" }).Key.AutoId;
+            foreach (var name in new[] { "1", "2", "3" }) {
+                biz.BaseDataMng.SquadMng.AddSquad(new EnVCSquad { SolutionId = sln, Name = name + "班", GradeId = grade });
+                biz.BaseDataMng.CourseMng.AddCourse(new EnVCCourse { SolutionId = sln, Name = name + "课" });
+                biz.BaseDataMng.TeacherMng.AddTeacher(new EnVCTeacher { SolutionId = sln, Name = name + "师" });
+            }
+            Action<Form> deleteFirstTwo = fm => {
+                var left = Names(fm).Skip(2).ToList();
+                SelectRows(fm, 0, 1);
+                Click(fm, "DeleteTs");
+                Assert.Equal(left, Names(fm));
+                fm.Close();
+            };
+            Drive(() => FunctionResponse.Response((int)FunctionTree.BaseData.Squad), On<SquadMngFm>(deleteFirstTwo));
+            Drive(() => FunctionResponse.Response((int)FunctionTree.BaseData.Course), On<CourseMngFm>(deleteFirstTwo));
+            Drive(() => FunctionResponse.Response((int)FunctionTree.BaseData.Teacher), On<TeacherMngFm>(deleteFirstTwo));
+            Assert.Equal("3班,3课,3师", string.Join(",", new[] { biz.BaseDataMng.SquadMng.ListSquad().Single().Name, biz.BaseDataMng.CourseMng.ListCourse().Single().Name, biz.BaseDataMng.TeacherMng.ListTeacher().Single().Name }));
+        }
+
+        [Fact]
         public void SquadWizardAddsTheNamedSquadsToTheChosenGrade() {
             var grade = biz.BaseDataMng.GradeMng.AddGrade(new EnVCGrade { SolutionId = biz.NowSolution.AutoId, Name = "高一" }).Key;
             List<string> shown = null;
