@@ -48,6 +48,7 @@ namespace Evrinia.SimpleVC.ClientApp
 			{
 				// Cancelling the close keeps the dialog open so the user can correct the name.
 				e.Cancel = true;
+				return;
 			}
 
 			SolutionName = name;
