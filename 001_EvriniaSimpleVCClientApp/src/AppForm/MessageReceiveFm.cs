@@ -75,7 +75,11 @@ namespace Evrinia.SimpleVC.ClientApp.AppForm
         private void ResponseTb_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter)
+            {
+                // Enter sends; it adds no new line to the box the send has just cleared.
+                e.SuppressKeyPress = true;
                 TorsaRen.Extend.ExControl.ControlClick(SendBtn);
+            }
         }
 
         private void SendBtn_Click(object sender, EventArgs e)
