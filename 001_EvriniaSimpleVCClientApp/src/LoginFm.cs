@@ -378,6 +378,7 @@ namespace Evrinia.SimpleVC.ClientApp
         {
             EvriniaInfoShowFm fm = new EvriniaInfoShowFm();
             fm.ShowDialog();
+            fm.Dispose();
         }
 
         private void UserRegBtn_Click(object sender, EventArgs e)

@@ -59,6 +59,7 @@ namespace Evrinia.SimpleVC.ClientApp.BaseDataMng
 			fm.AfterAddValue += AfterAddValue;
 			fm.AfterModityValue += AfterModityValue;
 			fm.ShowDialog();
+			fm.Dispose();
 			SetControlEnabled();
 		}
 
@@ -68,6 +69,7 @@ namespace Evrinia.SimpleVC.ClientApp.BaseDataMng
 			fm.AfterModityValue += AfterModityValue;
 			fm.Value = Bind.Current;
 			fm.ShowDialog();
+			fm.Dispose();
 		}
 
 		private void DeleteTs_Click(object sender, EventArgs e) {
@@ -113,6 +115,7 @@ namespace Evrinia.SimpleVC.ClientApp.BaseDataMng
 			SquadWizardFm fm = new SquadWizardFm();
 			if (fm.ShowDialog() == DialogResult.OK)
 				QueryUc.DoQuery();
+			fm.Dispose();
 		}
 
 		private void ImportTs_Click(object sender, EventArgs e) {

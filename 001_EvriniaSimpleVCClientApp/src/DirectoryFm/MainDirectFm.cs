@@ -46,6 +46,7 @@ namespace Evrinia.SimpleVC.ClientApp.DirectoryFm
                         else
                             ExUI.ShowInfo("课表正确, 无任何违反规则与冲突的课节");
                     }
+                    frm.Dispose();
                     break;
                 case "总课表":
                     // NowSolution is dereferenced without a null check; this relies on

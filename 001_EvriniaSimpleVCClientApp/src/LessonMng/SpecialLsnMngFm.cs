@@ -191,6 +191,7 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
             fm.AfterAddValue += AfterAddValue;
             fm.AfterModityValue += AfterModityValue;
             fm.ShowDialog();
+            fm.Dispose();
 
             SetControlEnabled();
         }
@@ -202,6 +203,7 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
             fm.AfterAddValue += AfterAddValue;
             fm.AfterModityValue += AfterModityValue;
             fm.ShowDialog();
+            fm.Dispose();
         }
 
         private void DeleteTs_Click(object sender, EventArgs e)

@@ -158,8 +158,11 @@ namespace Evrinia.SimpleVC.ClientApp.RuleMng
 
                 fm.Values = vsA;
 
-                // Any result other than OK is treated as a cancel and returns null.
-                if (fm.ShowDialog() == DialogResult.OK)
+                // Any result other than OK is treated as a cancel and returns null. The dialog is
+                // disposed either way; Values is set as it closes.
+                DialogResult result = fm.ShowDialog();
+                fm.Dispose();
+                if (result == DialogResult.OK)
                 {
                     foreach (var r in fm.Values)
                         nv.Add(ViewEntityBuilder.GetViewEntity(pdr, r));

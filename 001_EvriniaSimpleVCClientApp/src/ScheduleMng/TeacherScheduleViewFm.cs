@@ -205,6 +205,7 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
             f.Text = Teacher.Name;
 
             f.ShowDialog();
+            f.Dispose();
         }
 
         /// <summary>
