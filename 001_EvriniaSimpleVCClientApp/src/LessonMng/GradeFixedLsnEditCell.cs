@@ -14,6 +14,7 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
 	{
 		private ViewStyleMng StyleMng { get; set; }
 		public VcTime Time { get; private set; }
+		private Font sizeFont;
 
 		public GradeFixedLsnEditCell(ViewStyleMng styleMng, VcTime time)
 		{
@@ -132,8 +133,11 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
 		{
 			base.OnSizeChanged(e);
 			// Font size follows the cell height; the second argument is 2 when teachers are shown
-			// and 1 otherwise, and the font is always bold.
-			this.Font = new System.Drawing.Font(this.Font.FontFamily, DrawComm.SuitFontSize(this.Height, this.StyleMng.UICfg.Squad_TeacherIsShow ? 2 : 1), FontStyle.Bold);
+			// and 1 otherwise, and the font is always bold. The font built at the last resize is
+			// disposed once replaced (the first font is the parent's, not the cell's to dispose).
+			Font lastFont = sizeFont;
+			this.Font = sizeFont = new System.Drawing.Font(this.Font.FontFamily, DrawComm.SuitFontSize(this.Height, this.StyleMng.UICfg.Squad_TeacherIsShow ? 2 : 1), FontStyle.Bold);
+			if (lastFont != null && lastFont != this.Font) lastFont.Dispose();
 		}
 	}
 }

@@ -95,18 +95,19 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
             if (Grid == null)
                 return;
 
-            // The grid fills the control minus padding. For example, Width 340 with Padding 3 on
-            // each side gives a width of 334.
+            // The grid fills the client area minus padding. For example, a client width of 340 with
+            // Padding 3 on each side gives a width of 334.
             Grid.Rect = new Rectangle(this.Padding.Left, this.Padding.Top,
-                this.Width - this.Padding.Left - this.Padding.Right,
-                this.Height - this.Padding.Top - this.Padding.Bottom);
+                this.ClientSize.Width - this.Padding.Left - this.Padding.Right,
+                this.ClientSize.Height - this.Padding.Top - this.Padding.Bottom);
         }
 
         protected override void OnPaint(PaintEventArgs e)
         {
             // In the designer, only the control's name is drawn.
             if (this.DesignMode || Ex.DesignMode)
-                e.Graphics.DrawString(this.Name, new Font("宋体", 12, FontStyle.Regular), new SolidBrush(Color.Black), this.ClientRectangle, DrawComm.PrintTextFormat);
+                using (Font font = new Font("宋体", 12, FontStyle.Regular))
+                    e.Graphics.DrawString(this.Name, font, Brushes.Black, this.ClientRectangle, DrawComm.PrintTextFormat);
 
             base.OnPaint(e);
         }

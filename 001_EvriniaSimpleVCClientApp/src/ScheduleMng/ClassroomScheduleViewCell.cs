@@ -11,6 +11,7 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
     public class ClassroomScheduleViewCell : TeacherScheduleViewCell
     {
         private ViewStyleMng _StyleMng;
+        private Font _SizeFont;
 
         public ClassroomScheduleViewCell(ViewStyleMng styleMng, bool isProfessionalClassroom, VcTime time)
             : base(styleMng, time)
@@ -38,8 +39,11 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
         protected override void OnSizeChanged(EventArgs e)
         {
             base.OnSizeChanged(e);
-            this.Font = new Font(this.Font.FontFamily, DrawComm.SuitFontSize(Height,
+            // As in the base cell, the font built at the last resize is disposed once replaced.
+            Font lastFont = _SizeFont;
+            this.Font = _SizeFont = new Font(this.Font.FontFamily, DrawComm.SuitFontSize(Height,
                 ViewEntityBuilder.GetTextLineNum(typeof(EnVCClassroom), _StyleMng.UICfg)), FontStyle.Bold);
+            if (lastFont != null && lastFont != this.Font) lastFont.Dispose();
         }
     }
 }

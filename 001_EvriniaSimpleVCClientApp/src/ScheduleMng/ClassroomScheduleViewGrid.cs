@@ -99,15 +99,15 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
 
         /// <summary>
         /// Skipped in the designer and before any grid exists. The grid fills the client area minus
-        /// padding. For example, width 405 with left and right padding of 2 gives a grid width of
-        /// 401.
+        /// padding. For example, a client width of 405 with left and right padding of 2 gives a
+        /// grid width of 401.
         /// </summary>
         void ClassroomScheduleGrid_Resize(object sender, EventArgs e)
         {
             if (this.DesignMode || Grid == null) return;
             this.Grid.Rect = new Rectangle(this.Padding.Left, this.Padding.Top,
-                this.Width - this.Padding.Left - Padding.Right,
-                this.Height - this.Padding.Top - Padding.Bottom);
+                this.ClientSize.Width - this.Padding.Left - Padding.Right,
+                this.ClientSize.Height - this.Padding.Top - Padding.Bottom);
         }
 
         IScheduleCell GetNewMatterCell(VcTime time)
@@ -147,8 +147,8 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
         protected override void OnPaint(PaintEventArgs e)
         {
             if (this.DesignMode || TorsaRen.Extend.Ex.DesignMode)
-                e.Graphics.DrawString(this.Name, new System.Drawing.Font("宋体", 12, System.Drawing.FontStyle.Regular),
-                    new SolidBrush(Color.Black), this.ClientRectangle, DrawComm.PrintTextFormat);
+                using (Font font = new System.Drawing.Font("宋体", 12, System.Drawing.FontStyle.Regular))
+                    e.Graphics.DrawString(this.Name, font, Brushes.Black, this.ClientRectangle, DrawComm.PrintTextFormat);
             base.OnPaint(e);
         }
 

@@ -16,6 +16,7 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
         private ViewStyleMng _StyleMng;
         private VcTime _Time;
         private bool _IsSquadSchedule;
+        private Font _SizeFont;
 
         public TeacherScheduleViewCell(ViewStyleMng styleMng, VcTime time)
         {
@@ -144,10 +145,13 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
             base.OnSizeChanged(e);
             // The line count always comes from the teacher layout, even when IsSquadSchedule is
             // set. A new bold Font is built on every resize, and the size is fitted so that many
-            // lines fill the cell height.
-            this.Font = new Font(this.Font.FontFamily, DrawComm.SuitFontSize(Height,
+            // lines fill the cell height. The one built at the last resize is disposed once
+            // replaced (the first font is the parent's, not the cell's to dispose).
+            Font lastFont = _SizeFont;
+            this.Font = _SizeFont = new Font(this.Font.FontFamily, DrawComm.SuitFontSize(Height,
                 ViewEntityBuilder.GetTextLineNum(typeof(EnVCTeacher), StyleMng.UICfg)),
                FontStyle.Bold);
+            if (lastFont != null && lastFont != this.Font) lastFont.Dispose();
 
         }
 

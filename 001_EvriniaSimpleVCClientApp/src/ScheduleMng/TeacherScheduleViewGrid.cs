@@ -47,9 +47,9 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
             // Resize can fire before DrawGridCells, or after one given no solution, while Grid is null.
             if (DesignMode || Grid == null)
                 return;
-            // The grid fills the control inset by Padding. For example, Width 322 with Padding 5
-            // on each side gives a grid width of 312.
-            Grid.Rect = new System.Drawing.Rectangle(Padding.Left, Padding.Top, Width - Padding.Left - Padding.Right, Height - Padding.Top - Padding.Bottom);
+            // The grid fills the client area inset by Padding. For example, a client width of 322
+            // with Padding 5 on each side gives a grid width of 312.
+            Grid.Rect = new System.Drawing.Rectangle(Padding.Left, Padding.Top, ClientSize.Width - Padding.Left - Padding.Right, ClientSize.Height - Padding.Top - Padding.Bottom);
         }
 
         private Evrinia.SimpleVC.Drawing.IScheduleCell GetNewMatterCell(VcTime time)
@@ -98,9 +98,8 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
         {
             // At design time only the control's name is drawn.
             if (DesignMode || Ex.DesignMode)
-                e.Graphics.DrawString(Name,
-                    new Font("宋体", 12f, FontStyle.Regular),
-                    new SolidBrush(Color.Black), ClientRectangle, DrawComm.PrintTextFormat);
+                using (Font font = new Font("宋体", 12f, FontStyle.Regular))
+                    e.Graphics.DrawString(Name, font, Brushes.Black, ClientRectangle, DrawComm.PrintTextFormat);
             base.OnPaint(e);
         }
     }
