@@ -167,7 +167,7 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
             {
                 // The log entry is written only after the file was saved.
                 WinFmApp.ClientBizLogic.WriteVCSolutionBizLog(
-                    VcSolutionFnItemDef.GradeLesson_数据导入, 
+                    VcSolutionFnItemDef.GradeLesson_数据导出, 
                     WinFmApp.ClientBizLogic.NowSolution.AutoId,
                     true,
                     String.Format("排课方案：{0}", WinFmApp.ClientBizLogic.NowSolution.Name));
