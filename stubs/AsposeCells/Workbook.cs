@@ -1,5 +1,5 @@
 // Stand-in for the Aspose.Cells library (a paid library not used here), built on NPOI.
-// Only the members that 004_TorsaRenExcelImportExportImplAsp calls.
+// Only the members that TorsaRen.ExcelImportExportImpl_Aspose calls.
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
