@@ -1582,7 +1582,7 @@ namespace Evrinia.SimpleVC.ClientApp
         protected override void WndProc(ref Message m)
         {
             //收到消息
-            if (m.Msg == 3293)
+            if (m.Msg == WSAdapterImpl.WM_OnHasNewMessage)
             {
                 // This message number is handled here alone and is never passed to base.WndProc.
                 ShowNewMessage();
