@@ -1454,10 +1454,9 @@ namespace Evrinia.SimpleVC.ClientApp
                     if(sln!=null)
                     {
                         Application.DoEvents();
-                        var resValue = WinFmApp.ClientBizLogic.OpenSolution(sln);
                         // When the last solution reopens successfully, the refresh steps below are
                         // skipped. They run only when nothing was reopened.
-                        if (resValue.Key) return;
+                        if (WinFmApp.ClientBizLogic.OpenSolution(sln).Key) return;
                     }
                 }
             }
@@ -1602,8 +1601,7 @@ namespace Evrinia.SimpleVC.ClientApp
                         case DialogResult.Yes:
                             // The window closes only if SaveSolution returns true. If the save
                             // fails, the main form stays open.
-                            bool bSolution = ScheduleMng.ScheduleFmComm.SaveSolution( null);
-                            if(bSolution) base.WndProc(ref m);
+                            if(ScheduleMng.ScheduleFmComm.SaveSolution( null)) base.WndProc(ref m);
                             break;
                         case DialogResult.No:
                             base.WndProc(ref m);
@@ -1750,28 +1748,23 @@ namespace Evrinia.SimpleVC.ClientApp
                 // Estop, void time, double-lesson start time.
                 foreach (EnVCLessonActEgn actEgn in list.TchClashActList)
                 {
-                    var act = actEgn;
-                    viewFailedActList.Add(new ScheduleMng.ViewFailLsnAct(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, act) { FailedCause = ScheduleMng.FailedCause.TchClash});
+                    viewFailedActList.Add(new ScheduleMng.ViewFailLsnAct(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, actEgn) { FailedCause = ScheduleMng.FailedCause.TchClash});
                 }
                 foreach (EnVCLessonActEgn actEgn in list.ClsrmClashActList)
                 {
-                    var act = actEgn;
-                    viewFailedActList.Add(new ScheduleMng.ViewFailLsnAct(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, act) { FailedCause = ScheduleMng.FailedCause.ClsrmClash});
+                    viewFailedActList.Add(new ScheduleMng.ViewFailLsnAct(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, actEgn) { FailedCause = ScheduleMng.FailedCause.ClsrmClash});
                 }
                 foreach (EnVCLessonActEgn actEgn in list.EstopActList)
                 {
-                    var act = actEgn;
-                    viewFailedActList.Add(new ScheduleMng.ViewFailLsnAct(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, act) { FailedCause = ScheduleMng.FailedCause.EstopAct });
+                    viewFailedActList.Add(new ScheduleMng.ViewFailLsnAct(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, actEgn) { FailedCause = ScheduleMng.FailedCause.EstopAct });
                 }
                 foreach (EnVCLessonActEgn actEgn in list.TimeIsVoidActList)
                 {
-                    var act = actEgn;
-                    viewFailedActList.Add(new ScheduleMng.ViewFailLsnAct(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, act) { FailedCause = ScheduleMng.FailedCause.TimeIsVoidAct});
+                    viewFailedActList.Add(new ScheduleMng.ViewFailLsnAct(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, actEgn) { FailedCause = ScheduleMng.FailedCause.TimeIsVoidAct});
                 }
                 foreach (EnVCLessonActEgn actEgn in list.DblLsnStartTimeVoidActList)
                 {
-                    var act = actEgn;
-                    viewFailedActList.Add(new ScheduleMng.ViewFailLsnAct(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, act) { FailedCause = ScheduleMng.FailedCause.DblLsnStartTime });
+                    viewFailedActList.Add(new ScheduleMng.ViewFailLsnAct(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, actEgn) { FailedCause = ScheduleMng.FailedCause.DblLsnStartTime });
                 }
 
                 FailActBind.Binding(viewFailedActList);
@@ -1794,14 +1787,12 @@ namespace Evrinia.SimpleVC.ClientApp
                 var teacherFailedList = new List<ScheduleMng.ViewFailLsnAct>();
                 foreach (EnVCLessonActEgn actEgn in teacherfaillist.MarchFailActList)
                 {
-                    var act = actEgn;
-                    teacherFailedList.Add(new ScheduleMng.ViewFailLsnAct(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, act) { FailedCause = ScheduleMng.FailedCause.MarchFail });
+                    teacherFailedList.Add(new ScheduleMng.ViewFailLsnAct(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, actEgn) { FailedCause = ScheduleMng.FailedCause.MarchFail });
                 }
 
                 foreach (EnVCLessonActEgn actEgn in teacherfaillist.TchTireActList)
                 {
-                    var act = actEgn;
-                    teacherFailedList.Add(new ScheduleMng.ViewFailLsnAct(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, act) { FailedCause = ScheduleMng.FailedCause.TchTire });
+                    teacherFailedList.Add(new ScheduleMng.ViewFailLsnAct(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, actEgn) { FailedCause = ScheduleMng.FailedCause.TchTire });
                 }
 
                 TeacherFailActBind.Binding(teacherFailedList);
