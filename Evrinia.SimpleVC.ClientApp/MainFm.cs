@@ -1827,14 +1827,14 @@ namespace Evrinia.SimpleVC.ClientApp
         {
             if (this.ActiveMdiChild == null||!(this.ActiveMdiChild is IEntityScheduleFm))
                 return;
-            var sln = (this.ActiveMdiChild as IEntityScheduleFm).Entity;
+            var entity = (this.ActiveMdiChild as IEntityScheduleFm).Entity;
 
           
             // Print errors are shown to the user and not rethrown. Preview below has no such
             // handler.
             try
             {
-                PrintDoc doc = ScheduleFmComm.GetPrintDoc(new[] { sln }, ViewEntityBuilder.GetViewEntity(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, sln).Name + "课表");
+                PrintDoc doc = ScheduleFmComm.GetPrintDoc(new[] { entity }, ViewEntityBuilder.GetViewEntity(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, entity).Name + "课表");
                 doc.Print();
             }
             catch (Exception ex)
@@ -1850,9 +1850,9 @@ namespace Evrinia.SimpleVC.ClientApp
         {
             if (this.ActiveMdiChild == null || !(this.ActiveMdiChild is IEntityScheduleFm))
                 return;
-            var sln = (this.ActiveMdiChild as IEntityScheduleFm).Entity;
+            var entity = (this.ActiveMdiChild as IEntityScheduleFm).Entity;
 
-            PrintDoc doc = ScheduleFmComm.GetPrintDoc(new[] { sln }, ViewEntityBuilder.GetViewEntity(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, sln).Name + "课表");
+            PrintDoc doc = ScheduleFmComm.GetPrintDoc(new[] { entity }, ViewEntityBuilder.GetViewEntity(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, entity).Name + "课表");
           
             PrintPreviewFm dialog = new PrintPreviewFm();
             dialog.Document = doc;
@@ -2172,49 +2172,49 @@ namespace Evrinia.SimpleVC.ClientApp
             // The administrator (CustomerState TSAdmin) cannot message the administrator.
             SendMsgToAdminMenuItem.Enabled = WinFmApp.ClientBizLogic.LoginInfo.User.CustomerState != CustomerState.TSAdmin;
             
-            bool upSolution = WinFmApp.ClientBizLogic.NowSolution != null;
+            bool hasSolution = WinFmApp.ClientBizLogic.NowSolution != null;
             
-            TopmostScheduleMMItem.Enabled = upSolution;
+            TopmostScheduleMMItem.Enabled = hasSolution;
             TopmostScheduleTs.Enabled = TopmostScheduleMMItem.Enabled;
             IEntityScheduleFm actFm = this.ActiveMdiChild as IEntityScheduleFm;
             
             //容器中是否有课表
-            bool checkFm = false;
+            bool hasScheduleFm = false;
             // Timetable windows are detected through their menu items. Each window has exactly one
             // item, added in OpenScheduleFm.
             foreach (ToolStripItem item in WindowsMM.DropDownItems)
             {
                 if (item.Tag is IEntityScheduleFm)
                 {
-                    checkFm = true;
+                    hasScheduleFm = true;
                     break;
                 }
             }
-            PrintMMItem.Enabled = upSolution;//打印按钮
-            PrintPreviewMMItem.Enabled = upSolution;//打印预览
-            PrintSomeMMItem.Enabled = upSolution;
-            CloseSolutionMMItem.Enabled = upSolution; //关闭排课方案
-            SlnSaveAsMMItem.Enabled = upSolution;//方案另外存储
+            PrintMMItem.Enabled = hasSolution;//打印按钮
+            PrintPreviewMMItem.Enabled = hasSolution;//打印预览
+            PrintSomeMMItem.Enabled = hasSolution;
+            CloseSolutionMMItem.Enabled = hasSolution; //关闭排课方案
+            SlnSaveAsMMItem.Enabled = hasSolution;//方案另外存储
 
             // Save and Cancel are enabled only while there are unsaved changes. SaveAllTs copies
             // this below, and WndProc relies on it.
-            SaveMMItem.Enabled = upSolution && WinFmApp.ClientBizLogic.ScheduleEngine.IsModified;//保存课表
+            SaveMMItem.Enabled = hasSolution && WinFmApp.ClientBizLogic.ScheduleEngine.IsModified;//保存课表
             CancelMMItem.Enabled = SaveMMItem.Enabled;
-            SlnPropertyMMItem.Enabled = upSolution;//方案属性
+            SlnPropertyMMItem.Enabled = hasSolution;//方案属性
 
-            BaseDataMMItem.Enabled = upSolution;//基础数据分组
-            LessonMMItem.Enabled = upSolution;//课务设置
-            RuleMMItem.Enabled =  upSolution;//规则管理
+            BaseDataMMItem.Enabled = hasSolution;//基础数据分组
+            LessonMMItem.Enabled = hasSolution;//课务设置
+            RuleMMItem.Enabled =  hasSolution;//规则管理
 
             // Open also needs a selected member or failed act, on top of an open solution.
-            OpenMMItem.Enabled = upSolution && (MemberGridBind.Current != null || FailActBind.Current != null);//打开课表
-            CloseMMItem.Enabled = upSolution && actFm != null && !((actFm as Form).IsDisposed);//关闭课表
-            CloseAllMMItem.Enabled = checkFm || (TopFm != null && !TopFm.IsDisposed) ;//关闭全部课表
+            OpenMMItem.Enabled = hasSolution && (MemberGridBind.Current != null || FailActBind.Current != null);//打开课表
+            CloseMMItem.Enabled = hasSolution && actFm != null && !((actFm as Form).IsDisposed);//关闭课表
+            CloseAllMMItem.Enabled = hasScheduleFm || (TopFm != null && !TopFm.IsDisposed) ;//关闭全部课表
 
-            ScheduleSomeMMItem.Enabled = upSolution; //自动排课
-            LockLsnActManageMMItem.Enabled = upSolution; //锁定课管理
+            ScheduleSomeMMItem.Enabled = hasSolution; //自动排课
+            LockLsnActManageMMItem.Enabled = hasSolution; //锁定课管理
             
-            ExportMMItem.Enabled = upSolution;//导出课表菜单
+            ExportMMItem.Enabled = hasSolution;//导出课表菜单
             
             OpenTs.Enabled = OpenMMItem.Enabled;
             CloseAllTs.Enabled = CloseAllMMItem.Enabled;
