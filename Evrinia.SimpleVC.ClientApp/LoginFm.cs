@@ -312,7 +312,7 @@ namespace Evrinia.SimpleVC.ClientApp
             // Only attempts that reached the service are counted. On the third failed login the
             // dialog closes without OK.
             loginCount++;
-            // A Checked update state is handled before User is looked at, so the updater starts
+            // An IsMust update state is handled before User is looked at, so the updater starts
             // and login stops even if a user came back.
             if (result.Message != null && result.Message.UpdateState == UpdateState.IsMust)
             {
@@ -328,7 +328,7 @@ namespace Evrinia.SimpleVC.ClientApp
 
                 return;
             }
-            // For a signed-in user, Unchecked offers an update, and declining it lets the login go
+            // For a signed-in user, Suggest offers an update, and declining it lets the login go
             // on. Any other state only shows the message and may open its URL.
             if (result.Message != null)
             {

@@ -1467,7 +1467,7 @@ namespace Evrinia.SimpleVC.ClientApp
             // A null sender skips SetControlEnabled inside the handler, so only the status hint is
             // updated here.
             MainTab_SelectedIndexChanged(null, null);
-            // WinFmApp.UI was set to this form above. RefershSystem rebuilds the group grid,
+            // WinFmApp.UI was set to this form above. Its NowSolutionChanged case rebuilds the group grid,
             // failure lists, title and tree, then opens MainDirectFm.
             WinFmApp.UI.ToSurfaceMessageHandler(this, Message_ToSurface.NowSolutionChanged, null);
         }
@@ -2338,7 +2338,7 @@ namespace Evrinia.SimpleVC.ClientApp
         {
             //当前环境
             int bizScene = WinFmApp.ClientBizLogic.NowSolution == null ? 1 : 2;
-            // A null sender, as from Load and RefershSystem, lists every function enabled in the
+            // A null sender, as from Load and the NowSolutionChanged message, lists every function enabled in the
             // scene and ignores the text box.
             string name = sender == null ? null : FunctionNameTb.Text.Trim(); 
 
