@@ -231,8 +231,8 @@ namespace Evrinia.SimpleVC.ClientApp
             // NumericUpDown.Value throws outside Minimum..Maximum (0..20). An out-of-range stored
             // value keeps the designer default of 15. For example, a stored 25 shows as 15, and
             // pressing OK then saves 15.
-            if (DrawComm.ViewStyle.FontSizeCfg >= (int)FontSizeCfgNud.Minimum
-                && DrawComm.ViewStyle.FontSizeCfg <= (int)FontSizeCfgNud.Maximum)
+            if (DrawComm.ViewStyle.FontSizeCfg >= FontSizeCfgNud.Minimum
+                && DrawComm.ViewStyle.FontSizeCfg <= FontSizeCfgNud.Maximum)
             {
                 FontSizeCfgNud.Value = DrawComm.ViewStyle.FontSizeCfg;
             }
@@ -273,8 +273,7 @@ namespace Evrinia.SimpleVC.ClientApp
         /// </summary>
         private void SetControlEnabled()
         {
-            var f = AllLikeUICfgCb.Checked;
-            if (f)
+            if (AllLikeUICfgCb.Checked)
             {
                 this.ConfigTc.TryRemove(PrintTp);
                 this.ConfigTc.TryRemove(ExportTp);
