@@ -29,7 +29,7 @@ namespace Evrinia.SimpleVC.ClientApp
 			InitializeComponent();
 		}
 
-		private void linkLabel1_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		private void HomePageLink_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
 			// Opens whatever text the link holds, which is set from WebServerUrl at load.
 			System.Diagnostics.Process.Start(this.HomePageLink.Text);
@@ -136,7 +136,7 @@ namespace Evrinia.SimpleVC.ClientApp
             this.HomePageLink.TabIndex = 0;
             this.HomePageLink.TabStop = true;
             this.HomePageLink.Text = "http://homepage/";
-            this.HomePageLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+            this.HomePageLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.HomePageLink_LinkClicked);
             // 
             // pictureBox2
             // 

@@ -1166,8 +1166,8 @@ namespace Evrinia.SimpleVC.ClientApp
             this.MinimizeBox = false;
             this.Name = "ConfigFm_Schedule";
             this.Text = "系统显示风格与操作习惯配置";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ConfigViewFm_FormClosing);
-            this.Load += new System.EventHandler(this.ConfigViewFm_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ConfigFm_Schedule_FormClosing);
+            this.Load += new System.EventHandler(this.ConfigFm_Schedule_Load);
             this.panel1.ResumeLayout(false);
             this.ConfigTc.ResumeLayout(false);
             this.UITp.ResumeLayout(false);

@@ -43,7 +43,7 @@ namespace Evrinia.SimpleVC.ClientApp
             }
         }
 
-        private void ConfigViewFm_FormClosing(object sender, FormClosingEventArgs e)
+        private void ConfigFm_Schedule_FormClosing(object sender, FormClosingEventArgs e)
         {
             // btnOK sets DialogResult.OK. Cancel or the title-bar close leaves ViewStyle untouched
             // and skips the save.
@@ -129,7 +129,7 @@ namespace Evrinia.SimpleVC.ClientApp
             WinFmApp.UI.ToSurfaceMessageHandler(this, Message_ToSurface.ViewStyleChanged, null);
         }
 
-        private void ConfigViewFm_Load(object sender, EventArgs e)
+        private void ConfigFm_Schedule_Load(object sender, EventArgs e)
         {
             // The designer fills the screen and print split boxes with plain strings. Clearing
             // them ensures every item is a KeyText<ScheduleViewSplit>, which the casts here and in
