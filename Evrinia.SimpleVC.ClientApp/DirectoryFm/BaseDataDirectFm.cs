@@ -27,25 +27,25 @@ namespace Evrinia.SimpleVC.ClientApp.DirectoryFm
             switch (e.Value)
             {
                 case "年级_年级专业":
-                    FunctionResponse.Response(2001);
+                    FunctionResponse.Response((int)FunctionTree.BaseData.Grade);
                     break;
                 case "班级":
-                    FunctionResponse.Response(2002);
+                    FunctionResponse.Response((int)FunctionTree.BaseData.Squad);
                     break;
                 case "科目":
-                    FunctionResponse.Response(2003);
+                    FunctionResponse.Response((int)FunctionTree.BaseData.Course);
                     break;
                 case "教师":
-                    FunctionResponse.Response(2004);
+                    FunctionResponse.Response((int)FunctionTree.BaseData.Teacher);
                     break;
                 case "场地":
-                    FunctionResponse.Response(2005);
+                    FunctionResponse.Response((int)FunctionTree.BaseData.Classroom);
                     break;
                 case "基础数据导出":
-                    FunctionResponse.Response(2006);
+                    FunctionResponse.Response((int)FunctionTree.BaseData.Export);
                     break;
                 case "基础数据导入":
-                    FunctionResponse.Response(2007);
+                    FunctionResponse.Response((int)FunctionTree.BaseData.Import);
                     break;
             }
         }

@@ -35,29 +35,29 @@ namespace Evrinia.SimpleVC.ClientApp.DirectoryFm
             switch (e.Value)
             {
                 case "打印班级课表":
-                    FunctionResponse.Response(7001);
+                    FunctionResponse.Response((int)FunctionTree.ScheduleMng.PrintSquadSchedule);
                     break;
                 case "打印教师课表":
-                    FunctionResponse.Response(7002);
+                    FunctionResponse.Response((int)FunctionTree.ScheduleMng.PrintTeacherSchedule);
                     break;
                 case "导出为Excel文件":
-                    FunctionResponse.Response(7003);
+                    FunctionResponse.Response((int)FunctionTree.ScheduleMng.ExportExcel);
                     break;
                 case "教师课时统计":
-                    FunctionResponse.Response(7101);
+                    FunctionResponse.Response((int)FunctionTree.ScheduleMng.TchLsnCount);
                     break;
                 case "班级课时统计":
-                    FunctionResponse.Response(7102);
+                    FunctionResponse.Response((int)FunctionTree.ScheduleMng.SqdLsnCount);
                     break;
                 case "课表网上发布":
-                    FunctionResponse.Response(7009);
+                    FunctionResponse.Response((int)FunctionTree.ScheduleMng.Publish);
                     break;
 
                 case "使用模版输出班级课表":
-                    FunctionResponse.Response(7004);
+                    FunctionResponse.Response((int)FunctionTree.ScheduleMng.ExportWordSqd);
                     break;
                 case "使用模版输出教师课表":
-                    FunctionResponse.Response(7005);
+                    FunctionResponse.Response((int)FunctionTree.ScheduleMng.ExportWordTch);
                     break;
                 default: break;
             }

@@ -43,28 +43,28 @@ namespace Evrinia.SimpleVC.ClientApp.DirectoryFm
 			switch (e.Value)
 			{
 				case "班主任安排":
-					FunctionResponse.Response(3001);
+					FunctionResponse.Response((int)FunctionTree.Lesson.HeadTeacher);
 					break;
 				case "年级统一课务安排":
-					FunctionResponse.Response(3101);
+					FunctionResponse.Response((int)FunctionTree.Lesson.GradeLesson);
 					break;
 				case "年级固定课":
-					FunctionResponse.Response(3102);
+					FunctionResponse.Response((int)FunctionTree.Lesson.GradeFixedLesson);
 					break;
 				case "安排教师":
-					FunctionResponse.Response(3103);
+					FunctionResponse.Response((int)FunctionTree.Lesson.AppointTeacher);
 					break;
 				case "安排场地":
-					FunctionResponse.Response(3104);
+					FunctionResponse.Response((int)FunctionTree.Lesson.AppointClassroom);
 					break;
 				case "年级课务导出":
-					FunctionResponse.Response(3105);
+					FunctionResponse.Response((int)FunctionTree.Lesson.GradeLessonExport);
 					break;
 				case "年级课务导入":
-					FunctionResponse.Response(3106);
+					FunctionResponse.Response((int)FunctionTree.Lesson.GradeLessonImport);
 					break;
 				case "特殊课务安排":
-					FunctionResponse.Response(3201);
+					FunctionResponse.Response((int)FunctionTree.Lesson.SpecialLesson);
 					break;
 			}
 
