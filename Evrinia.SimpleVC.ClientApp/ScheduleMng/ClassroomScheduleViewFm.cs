@@ -97,7 +97,7 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
         }
         private void NowCellSquadLsnGrid_DoubleClick(object sender, EventArgs e)
         {
-            ViewEntityCommon od = this.NowCellSquadLsnGridBind.Current as ViewEntityCommon;
+            ViewEntityCommon od = this.NowCellSquadLsnGridBind.Current;
             if (od == null)
                 return;
             EnVCLesson lesson = od.SourceEntity as EnVCLesson;
@@ -134,7 +134,7 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
         }
         private void SquadLsnGrid_DoubleClick(object sender, EventArgs e)
         {
-            ViewEntityCommon od = this.LessonGridBind.Current as ViewEntityCommon;
+            ViewEntityCommon od = this.LessonGridBind.Current;
             if (od == null)
                 return;
             EnVCLesson lesson = od.SourceEntity as EnVCLesson;

@@ -94,12 +94,10 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
             
             if (_ViewActs != null && _ViewActs.Count > 0)
             {
-                // Only the first booked lesson decides the mark, and its Value is cast to
-                // EnVCLessonAct, so any other value type throws here. Fixed wins over locked when
-                // both are set.
-                if (((EnVCLessonAct)_ViewActs[0].Value).IsFixed)
+                // Only the first booked lesson decides the mark. Fixed wins over locked when both are set.
+                if (_ViewActs[0].Value.IsFixed)
                     DrawComm.DrawFixed(this, e.Graphics);
-                else if (((EnVCLessonAct)_ViewActs[0].Value).IsLocked)
+                else if (_ViewActs[0].Value.IsLocked)
                     DrawComm.DrawLocked(this, e.Graphics);
 
             }

@@ -88,7 +88,7 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
             // The binding must exist before ReLoadSchedule, because ReLoadScheduleData calls
             // LessonGridBind.Binding.
             this.LessonGridBind = new GridViewBind<ViewEntityCommon>(
-               this.SquadLsnGrid, WinFmApp.UserConfig, WinFmApp.BindToExcel, 0, (IGridBindColumnMng)null);
+               this.SquadLsnGrid, WinFmApp.UserConfig, WinFmApp.BindToExcel, 0, null);
 
             this.ReLoadSchedule();
         }
