@@ -97,10 +97,10 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
         }
         private void NowCellSquadLsnGrid_DoubleClick(object sender, EventArgs e)
         {
-            ViewEntityCommon od = this.NowCellSquadLsnGridBind.Current;
-            if (od == null)
+            ViewEntityCommon view = this.NowCellSquadLsnGridBind.Current;
+            if (view == null)
                 return;
-            EnVCLesson lesson = od.SourceEntity as EnVCLesson;
+            EnVCLesson lesson = view.SourceEntity as EnVCLesson;
             EnVCSquad squad;
             foreach (long squadId in lesson.EachSquadId())
             {
@@ -134,10 +134,10 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
         }
         private void SquadLsnGrid_DoubleClick(object sender, EventArgs e)
         {
-            ViewEntityCommon od = this.LessonGridBind.Current;
-            if (od == null)
+            ViewEntityCommon view = this.LessonGridBind.Current;
+            if (view == null)
                 return;
-            EnVCLesson lesson = od.SourceEntity as EnVCLesson;
+            EnVCLesson lesson = view.SourceEntity as EnVCLesson;
             EnVCSquad squad;
             foreach (long squadId in lesson.EachSquadId())
             {

@@ -99,16 +99,16 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
 
         private void NowCellSquadLsnGrid_DoubleClick(object sender, EventArgs e)
         {
-            ViewEntityCommon od = this.NowCellSquadLsnGridBind.Current;
-            if (od != null)
-                OpenSquads(od.SourceEntity as EnVCLesson);
+            ViewEntityCommon view = this.NowCellSquadLsnGridBind.Current;
+            if (view != null)
+                OpenSquads(view.SourceEntity as EnVCLesson);
         }
 
         private void SquadLsnGrid_DoubleClick(object sender, EventArgs e)
         {
-            ViewEntityCommon od = this.LessonGridBind.Current;
-            if (od != null)
-                OpenSquads(od.SourceEntity as EnVCLesson);
+            ViewEntityCommon view = this.LessonGridBind.Current;
+            if (view != null)
+                OpenSquads(view.SourceEntity as EnVCLesson);
         }
 
         private void LockTs_Click(object sender, EventArgs e)
