@@ -18,39 +18,39 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
 
         #region Properties
 
-        private VcSolution eu;
+        private VcSolution _solution;
         VcSolution Solution
         {
-            get { return this.eu; }
-            set { this.eu = value; }
+            get { return this._solution; }
+            set { this._solution = value; }
         }
 
-        private ViewStyleMng ev;
+        private ViewStyleMng _viewStyleMng;
         ViewStyleMng ViewStyleMng
         {
-            get { return this.ev; }
-            set { this.ev = value; }
+            get { return this._viewStyleMng; }
+            set { this._viewStyleMng = value; }
         }
 
-        private IDataProviderBaseData ew;
+        private IDataProviderBaseData _baseDataView;
         IDataProviderBaseData BaseDataView
         {
-            get { return this.ew; }
-            set { this.ew = value; }
+            get { return this._baseDataView; }
+            set { this._baseDataView = value; }
         }
 
-        private IDataProviderLesson ex;
+        private IDataProviderLesson _lessonView;
         IDataProviderLesson LessonView
         {
-            get { return this.ex; }
-            set { this.ex = value; }
+            get { return this._lessonView; }
+            set { this._lessonView = value; }
         }
 
-        private bool ey;
+        private bool _isProfessionalClassroom;
         public bool IsProfessionalClassroom
         {
-            get { return this.ey; }
-            private set { this.ey = value; }
+            get { return this._isProfessionalClassroom; }
+            private set { this._isProfessionalClassroom = value; }
         }
         #endregion
 

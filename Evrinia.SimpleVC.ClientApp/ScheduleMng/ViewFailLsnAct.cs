@@ -29,16 +29,16 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
             }
         }
 
-        private FailedCause po;
+        private FailedCause failedCause;
         public FailedCause FailedCause
         {
             get
             {
-                return this.po;
+                return this.failedCause;
             }
             set
             {
-                this.po = value;
+                this.failedCause = value;
             }
         }
     }
