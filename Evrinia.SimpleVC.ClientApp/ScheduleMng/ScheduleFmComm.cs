@@ -56,11 +56,11 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
 
             if (entity is EnVCTeacher)
             {
-                var headTeacherList = WinFmApp.ClientBizLogic.LessonMng.GetHeadTchTo(entity as EnVCTeacher);
-                if (headTeacherList != null)
+                var headedSquads = WinFmApp.ClientBizLogic.LessonMng.GetHeadTchTo(entity as EnVCTeacher);
+                if (headedSquads != null)
                 {
                     schedule.HeadTeacherList = new List<VcSquadHeadTch>();
-                    foreach (var squad in headTeacherList)
+                    foreach (var squad in headedSquads)
                         schedule.HeadTeacherList.Add(new VcSquadHeadTch() { Squad = squad, Teacher = entity as EnVCTeacher });
                 }
             }
@@ -78,9 +78,9 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
             // in the printed matrix, as do all slots of an entity that has no schedule bag.
             foreach (VcTime time in schedule.Solution.EachTime())
             {
-                var dd = bag == null ? null : bag.Schedule[time];
-                if (dd != null && dd.Count > 0)
-                    schedule.Schedule[time] = dd[0].SquadLesson;
+                var acts = bag == null ? null : bag.Schedule[time];
+                if (acts != null && acts.Count > 0)
+                    schedule.Schedule[time] = acts[0].SquadLesson;
             }
 
             return schedule;
@@ -142,24 +142,22 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
 
             foreach (var act in actList)
             {
-                var act2 = act;
-
                 // Unplaced acts go to the to-be-arranged list. Placed acts are filled in below
                 // from the time matrix.
-                if (act2.IsInSchedule == false)
+                if (act.IsInSchedule == false)
                 {
-                    var viewAct = new Drawing.ViewLessonAct(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, act2);
+                    var viewAct = new Drawing.ViewLessonAct(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, act);
                     bag.ToBeArrangedList.Add(viewAct);
                 }
             }
 
-            foreach (var act in matrix_actList.EachEnabled())
+            foreach (var slot in matrix_actList.EachEnabled())
             {
-                bag.Schedule[act.Time] = new List<Drawing.ViewLessonAct>();
-                foreach (var act2 in act.Value)
+                bag.Schedule[slot.Time] = new List<Drawing.ViewLessonAct>();
+                foreach (var act in slot.Value)
                 {
-                    var viewAct = new Drawing.ViewLessonAct(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, act2);
-                    bag.Schedule[act.Time].Add(viewAct);
+                    var viewAct = new Drawing.ViewLessonAct(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, act);
+                    bag.Schedule[slot.Time].Add(viewAct);
                 }
             }
 
