@@ -126,8 +126,8 @@ namespace Evrinia.SimpleVC.ClientApp.ScheduleMng
             // is opened for each squad of the lesson.
             ViewFailLsnAct selView = FailActBind.Current;
             if (selView == null) return;
-            EnVCLesson selAct=selView.Value.Lesson;
-            foreach (var squadid in selAct.EachSquadId())
+            EnVCLesson selLesson=selView.Value.Lesson;
+            foreach (var squadid in selLesson.EachSquadId())
                 OpenScheduleFm(sender, new EventArgs<ISlnEntity>(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider.TryGetSquad(squadid)));
         }
 
