@@ -83,8 +83,7 @@ namespace Evrinia.SimpleVC.ClientApp.AppForm
                     return EnOnlineUser.TSAdmin;
                 else
                 {
-                    var foo = new EnOnlineUser { AutoId = msg.ReceiverUserId, CustomerId = msg.ReceiverCustomerId, CustomerName = msg.ReceiverCustomerName, EmployeeName = msg.ReceiverUserName };
-                    return foo;
+                    return new EnOnlineUser { AutoId = msg.ReceiverUserId, CustomerId = msg.ReceiverCustomerId, CustomerName = msg.ReceiverCustomerName, EmployeeName = msg.ReceiverUserName };
                 }
             }
             else if (msg.ReceiverUserId == uid)
@@ -93,8 +92,7 @@ namespace Evrinia.SimpleVC.ClientApp.AppForm
                     return EnOnlineUser.TSAdmin;
                 else
                 {
-                    var foo = new EnOnlineUser { AutoId = msg.SenderUserId, CustomerId = msg.SenderCustomerId, CustomerName = msg.SenderCustomerName, EmployeeName = msg.SenderUserName };
-                    return foo;
+                    return new EnOnlineUser { AutoId = msg.SenderUserId, CustomerId = msg.SenderCustomerId, CustomerName = msg.SenderCustomerName, EmployeeName = msg.SenderUserName };
                 }
             }
             else
@@ -103,19 +101,19 @@ namespace Evrinia.SimpleVC.ClientApp.AppForm
 
         private void AddTs_Click(object sender, EventArgs e)
         {
-            var foo = new MessageAddFm
+            var fm = new MessageAddFm
             {
                 Receiver = GetTarget(Bind.Current)
             };
             // Reload only after the dialog is confirmed.
-            if (foo.ShowDialog() == DialogResult.OK)
+            if (fm.ShowDialog() == DialogResult.OK)
                 whereControlPanel1.DoQuery();
         }
 
         private void EditTs_Click(object sender, EventArgs e)
         {
-            var foo = new MessageEditFm { OldValue = Bind.Current };
-            if (foo.ShowDialog() == DialogResult.OK)
+            var fm = new MessageEditFm { OldValue = Bind.Current };
+            if (fm.ShowDialog() == DialogResult.OK)
                 whereControlPanel1.DoQuery();
         }
 
@@ -136,16 +134,16 @@ namespace Evrinia.SimpleVC.ClientApp.AppForm
             var target = GetTarget(Bind.Current);
             // Windows are registered by the target's AutoId, so administrator targets share one
             // key; a window already open for the target is brought to the front.
-            MessageReceiveFm foo;
-            if (WinFmApp.MessageReceiveFmDict.TryGetValue(target.AutoId, out foo))
+            MessageReceiveFm receiveFm;
+            if (WinFmApp.MessageReceiveFmDict.TryGetValue(target.AutoId, out receiveFm))
             {
-                foo.Activate();
+                receiveFm.Activate();
                 return;
             }
-            foo = new MessageReceiveFm();
-            foo.TargetUser = target;
-            WinFmApp.MessageReceiveFmDict.Add(foo.TargetUser.AutoId, foo);
-            foo.Show();
+            receiveFm = new MessageReceiveFm();
+            receiveFm.TargetUser = target;
+            WinFmApp.MessageReceiveFmDict.Add(receiveFm.TargetUser.AutoId, receiveFm);
+            receiveFm.Show();
         }
     }
 }
