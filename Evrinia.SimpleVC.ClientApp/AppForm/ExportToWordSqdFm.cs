@@ -254,24 +254,24 @@ namespace Evrinia.SimpleVC.ClientApp.AppForm
             this.treeView1.Nodes.Add(ParentNode);
             SqdTreeNodes = new List<TreeNode>();
 
-            IList<VcGroupMemberBag<EnVCSquad>> LN = WinFmApp.ClientBizLogic.LessonMng.ListSquadGroupMember(true);
-            foreach (VcGroupMemberBag<EnVCSquad> item in LN)
+            IList<VcGroupMemberBag<EnVCSquad>> groupList = WinFmApp.ClientBizLogic.LessonMng.ListSquadGroupMember(true);
+            foreach (VcGroupMemberBag<EnVCSquad> item in groupList)
             {
-                TreeNode N = new TreeNode
+                TreeNode groupNode = new TreeNode
                 {
                     Text = item.Group == null ? "其他" : item.Group.Name,
                     Tag = item.Group,
                 };
-                ParentNode.Nodes.Add(N);
-                foreach (EnVCSquad item2 in item.MemberList)
+                ParentNode.Nodes.Add(groupNode);
+                foreach (EnVCSquad squad in item.MemberList)
                 {
-                    TreeNode N1 = new TreeNode
+                    TreeNode squadNode = new TreeNode
                     {
-                        Text = item2.Name,
-                        Tag = item2,
+                        Text = squad.Name,
+                        Tag = squad,
                     };
-                    N.Nodes.Add(N1);
-                    this.SqdTreeNodes.Add(N1);
+                    groupNode.Nodes.Add(squadNode);
+                    this.SqdTreeNodes.Add(squadNode);
                 }
             }
             treeView1.ExpandAll();
@@ -328,18 +328,16 @@ namespace Evrinia.SimpleVC.ClientApp.AppForm
                 return new KeyText<bool>(false, "没有选择班级");
 
 
-            KeyText<bool> KT = WinFmApp.ClientBizLogic.SolutionMng.ExportSolution_WordSqd(
+            return WinFmApp.ClientBizLogic.SolutionMng.ExportSolution_WordSqd(
                 exportFileName, templateFileName, SquadIdSet);
-
-            return KT;
         }
         private IList<EnVCSquad> GetSetlected()
         {
-            List<EnVCSquad> L = new List<EnVCSquad>();
+            List<EnVCSquad> squads = new List<EnVCSquad>();
             foreach (TreeNode item in this.SqdTreeNodes)
                 if (item.Checked)
-                    L.Add(item.Tag as EnVCSquad);
-            return L;
+                    squads.Add(item.Tag as EnVCSquad);
+            return squads;
         }
 
         
@@ -392,38 +390,38 @@ namespace Evrinia.SimpleVC.ClientApp.AppForm
 
         private void BuildBtn_Click(object sender, System.EventArgs e)
         {
-            string TemplateFileName = this.TemplateFileNameTb.Text.Trim();
-            string ExportFileName = this.ExportFileNameTb.Text.Trim();
-            if (string.IsNullOrEmpty(ExportFileName))
+            string templateFileName = this.TemplateFileNameTb.Text.Trim();
+            string exportFileName = this.ExportFileNameTb.Text.Trim();
+            if (string.IsNullOrEmpty(exportFileName))
             {
                 // This opens the save dialog. If the user cancels, the box stays empty and the
                 // click ends silently on the next check.
                 ExportFileNameBtn_Click(null, null);
-                ExportFileName = this.ExportFileNameTb.Text.Trim();
+                exportFileName = this.ExportFileNameTb.Text.Trim();
             }
-            if (string.IsNullOrEmpty(ExportFileName))
+            if (string.IsNullOrEmpty(exportFileName))
                 return;
-            KeyText<bool> KT = Build(TemplateFileName, ExportFileName);
+            KeyText<bool> KT = Build(templateFileName, exportFileName);
             if (KT.Key)
-                ExUI.ShowInfo("成功使用模版输出班级课表到文件：" + ExportFileName);
+                ExUI.ShowInfo("成功使用模版输出班级课表到文件：" + exportFileName);
             else
                 ExUI.ShowErrInfo("导出课表失败, 信息: " + KT.Text);
         }
 
         private void BuildAndOpenBtn_Click(object sender, System.EventArgs e)
         {
-            string TemplateFileName = this.TemplateFileNameTb.Text.Trim();
-            string ExportFileName = this.ExportFileNameTb.Text.Trim();
-            if (string.IsNullOrEmpty(ExportFileName))
+            string templateFileName = this.TemplateFileNameTb.Text.Trim();
+            string exportFileName = this.ExportFileNameTb.Text.Trim();
+            if (string.IsNullOrEmpty(exportFileName))
             {
                 ExportFileNameBtn_Click(null, null);
-                ExportFileName = this.ExportFileNameTb.Text.Trim();
+                exportFileName = this.ExportFileNameTb.Text.Trim();
             }
-            if (string.IsNullOrEmpty(ExportFileName))
+            if (string.IsNullOrEmpty(exportFileName))
                 return;
-            KeyText<bool> KT = Build(TemplateFileName, ExportFileName);
+            KeyText<bool> KT = Build(templateFileName, exportFileName);
             if (KT.Key)
-                System.Diagnostics.Process.Start(ExportFileName);
+                System.Diagnostics.Process.Start(exportFileName);
             else
                 ExUI.ShowErrInfo("导出课表失败, 信息: " + KT.Text);
         }
