@@ -60,16 +60,16 @@ namespace Evrinia.SimpleVC.ClientApp.AppForm
 
 				foreach (EnVCTeacher teacher in bag.MemberList)
 				{
-					TreeNode node2 = new TreeNode()
+					TreeNode teacherNode = new TreeNode()
 					{
 						Text = teacher.Name,
 						Tag = teacher,
 					};
-					groupNode.Nodes.Add(node2);
+					groupNode.Nodes.Add(teacherNode);
 
 					// Only teacher leaves go into this list. GetSetlected reads only these, so the
 					// check state of the root and group nodes never counts as a selection.
-					TeacherTreeNodes.Add(node2);
+					TeacherTreeNodes.Add(teacherNode);
 				}
 			}
 
@@ -118,8 +118,7 @@ namespace Evrinia.SimpleVC.ClientApp.AppForm
 			if (teacherIdSet.Count == 0)
 				return new KeyText<bool>(false, "没有选择教师");
 
-			KeyText<bool> kt = WinFmApp.ClientBizLogic.SolutionMng.ExportSolution_WordTch(exportFileName, templateFileName, teacherIdSet);
-			return kt;
+			return WinFmApp.ClientBizLogic.SolutionMng.ExportSolution_WordTch(exportFileName, templateFileName, teacherIdSet);
 		}
 
 
@@ -197,11 +196,11 @@ namespace Evrinia.SimpleVC.ClientApp.AppForm
 		{
 			// The output path is not required here, because the build buttons open the save dialog
 			// when it is empty.
-			bool b = !String.IsNullOrEmpty(this.TemplateFileNameTb.Text.Trim())
+			bool enabled = !String.IsNullOrEmpty(this.TemplateFileNameTb.Text.Trim())
 				&& GetSetlected().Count>0;
 			
-			this.BuildBtn.Enabled = b;
-			this.BuildAndOpenBtn.Enabled = b;
+			this.BuildBtn.Enabled = enabled;
+			this.BuildAndOpenBtn.Enabled = enabled;
 		}
 
 		private void TemplateFileNameTb_TextChanged(object sender, EventArgs e)
