@@ -67,9 +67,7 @@ namespace Evrinia.SimpleVC.ClientApp.AppForm
         {
             long myUserId = WinFmApp.ClientBizLogic.LoginInfo.User.CustomerState == CustomerState.TSAdmin ? 0 : WinFmApp.ClientBizLogic.LoginInfo.User.AutoId;
             string whoseText = msg.SenderUserId == myUserId ? (myUserId == 0 ? "示例科技" : "本人") : msg.SenderCustomerName + " " + msg.SenderUserName;
-            string text = msg.TimeOfSend.ToString(TorsaRen.Extend.ExDateTime.FormatStr_DateTime) + "\r\n" + whoseText + "\r\n" + TorsaRen.Extend.ExString.WSStringToWinString(msg.Content) + "\r\n\r\n";
-
-            return text;
+            return msg.TimeOfSend.ToString(TorsaRen.Extend.ExDateTime.FormatStr_DateTime) + "\r\n" + whoseText + "\r\n" + TorsaRen.Extend.ExString.WSStringToWinString(msg.Content) + "\r\n\r\n";
         }
 
         private void ResponseTb_KeyDown(object sender, KeyEventArgs e)
