@@ -69,19 +69,18 @@ namespace Evrinia.SimpleVC.ClientApp.RuleMng
             List<IViewEntity> nv = new List<IViewEntity>();
             if (group.MemberTypeName == typeof(EnVCSquad).Name)
             {
-                List<EnVCSquad> vsA = new List<EnVCSquad>();
+                List<EnVCSquad> preselected = new List<EnVCSquad>();
                 if (oldValues != null)
                 {
                     foreach (var v in oldValues)
                     {
-                        IViewEntity ve = v;
                         // Only AutoId is copied into a fresh entity to mark it as preselected. The
                         // other fields keep their defaults.
-                        vsA.Add(new EnVCSquad() { AutoId = ve.SourceEntity.AutoId });
+                        preselected.Add(new EnVCSquad() { AutoId = v.SourceEntity.AutoId });
                     }
                 }
 
-                var sr = BaseDataSelectCommon.SelectSquads("选择组成员", vsA, 0);
+                var sr = BaseDataSelectCommon.SelectSquads("选择组成员", preselected, 0);
                 // A null result means the picker was cancelled, so the method returns null instead
                 // of an empty list. That lets callers tell "cancelled" apart from "cleared all
                 // members".
@@ -91,51 +90,48 @@ namespace Evrinia.SimpleVC.ClientApp.RuleMng
             }
             else if (group.MemberTypeName == typeof(EnVCCourse).Name)
             {
-                List<EnVCCourse> vsA = new List<EnVCCourse>();
+                List<EnVCCourse> preselected = new List<EnVCCourse>();
                 if (oldValues != null)
                 {
                     foreach (var v in oldValues)
                     {
-                        IViewEntity ve = v;
-                        vsA.Add(new EnVCCourse() { AutoId = ve.SourceEntity.AutoId });
+                        preselected.Add(new EnVCCourse() { AutoId = v.SourceEntity.AutoId });
                     }
                 }
 
-                var sr = BaseDataSelectCommon.SelectCourses("选择组成员", vsA, false, 0);
+                var sr = BaseDataSelectCommon.SelectCourses("选择组成员", preselected, false, 0);
                 if (sr == null) return null;
                 foreach (var r in sr)
                     nv.Add(ViewEntityBuilder.GetViewEntity(pdr, r));
             }
             else if (group.MemberTypeName == typeof(EnVCTeacher).Name)
             {
-                List<EnVCTeacher> vsA = new List<EnVCTeacher>();
+                List<EnVCTeacher> preselected = new List<EnVCTeacher>();
                 if (oldValues != null)
                 {
                     foreach (var v in oldValues)
                     {
-                        IViewEntity ve = v;
-                        vsA.Add(new EnVCTeacher() { AutoId = ve.SourceEntity.AutoId });
+                        preselected.Add(new EnVCTeacher() { AutoId = v.SourceEntity.AutoId });
                     }
                 }
 
-                var sr = BaseDataSelectCommon.SelectTeaches("选择组成员", null,vsA, 0);
+                var sr = BaseDataSelectCommon.SelectTeaches("选择组成员", null,preselected, 0);
                 if (sr == null) return null;
                 foreach (var r in sr)
                     nv.Add(ViewEntityBuilder.GetViewEntity(pdr, r));
             }
             else if (group.MemberTypeName == typeof(EnVCClassroom).Name)
             {
-                List<EnVCClassroom> vsA = new List<EnVCClassroom>();
+                List<EnVCClassroom> preselected = new List<EnVCClassroom>();
                 if (oldValues != null)
                 {
                     foreach (var v in oldValues)
                     {
-                        IViewEntity ve = v;
-                        vsA.Add(new EnVCClassroom() { AutoId = ve.SourceEntity.AutoId });
+                        preselected.Add(new EnVCClassroom() { AutoId = v.SourceEntity.AutoId });
                     }
                 }
 
-                var sr = BaseDataSelectCommon.SelectClassroomes("选择组成员", vsA, 0);
+                var sr = BaseDataSelectCommon.SelectClassroomes("选择组成员", preselected, 0);
                 if (sr == null) return null;
                 foreach (var r in sr)
                     nv.Add(ViewEntityBuilder.GetViewEntity(pdr, r));
@@ -146,17 +142,16 @@ namespace Evrinia.SimpleVC.ClientApp.RuleMng
                 // preselection wraps the existing source entities instead of id-only copies.
                 SpecialLsnMultiSltFm fm = new SpecialLsnMultiSltFm();
                 fm.Text = "选择组成员";
-                List<ViewLesson> vsA = new List<ViewLesson>();
+                List<ViewLesson> preselected = new List<ViewLesson>();
                 if (oldValues != null)
                 {
                     foreach (var v in oldValues)
                     {
-                        IViewEntity ve = v;
-                        vsA.Add(new ViewLesson(pdr, ve.SourceEntity as EnVCLesson));
+                        preselected.Add(new ViewLesson(pdr, v.SourceEntity as EnVCLesson));
                     }
                 }
 
-                fm.Values = vsA;
+                fm.Values = preselected;
 
                 // Any result other than OK is treated as a cancel and returns null. The dialog is
                 // disposed either way; Values is set as it closes.
