@@ -13,7 +13,7 @@ using Evrinia.SimpleVC.Model;
 namespace Evrinia.SimpleVC.ClientApp.RuleMng
 {
     /// <summary>
-    /// Edits the time rules of special lessons. Edits are held per lesson in SquadValues and
+    /// Edits the time rules of special lessons. Edits are held per lesson in LessonValues and
     /// written out only on Save or OK.
     /// </summary>
     public class SpecialLsnRuleFm : Form
@@ -23,7 +23,7 @@ namespace Evrinia.SimpleVC.ClientApp.RuleMng
         /// Keyed by lesson AutoId. Each list holds only non-empty rules. A lesson is present only
         /// once its editor has been left.
         /// </summary>
-        ListDictionary<long, IList<VcTimeValue<AbsRule>>> SquadValues = new ListDictionary<long, IList<VcTimeValue<AbsRule>>>();
+        ListDictionary<long, IList<VcTimeValue<AbsRule>>> LessonValues = new ListDictionary<long, IList<VcTimeValue<AbsRule>>>();
 
         /// <summary>
         /// 构造方法
@@ -39,7 +39,7 @@ namespace Evrinia.SimpleVC.ClientApp.RuleMng
             QueryUc.BaseDataProvider = WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider;
         }
 
-        private void CommonLessonRuleFm_Load(object sender, EventArgs e)
+        private void SpecialLsnRuleFm_Load(object sender, EventArgs e)
         {
             Bind = new GridViewBind<ViewLesson>(
                 this.LessonGrid, WinFmApp.UserConfig, WinFmApp.BindToExcel);
@@ -58,8 +58,8 @@ namespace Evrinia.SimpleVC.ClientApp.RuleMng
             ViewLesson lesson = this.Bind.Current;
             if (lesson == null) return;
 
-            if (SquadValues.ContainsKey(lesson.Value.AutoId))
-                SetValue(SquadValues[lesson.Value.AutoId]);
+            if (LessonValues.ContainsKey(lesson.Value.AutoId))
+                SetValue(LessonValues[lesson.Value.AutoId]);
             else
             {
                 IList<VcTimeValue<AbsRule>> rule =
@@ -95,10 +95,10 @@ namespace Evrinia.SimpleVC.ClientApp.RuleMng
                 if (timeVal.Value != AbsRule.Empty)
                     list.Add(timeVal);
 
-            if (SquadValues.ContainsKey(lesson.Value.AutoId))
-                SquadValues[lesson.Value.AutoId] = list;
+            if (LessonValues.ContainsKey(lesson.Value.AutoId))
+                LessonValues[lesson.Value.AutoId] = list;
             else
-                SquadValues.Add(lesson.Value.AutoId, list);
+                LessonValues.Add(lesson.Value.AutoId, list);
         }
 
         /// <summary>
@@ -108,9 +108,9 @@ namespace Evrinia.SimpleVC.ClientApp.RuleMng
         private void LessonGridSpecialLsnSave()
         {
             foreach (var data in this.Bind.DataSource)
-                if (SquadValues.ContainsKey(data.Value.AutoId))
+                if (LessonValues.ContainsKey(data.Value.AutoId))
                     WinFmApp.ClientBizLogic.RuleValueMng.SetEntityRule(
-                        data.Value, SquadValues[data.Value.AutoId]);
+                        data.Value, LessonValues[data.Value.AutoId]);
 
         }
 
@@ -123,7 +123,7 @@ namespace Evrinia.SimpleVC.ClientApp.RuleMng
                 ExUI.ShowInfo("规则保存成功");
         }
 
-        private void CommonLessonRuleFm_FormClosing(object sender, FormClosingEventArgs e)
+        private void SpecialLsnRuleFm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Only OK saves on close. Cancel or the close box discards the cached edits.
             if (this.DialogResult != DialogResult.OK)
@@ -133,7 +133,7 @@ namespace Evrinia.SimpleVC.ClientApp.RuleMng
         }
 
         /// <summary>
-        /// Rebinding replaces the rows, but SquadValues is kept across queries.
+        /// Rebinding replaces the rows, but LessonValues is kept across queries.
         /// </summary>
         private void QueryUc_Query(object sender, WhereEventArgs e)
         {
@@ -294,8 +294,8 @@ namespace Evrinia.SimpleVC.ClientApp.RuleMng
             this.MinimumSize = new System.Drawing.Size(640, 480);
             this.Name = "SpecialLsnRuleFm";
             this.Text = "特殊课务规则";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.CommonLessonRuleFm_FormClosing);
-            this.Load += new System.EventHandler(this.CommonLessonRuleFm_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SpecialLsnRuleFm_FormClosing);
+            this.Load += new System.EventHandler(this.SpecialLsnRuleFm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.LessonGrid)).EndInit();
             this.splitContainer2.Panel1.ResumeLayout(false);
             this.splitContainer2.Panel2.ResumeLayout(false);
