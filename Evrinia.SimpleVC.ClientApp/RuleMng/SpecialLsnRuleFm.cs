@@ -62,9 +62,7 @@ namespace Evrinia.SimpleVC.ClientApp.RuleMng
                 SetValue(LessonValues[lesson.Value.AutoId]);
             else
             {
-                IList<VcTimeValue<AbsRule>> rule =
-                    WinFmApp.ClientBizLogic.RuleValueMng.GetEntityRule(lesson.Value);
-                SetValue(rule);
+                SetValue(WinFmApp.ClientBizLogic.RuleValueMng.GetEntityRule(lesson.Value));
             }
         }
 
