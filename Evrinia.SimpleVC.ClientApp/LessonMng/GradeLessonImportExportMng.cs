@@ -365,8 +365,8 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
                 {
                     // Each squad row expands to one item per course column, even when the teacher
                     // cell is blank.
-                    var courseName = row[col] == DBNull.Value ? null : row[col].ToString();
-                    courseName = courseName.SafeTrim();
+                    var teacherName = row[col] == DBNull.Value ? null : row[col].ToString();
+                    teacherName = teacherName.SafeTrim();
 
 
                     ViewGradeLesson_ImportExportAptTcher newItem = new ViewGradeLesson_ImportExportAptTcher()
@@ -376,7 +376,7 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
                         SquadSequence = squadSequence,
                         SquadHeadTeacher = squadHeadTeacher,
                         CourseName = col.ColumnName,
-                        TeacherName = courseName
+                        TeacherName = teacherName
                     };
 
 
