@@ -9,9 +9,9 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
     /// </summary>
     public class ViewGradeLesson_LsnMng
     {
-        EnVCGradeLesson qvObj;
-        EnVCGrade qvGrade;
-        EnVCCourse qvCourse;
+        EnVCGradeLesson oldValue;
+        EnVCGrade grade;
+        EnVCCourse course;
 
         /// <summary>
         /// Snapshot of the stored grade-course row; null means no row exists yet, and IsChanged
@@ -19,20 +19,20 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
         /// </summary>
         public EnVCGradeLesson OldValue
         {
-            get { return qvObj; }
-            set { qvObj = value; }
+            get { return oldValue; }
+            set { oldValue = value; }
         } 
         
         public EnVCGrade Grade
         {
-            get { return qvGrade; }
-            set { qvGrade = value; }
+            get { return grade; }
+            set { grade = value; }
         }
 
         public EnVCCourse Course
         {
-            get { return qvCourse; }
-            set { qvCourse = value; }
+            get { return course; }
+            set { course = value; }
         }
 
         /// <summary>
@@ -60,34 +60,34 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
             get { return Course.Sequence; }
         }
 
-        int mvLessonActCount;
+        int lessonActCount;
         [GridBindColumn(Title = "课节数")]
         public int LessonActCount
         {
-            get { return mvLessonActCount; }
-            set { mvLessonActCount = value; }
+            get { return lessonActCount; }
+            set { lessonActCount = value; }
         }
 
         /// <summary>
         /// Kept apart from LessonActCount; the shown code does not tie the two counts together.
         /// </summary>
-        int mvDblLessonActCount;
+        int dblLessonActCount;
         [GridBindColumn(Title = "连堂次数")]
         public int DblLessonActCount
         {
-            get { return mvDblLessonActCount; }
-            set { mvDblLessonActCount = value; }
+            get { return dblLessonActCount; }
+            set { dblLessonActCount = value; }
         }
         
         /// <summary>
         /// Set by the caller to show a per-row validation message in the grid.
         /// </summary>
-        string qzErrInfo;
+        string errInfo;
         [GridBindColumn(Title = "错误信息")]
         public string ErrInfo
         {
-            get { return qzErrInfo; }
-            set { qzErrInfo = value; }
+            get { return errInfo; }
+            set { errInfo = value; }
         }
 
         public bool IsChanged
