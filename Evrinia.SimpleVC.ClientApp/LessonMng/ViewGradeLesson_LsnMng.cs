@@ -68,9 +68,6 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
             set { lessonActCount = value; }
         }
 
-        /// <summary>
-        /// Kept apart from LessonActCount; the shown code does not tie the two counts together.
-        /// </summary>
         int dblLessonActCount;
         [GridBindColumn(Title = "连堂次数")]
         public int DblLessonActCount
