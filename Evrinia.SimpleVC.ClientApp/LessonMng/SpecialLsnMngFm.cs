@@ -138,7 +138,7 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
             this.MinimumSize = new System.Drawing.Size(640, 445);
             this.Name = "SpecialLsnMngFm";
             this.Text = "特殊课务安排--辅导课、合班课、多教师、多场地，各班不同课时";
-            this.Load += new System.EventHandler(this.CommonLessonMngFm_Load);
+            this.Load += new System.EventHandler(this.SpecialLsnMngFm_Load);
             this.MainTs.ResumeLayout(false);
             this.MainTs.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.MainGrid)).EndInit();
@@ -156,7 +156,7 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
             QueryUc.BaseDataProvider = WinFmApp.BizLogic.BaseDataMng.BaseDataProvider;
         }
 
-        private void CommonLessonMngFm_Load(object sender, EventArgs e)
+        private void SpecialLsnMngFm_Load(object sender, EventArgs e)
         {
             // Bind is only created here, and SetControlEnabled and every handler dereference it.
             // QueryUc_Query writes into Bind, so the first DoQuery must come after this line.
