@@ -289,7 +289,7 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
             this.Name = "SpecialLsnImportFm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "特殊课务安排的导入";
-            this.Load += new System.EventHandler(this.SquadLessonImportExportFm_Load);
+            this.Load += new System.EventHandler(this.SpecialLsnImportFm_Load);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             this.LoadDataPanel.ResumeLayout(false);

@@ -36,7 +36,7 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
         private SpecialLsnImportExportMng lk;
         private SpecialLsnImportExportMng Mng { get { return lk; } set { lk = value; } }
 
-        private void SquadLessonImportExportFm_Load(object sender, EventArgs e)
+        private void SpecialLsnImportFm_Load(object sender, EventArgs e)
         {
             // Mng is created here, not in the constructor, so SetControlEnabled must not run
             // before Load.
