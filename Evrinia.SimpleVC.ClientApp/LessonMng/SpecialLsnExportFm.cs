@@ -76,7 +76,7 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
             this.MinimumSize = new Size(640, 480);
             base.Name = "SpecialLsnExportFm";
             this.Text = "特殊课务导出";
-            base.Load += new EventHandler(this.CommonLsnExportFm_Load);
+            base.Load += new EventHandler(this.SpecialLsnExportFm_Load);
             ((ISupportInitialize)(this.NowDataGrid)).EndInit();
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();
@@ -89,7 +89,7 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
             this.InitializeComponent();
         }
 
-        private void CommonLsnExportFm_Load(object sender, EventArgs e)
+        private void SpecialLsnExportFm_Load(object sender, EventArgs e)
         {
             // The binding is made in Load, and ExportTs_Click reads NowDataBind.DataSource, so
             // export relies on Load having run.
