@@ -33,8 +33,8 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
             ImportPanel.Visible = false;
         }
 
-        private SpecialLsnImportExportMng lk;
-        private SpecialLsnImportExportMng Mng { get { return lk; } set { lk = value; } }
+        private SpecialLsnImportExportMng mng;
+        private SpecialLsnImportExportMng Mng { get { return mng; } set { mng = value; } }
 
         private void SpecialLsnImportFm_Load(object sender, EventArgs e)
         {
