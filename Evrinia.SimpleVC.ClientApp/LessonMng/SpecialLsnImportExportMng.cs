@@ -72,7 +72,7 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
         public static IList<EtpSpecialLsn> BuildExportData()
         {
             var resultData = new List<EtpSpecialLsn>();
-            var party = WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider;
+            var provider = WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider;
 
             int order = 0;
             EtpSpecialLsn etp;
@@ -81,28 +81,28 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
                 etp = new EtpSpecialLsn() { LessonActCount = lsn.LessonActCount, DblLessonActCount = lsn.DblLessonActCount };
                 // An id of 0 or below marks an unused slot and is exported as null, which gives an
                 // empty cell. The same rule applies to every class, room and teacher slot below.
-                etp.CourseName = lsn.Course1Id > 0 ? party.TryGetCourse(lsn.Course1Id).Name : null;
+                etp.CourseName = lsn.Course1Id > 0 ? provider.TryGetCourse(lsn.Course1Id).Name : null;
 
-                etp.Squad1Name = lsn.Squad1Id > 0 ? party.TryGetSquad(lsn.Squad1Id).Name : null;
-                etp.Squad2Name = lsn.Squad2Id > 0 ? party.TryGetSquad(lsn.Squad2Id).Name : null;
-                etp.Squad3Name = lsn.Squad3Id > 0 ? party.TryGetSquad(lsn.Squad3Id).Name : null;
-                etp.Squad4Name = lsn.Squad4Id > 0 ? party.TryGetSquad(lsn.Squad4Id).Name : null;
-                etp.Squad5Name = lsn.Squad5Id > 0 ? party.TryGetSquad(lsn.Squad5Id).Name : null;
-                etp.Squad6Name = lsn.Squad6Id > 0 ? party.TryGetSquad(lsn.Squad6Id).Name : null;
+                etp.Squad1Name = lsn.Squad1Id > 0 ? provider.TryGetSquad(lsn.Squad1Id).Name : null;
+                etp.Squad2Name = lsn.Squad2Id > 0 ? provider.TryGetSquad(lsn.Squad2Id).Name : null;
+                etp.Squad3Name = lsn.Squad3Id > 0 ? provider.TryGetSquad(lsn.Squad3Id).Name : null;
+                etp.Squad4Name = lsn.Squad4Id > 0 ? provider.TryGetSquad(lsn.Squad4Id).Name : null;
+                etp.Squad5Name = lsn.Squad5Id > 0 ? provider.TryGetSquad(lsn.Squad5Id).Name : null;
+                etp.Squad6Name = lsn.Squad6Id > 0 ? provider.TryGetSquad(lsn.Squad6Id).Name : null;
 
-                etp.Classroom1Name = lsn.Classroom1Id > 0 ? party.TryGetClassroom(lsn.Classroom1Id).Name : null;
-                etp.Classroom2Name = lsn.Classroom2Id > 0 ? party.TryGetClassroom(lsn.Classroom2Id).Name : null;
-                etp.Classroom3Name = lsn.Classroom3Id > 0 ? party.TryGetClassroom(lsn.Classroom3Id).Name : null;
-                etp.Classroom4Name = lsn.Classroom4Id > 0 ? party.TryGetClassroom(lsn.Classroom4Id).Name : null;
-                etp.Classroom5Name = lsn.Classroom5Id > 0 ? party.TryGetClassroom(lsn.Classroom5Id).Name : null;
-                etp.Classroom6Name = lsn.Classroom6Id > 0 ? party.TryGetClassroom(lsn.Classroom6Id).Name : null;
+                etp.Classroom1Name = lsn.Classroom1Id > 0 ? provider.TryGetClassroom(lsn.Classroom1Id).Name : null;
+                etp.Classroom2Name = lsn.Classroom2Id > 0 ? provider.TryGetClassroom(lsn.Classroom2Id).Name : null;
+                etp.Classroom3Name = lsn.Classroom3Id > 0 ? provider.TryGetClassroom(lsn.Classroom3Id).Name : null;
+                etp.Classroom4Name = lsn.Classroom4Id > 0 ? provider.TryGetClassroom(lsn.Classroom4Id).Name : null;
+                etp.Classroom5Name = lsn.Classroom5Id > 0 ? provider.TryGetClassroom(lsn.Classroom5Id).Name : null;
+                etp.Classroom6Name = lsn.Classroom6Id > 0 ? provider.TryGetClassroom(lsn.Classroom6Id).Name : null;
 
-                etp.Teacher1Name = lsn.Teacher1Id > 0 ? party.TryGetTeacher(lsn.Teacher1Id).Name : null;
-                etp.Teacher2Name = lsn.Teacher2Id > 0 ? party.TryGetTeacher(lsn.Teacher2Id).Name : null;
-                etp.Teacher3Name = lsn.Teacher3Id > 0 ? party.TryGetTeacher(lsn.Teacher3Id).Name : null;
-                etp.Teacher4Name = lsn.Teacher4Id > 0 ? party.TryGetTeacher(lsn.Teacher4Id).Name : null;
-                etp.Teacher5Name = lsn.Teacher5Id > 0 ? party.TryGetTeacher(lsn.Teacher5Id).Name : null;
-                etp.Teacher6Name = lsn.Teacher6Id > 0 ? party.TryGetTeacher(lsn.Teacher6Id).Name : null;
+                etp.Teacher1Name = lsn.Teacher1Id > 0 ? provider.TryGetTeacher(lsn.Teacher1Id).Name : null;
+                etp.Teacher2Name = lsn.Teacher2Id > 0 ? provider.TryGetTeacher(lsn.Teacher2Id).Name : null;
+                etp.Teacher3Name = lsn.Teacher3Id > 0 ? provider.TryGetTeacher(lsn.Teacher3Id).Name : null;
+                etp.Teacher4Name = lsn.Teacher4Id > 0 ? provider.TryGetTeacher(lsn.Teacher4Id).Name : null;
+                etp.Teacher5Name = lsn.Teacher5Id > 0 ? provider.TryGetTeacher(lsn.Teacher5Id).Name : null;
+                etp.Teacher6Name = lsn.Teacher6Id > 0 ? provider.TryGetTeacher(lsn.Teacher6Id).Name : null;
 
                 // Order is 1-based and follows the order in which ListSpecialLsnLsn returns the
                 // lessons.
@@ -177,7 +177,7 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
             checkedDataList = new List<EtpSpecialLsn>();
             importBaseDataList = new List<ViewEntityCommon>();
 
-            var party = WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider;
+            var provider = WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider;
             EtpSpecialLsn dataCanImported;
             //创建辅助数据
             foreach (var etp in sourceDataList)
@@ -240,47 +240,47 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
                     // Only names that no existing record matches are queued. The Add helpers skip
                     // a name already queued for the same type, so a name repeated across rows or
                     // slots is created once.
-                    if (!string.IsNullOrEmpty(dataCanImported.CourseName) && party.TryGetCourse(dataCanImported.CourseName) == null)
+                    if (!string.IsNullOrEmpty(dataCanImported.CourseName) && provider.TryGetCourse(dataCanImported.CourseName) == null)
                         AddCourseToImportBaseDataList(dataCanImported.CourseName);
 
-                    if (!string.IsNullOrEmpty(dataCanImported.Squad1Name) && party.TryGetSquad(dataCanImported.Squad1Name) == null)
+                    if (!string.IsNullOrEmpty(dataCanImported.Squad1Name) && provider.TryGetSquad(dataCanImported.Squad1Name) == null)
                         AddSquadToImportBaseDataList(dataCanImported.Squad1Name);
-                    if (!string.IsNullOrEmpty(dataCanImported.Squad2Name) && party.TryGetSquad(dataCanImported.Squad2Name) == null)
+                    if (!string.IsNullOrEmpty(dataCanImported.Squad2Name) && provider.TryGetSquad(dataCanImported.Squad2Name) == null)
                         AddSquadToImportBaseDataList(dataCanImported.Squad2Name);
-                    if (!string.IsNullOrEmpty(dataCanImported.Squad3Name) && party.TryGetSquad(dataCanImported.Squad3Name) == null)
+                    if (!string.IsNullOrEmpty(dataCanImported.Squad3Name) && provider.TryGetSquad(dataCanImported.Squad3Name) == null)
                         AddSquadToImportBaseDataList(dataCanImported.Squad3Name);
-                    if (!string.IsNullOrEmpty(dataCanImported.Squad4Name) && party.TryGetSquad(dataCanImported.Squad4Name) == null)
+                    if (!string.IsNullOrEmpty(dataCanImported.Squad4Name) && provider.TryGetSquad(dataCanImported.Squad4Name) == null)
                         AddSquadToImportBaseDataList(dataCanImported.Squad4Name);
-                    if (!string.IsNullOrEmpty(dataCanImported.Squad5Name) && party.TryGetSquad(dataCanImported.Squad5Name) == null)
+                    if (!string.IsNullOrEmpty(dataCanImported.Squad5Name) && provider.TryGetSquad(dataCanImported.Squad5Name) == null)
                         AddSquadToImportBaseDataList(dataCanImported.Squad5Name);
-                    if (!string.IsNullOrEmpty(dataCanImported.Squad6Name) && party.TryGetSquad(dataCanImported.Squad6Name) == null)
+                    if (!string.IsNullOrEmpty(dataCanImported.Squad6Name) && provider.TryGetSquad(dataCanImported.Squad6Name) == null)
                         AddSquadToImportBaseDataList(dataCanImported.Squad6Name);
 
 
-                    if (!string.IsNullOrEmpty(dataCanImported.Teacher1Name) && party.TryGetTeacher(dataCanImported.Teacher1Name) == null)
+                    if (!string.IsNullOrEmpty(dataCanImported.Teacher1Name) && provider.TryGetTeacher(dataCanImported.Teacher1Name) == null)
                         AddTeacherToImportBaseDataList(dataCanImported.Teacher1Name);
-                    if (!string.IsNullOrEmpty(dataCanImported.Teacher2Name) && party.TryGetTeacher(dataCanImported.Teacher2Name) == null)
+                    if (!string.IsNullOrEmpty(dataCanImported.Teacher2Name) && provider.TryGetTeacher(dataCanImported.Teacher2Name) == null)
                         AddTeacherToImportBaseDataList(dataCanImported.Teacher2Name);
-                    if (!string.IsNullOrEmpty(dataCanImported.Teacher3Name) && party.TryGetTeacher(dataCanImported.Teacher3Name) == null)
+                    if (!string.IsNullOrEmpty(dataCanImported.Teacher3Name) && provider.TryGetTeacher(dataCanImported.Teacher3Name) == null)
                         AddTeacherToImportBaseDataList(dataCanImported.Teacher3Name);
-                    if (!string.IsNullOrEmpty(dataCanImported.Teacher4Name) && party.TryGetTeacher(dataCanImported.Teacher4Name) == null)
+                    if (!string.IsNullOrEmpty(dataCanImported.Teacher4Name) && provider.TryGetTeacher(dataCanImported.Teacher4Name) == null)
                         AddTeacherToImportBaseDataList(dataCanImported.Teacher4Name);
-                    if (!string.IsNullOrEmpty(dataCanImported.Teacher5Name) && party.TryGetTeacher(dataCanImported.Teacher5Name) == null)
+                    if (!string.IsNullOrEmpty(dataCanImported.Teacher5Name) && provider.TryGetTeacher(dataCanImported.Teacher5Name) == null)
                         AddTeacherToImportBaseDataList(dataCanImported.Teacher5Name);
-                    if (!string.IsNullOrEmpty(dataCanImported.Teacher6Name) && party.TryGetTeacher(dataCanImported.Teacher6Name) == null)
+                    if (!string.IsNullOrEmpty(dataCanImported.Teacher6Name) && provider.TryGetTeacher(dataCanImported.Teacher6Name) == null)
                         AddTeacherToImportBaseDataList(dataCanImported.Teacher6Name);
 
-                    if (!string.IsNullOrEmpty(dataCanImported.Classroom1Name) && party.TryGetClassroom(dataCanImported.Classroom1Name) == null)
+                    if (!string.IsNullOrEmpty(dataCanImported.Classroom1Name) && provider.TryGetClassroom(dataCanImported.Classroom1Name) == null)
                         AddClassroomToImportBaseDataList(dataCanImported.Classroom1Name);
-                    if (!string.IsNullOrEmpty(dataCanImported.Classroom2Name) && party.TryGetClassroom(dataCanImported.Classroom2Name) == null)
+                    if (!string.IsNullOrEmpty(dataCanImported.Classroom2Name) && provider.TryGetClassroom(dataCanImported.Classroom2Name) == null)
                         AddClassroomToImportBaseDataList(dataCanImported.Classroom2Name);
-                    if (!string.IsNullOrEmpty(dataCanImported.Classroom3Name) && party.TryGetClassroom(dataCanImported.Classroom3Name) == null)
+                    if (!string.IsNullOrEmpty(dataCanImported.Classroom3Name) && provider.TryGetClassroom(dataCanImported.Classroom3Name) == null)
                         AddClassroomToImportBaseDataList(dataCanImported.Classroom3Name);
-                    if (!string.IsNullOrEmpty(dataCanImported.Classroom4Name) && party.TryGetClassroom(dataCanImported.Classroom4Name) == null)
+                    if (!string.IsNullOrEmpty(dataCanImported.Classroom4Name) && provider.TryGetClassroom(dataCanImported.Classroom4Name) == null)
                         AddClassroomToImportBaseDataList(dataCanImported.Classroom4Name);
-                    if (!string.IsNullOrEmpty(dataCanImported.Classroom5Name) && party.TryGetClassroom(dataCanImported.Classroom5Name) == null)
+                    if (!string.IsNullOrEmpty(dataCanImported.Classroom5Name) && provider.TryGetClassroom(dataCanImported.Classroom5Name) == null)
                         AddClassroomToImportBaseDataList(dataCanImported.Classroom5Name);
-                    if (!string.IsNullOrEmpty(dataCanImported.Classroom6Name) && party.TryGetClassroom(dataCanImported.Classroom6Name) == null)
+                    if (!string.IsNullOrEmpty(dataCanImported.Classroom6Name) && provider.TryGetClassroom(dataCanImported.Classroom6Name) == null)
                         AddClassroomToImportBaseDataList(dataCanImported.Classroom6Name);
                 }
             }
@@ -413,7 +413,7 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
             if (!result.Key) return result;
 
             //创建教师讲课对象
-            var party = WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider;
+            var provider = WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider;
             var lsnDataList = new List<EnVCLesson>();
             EnVCLesson lsn;
             // Reads the checked copies, not the source rows. Rows disabled during checking are
@@ -430,34 +430,34 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
                         LessonActCount = etp.LessonActCount, 
                         DblLessonActCount = etp.DblLessonActCount
                     };
-                    lsn.Course1Id = string.IsNullOrEmpty(etp.CourseName) ? 0 : party.TryGetCourse(etp.CourseName).AutoId;
+                    lsn.Course1Id = string.IsNullOrEmpty(etp.CourseName) ? 0 : provider.TryGetCourse(etp.CourseName).AutoId;
 
                     // Each list always holds six entries, with 0 for an empty slot, so positions
                     // match the spreadsheet columns. For example, an empty Squad3Name puts 0 at
                     // index 2.
                     var squad = new List<long>();
-                    squad.Add(string.IsNullOrEmpty(etp.Squad1Name) ? 0 : party.TryGetSquad(etp.Squad1Name).AutoId);
-                    squad.Add(string.IsNullOrEmpty(etp.Squad2Name) ? 0 : party.TryGetSquad(etp.Squad2Name).AutoId);
-                    squad.Add(string.IsNullOrEmpty(etp.Squad3Name) ? 0 : party.TryGetSquad(etp.Squad3Name).AutoId);
-                    squad.Add(string.IsNullOrEmpty(etp.Squad4Name) ? 0 : party.TryGetSquad(etp.Squad4Name).AutoId);
-                    squad.Add(string.IsNullOrEmpty(etp.Squad5Name) ? 0 : party.TryGetSquad(etp.Squad5Name).AutoId);
-                    squad.Add(string.IsNullOrEmpty(etp.Squad6Name) ? 0 : party.TryGetSquad(etp.Squad6Name).AutoId);
+                    squad.Add(string.IsNullOrEmpty(etp.Squad1Name) ? 0 : provider.TryGetSquad(etp.Squad1Name).AutoId);
+                    squad.Add(string.IsNullOrEmpty(etp.Squad2Name) ? 0 : provider.TryGetSquad(etp.Squad2Name).AutoId);
+                    squad.Add(string.IsNullOrEmpty(etp.Squad3Name) ? 0 : provider.TryGetSquad(etp.Squad3Name).AutoId);
+                    squad.Add(string.IsNullOrEmpty(etp.Squad4Name) ? 0 : provider.TryGetSquad(etp.Squad4Name).AutoId);
+                    squad.Add(string.IsNullOrEmpty(etp.Squad5Name) ? 0 : provider.TryGetSquad(etp.Squad5Name).AutoId);
+                    squad.Add(string.IsNullOrEmpty(etp.Squad6Name) ? 0 : provider.TryGetSquad(etp.Squad6Name).AutoId);
 
                     var teacher = new List<long>();
-                    teacher.Add(string.IsNullOrEmpty(etp.Teacher1Name) ? 0 : party.TryGetTeacher(etp.Teacher1Name).AutoId);
-                    teacher.Add(string.IsNullOrEmpty(etp.Teacher2Name) ? 0 : party.TryGetTeacher(etp.Teacher2Name).AutoId);
-                    teacher.Add(string.IsNullOrEmpty(etp.Teacher3Name) ? 0 : party.TryGetTeacher(etp.Teacher3Name).AutoId);
-                    teacher.Add(string.IsNullOrEmpty(etp.Teacher4Name) ? 0 : party.TryGetTeacher(etp.Teacher4Name).AutoId);
-                    teacher.Add(string.IsNullOrEmpty(etp.Teacher5Name) ? 0 : party.TryGetTeacher(etp.Teacher5Name).AutoId);
-                    teacher.Add(string.IsNullOrEmpty(etp.Teacher6Name) ? 0 : party.TryGetTeacher(etp.Teacher6Name).AutoId);
+                    teacher.Add(string.IsNullOrEmpty(etp.Teacher1Name) ? 0 : provider.TryGetTeacher(etp.Teacher1Name).AutoId);
+                    teacher.Add(string.IsNullOrEmpty(etp.Teacher2Name) ? 0 : provider.TryGetTeacher(etp.Teacher2Name).AutoId);
+                    teacher.Add(string.IsNullOrEmpty(etp.Teacher3Name) ? 0 : provider.TryGetTeacher(etp.Teacher3Name).AutoId);
+                    teacher.Add(string.IsNullOrEmpty(etp.Teacher4Name) ? 0 : provider.TryGetTeacher(etp.Teacher4Name).AutoId);
+                    teacher.Add(string.IsNullOrEmpty(etp.Teacher5Name) ? 0 : provider.TryGetTeacher(etp.Teacher5Name).AutoId);
+                    teacher.Add(string.IsNullOrEmpty(etp.Teacher6Name) ? 0 : provider.TryGetTeacher(etp.Teacher6Name).AutoId);
 
                     var classroom = new List<long>();
-                    classroom.Add(string.IsNullOrEmpty(etp.Classroom1Name) ? 0 : party.TryGetClassroom(etp.Classroom1Name).AutoId);
-                    classroom.Add(string.IsNullOrEmpty(etp.Classroom2Name) ? 0 : party.TryGetClassroom(etp.Classroom2Name).AutoId);
-                    classroom.Add(string.IsNullOrEmpty(etp.Classroom3Name) ? 0 : party.TryGetClassroom(etp.Classroom3Name).AutoId);
-                    classroom.Add(string.IsNullOrEmpty(etp.Classroom4Name) ? 0 : party.TryGetClassroom(etp.Classroom4Name).AutoId);
-                    classroom.Add(string.IsNullOrEmpty(etp.Classroom5Name) ? 0 : party.TryGetClassroom(etp.Classroom5Name).AutoId);
-                    classroom.Add(string.IsNullOrEmpty(etp.Classroom6Name) ? 0 : party.TryGetClassroom(etp.Classroom6Name).AutoId);
+                    classroom.Add(string.IsNullOrEmpty(etp.Classroom1Name) ? 0 : provider.TryGetClassroom(etp.Classroom1Name).AutoId);
+                    classroom.Add(string.IsNullOrEmpty(etp.Classroom2Name) ? 0 : provider.TryGetClassroom(etp.Classroom2Name).AutoId);
+                    classroom.Add(string.IsNullOrEmpty(etp.Classroom3Name) ? 0 : provider.TryGetClassroom(etp.Classroom3Name).AutoId);
+                    classroom.Add(string.IsNullOrEmpty(etp.Classroom4Name) ? 0 : provider.TryGetClassroom(etp.Classroom4Name).AutoId);
+                    classroom.Add(string.IsNullOrEmpty(etp.Classroom5Name) ? 0 : provider.TryGetClassroom(etp.Classroom5Name).AutoId);
+                    classroom.Add(string.IsNullOrEmpty(etp.Classroom6Name) ? 0 : provider.TryGetClassroom(etp.Classroom6Name).AutoId);
 
                     lsn.SquadIdList = squad;
                     lsn.TeacherIdList = teacher;
