@@ -467,10 +467,10 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
             }
 
             //导入棋盘讲课需要的正课数据
-            var result1 = WinFmApp.ClientBizLogic.LessonMng.SetSpecialLsn(lsnDataList, true, isOverrideLike);   
+            var lsnResult = WinFmApp.ClientBizLogic.LessonMng.SetSpecialLsn(lsnDataList, true, isOverrideLike);   
             // SetSpecialLsn signals success with a non-null Key, and its Text is passed through
             // either way.
-            return new KeyText<bool>(result1.Key != null, result1.Text);
+            return new KeyText<bool>(lsnResult.Key != null, lsnResult.Text);
         }
     }
 }
