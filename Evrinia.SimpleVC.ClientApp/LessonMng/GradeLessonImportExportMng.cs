@@ -937,8 +937,7 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
                     }
                 }
             }
-            var kt2 = ClientApp.WinFmApp.ClientBizLogic.LessonMng.SetHeadTch(shtList);
-            return kt2;
+            return ClientApp.WinFmApp.ClientBizLogic.LessonMng.SetHeadTch(shtList);
         }
 
         #endregion
