@@ -816,9 +816,7 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
                 if (item.SourceEntity is EnVCClassroom)
                     roomList.Add(new EtpClassroom() { Value = item.SourceEntity as EnVCClassroom });
             }
-            kt = BaseDataComm.ImportClassroom(roomList);
-
-            return kt;
+            return BaseDataComm.ImportClassroom(roomList);
         }
 
         /// <summary>
