@@ -168,8 +168,7 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
                 courseList.Add(new EnVCCourse() { Name = "体育" });
                 courseList.Add(new EnVCCourse() { Name = "美术" });
             }
-            System.Data.DataSet ds = Build(courseList);
-            return ds;
+            return Build(courseList);
         }
 
 
