@@ -213,8 +213,7 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
 
             // The prompt shows the first item and appends "等" when several are selected, e.g.
             // three rows give "first item 等".
-            var confirm = WinFmApp.Confirm("试图删除: " + bindList[0] + (bindList.Count > 1 ? "等" : null) + WinFmApp.ConfirmInfo);
-            if (!confirm) return;
+            if (!WinFmApp.Confirm("试图删除: " + bindList[0] + (bindList.Count > 1 ? "等" : null) + WinFmApp.ConfirmInfo)) return;
 
             // Rows are deleted from storage first. If one delete throws, Bind.Remove is not
             // reached and the grid keeps every row.
