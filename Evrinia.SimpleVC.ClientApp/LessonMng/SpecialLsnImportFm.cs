@@ -131,8 +131,7 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
 
             // The export takes the current timetable's arrangements, not the rows loaded from a
             // file.
-            IList<EtpSpecialLsn> data = SpecialLsnImportExportMng.BuildExportData();
-            KeyText<bool> kt = WinFmApp.ExcelImportExport.ExportPlane<EtpSpecialLsn>(path, data);
+            KeyText<bool> kt = WinFmApp.ExcelImportExport.ExportPlane<EtpSpecialLsn>(path, SpecialLsnImportExportMng.BuildExportData());
             if (kt.Key) ExUI.ShowInfo(string.Concat("导出特殊课务安排到文件：", path)); else ExUI.ShowErrInfo(string.Concat("导出特殊课务安排失败，信息：", kt.Text));
         }
 
