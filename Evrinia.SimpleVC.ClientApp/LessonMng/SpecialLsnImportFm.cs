@@ -102,9 +102,9 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
 
             // Clear all three grids before loading so results from an earlier file never remain on
             // screen if this load fails.
-            SourceDataBind.Binding((IList<EtpSpecialLsn>)null);
-            CheckedDataBind.Binding((IList<EtpSpecialLsn>)null);
-            ImportBaseDataBind.Binding((IList<ViewEntityCommon>)null);
+            SourceDataBind.Binding(null);
+            CheckedDataBind.Binding(null);
+            ImportBaseDataBind.Binding(null);
 
             KeyText<bool> kt = Mng.LoadData(path);
             if (kt.Key)
