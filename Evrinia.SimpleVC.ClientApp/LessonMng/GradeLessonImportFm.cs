@@ -99,8 +99,8 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
             }
 
             // These table names must match the tables LoadData puts in SourceDataSet.
-            GradeCorseActCountGrid.DataSource = Mng.SourceDataSet.Tables["年级_年级专业科目课时"];
-            SquadCorseTeacherGrid.DataSource = Mng.SourceDataSet.Tables["班级科目教师"];
+            GradeCorseActCountGrid.DataSource = Mng.SourceDataSet.Tables[GradeLessonImportExportMng.GradeCorseActCount];
+            SquadCorseTeacherGrid.DataSource = Mng.SourceDataSet.Tables[GradeLessonImportExportMng.SquadCorseTeacher];
             SetControlEnabled();
         }
 
