@@ -38,14 +38,6 @@ namespace Evrinia.SimpleVC.ClientApp
             }
         }
 
-        /// <summary>
-        /// 同 ClientBizLogic
-        /// </summary>
-        public static IClientBizLogic BizLogic
-        {
-            get { return ClientBizLogic; }
-        }
-
         public static IConfig UserConfig { get; set; }
         public static IWhereRem UserWhereRem { get; set; }
         /// <summary>

@@ -153,7 +153,7 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
             InitializeComponent();
             // The designer leaves BaseDataProvider null, so it must be set after
             // InitializeComponent and before any query runs.
-            QueryUc.BaseDataProvider = WinFmApp.BizLogic.BaseDataMng.BaseDataProvider;
+            QueryUc.BaseDataProvider = WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider;
         }
 
         private void SpecialLsnMngFm_Load(object sender, EventArgs e)
@@ -217,7 +217,7 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
 
             // Rows are deleted from storage first. If one delete throws, Bind.Remove is not
             // reached and the grid keeps every row.
-            foreach (var viewLesson in bindList) WinFmApp.BizLogic.LessonMng.DeleteLesson(viewLesson.Value);
+            foreach (var viewLesson in bindList) WinFmApp.ClientBizLogic.LessonMng.DeleteLesson(viewLesson.Value);
             Bind.Remove(bindList);
 
             SetControlEnabled();
@@ -225,22 +225,22 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
 
         private void AfterAddValue(object sender, EventArgs<EnVCLesson> e)
         {
-            Bind.Add(new ViewLesson(WinFmApp.BizLogic.BaseDataMng.BaseDataProvider, e.Value));
+            Bind.Add(new ViewLesson(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, e.Value));
         }
 
         private void AfterModityValue(object sender, EventArgs<EnVCLesson> e)
         {
             // Replaces the current row with a fresh view of the saved lesson.
-            Bind.Current = new ViewLesson(WinFmApp.BizLogic.BaseDataMng.BaseDataProvider, e.Value);
+            Bind.Current = new ViewLesson(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, e.Value);
         }
 
         private void QueryUc_Query(object sender, TorsaRen.Framework.Criterion.WhereEventArgs e)
         {
-            var query = WinFmApp.BizLogic.LessonMng.ListSpecialLsnLsn();
+            var query = WinFmApp.ClientBizLogic.LessonMng.ListSpecialLsnLsn();
             query = QueryUc.Filtrate(query, e.Value);
 
-            var view = query.Select(x => new ViewLesson(WinFmApp.BizLogic.BaseDataMng.BaseDataProvider, x));
-            Bind.Binding(view.ToList(), WinFmApp.BizLogic.NowSolution.Name + "_特殊课务安排");
+            var view = query.Select(x => new ViewLesson(WinFmApp.ClientBizLogic.BaseDataMng.BaseDataProvider, x));
+            Bind.Binding(view.ToList(), WinFmApp.ClientBizLogic.NowSolution.Name + "_特殊课务安排");
 
             SetControlEnabled();
         }
