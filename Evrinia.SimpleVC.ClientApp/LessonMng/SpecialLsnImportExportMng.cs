@@ -160,7 +160,7 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng
                     SourceDataList.Add(etp);
                     count = count + 1;
                 }
-                return new KeyText<bool>(true, "" + ("从文件：") + fileName + "" + (" 成功导入数据 ") + "" + (count - 1) + "" + (" 行"));
+                return new KeyText<bool>(true, "从文件：" + fileName + " 成功导入数据 " + (count - 1) + " 行");
             }
         }
 
