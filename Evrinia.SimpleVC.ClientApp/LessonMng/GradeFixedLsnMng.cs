@@ -69,7 +69,7 @@ namespace Evrinia.SimpleVC.ClientApp.LessonMng {
       // IsChanged compares against.
       foreach (var v in item.ActList) item.ActListInEditing.Add(v.Clone());
       Data.Add(grade, item);
-      return item.ActListInEditing; ;
+      return item.ActListInEditing;
     }
 
     /// <summary>数据转换(EnVCGradeFixedLsnAct -> ViewEntityCommon)</summary>
