@@ -264,8 +264,8 @@ namespace Evrinia.SimpleVC.ClientApp.BaseDataMng
                     {
                         // A grade created here gets only the solution and name. Its Sequence is
                         // not passed on, even though it was trimmed above.
-                        var x = WinFmApp.ClientBizLogic.BaseDataMng.GradeMng.AddGrade(new EnVCGrade { SolutionId = WinFmApp.ClientBizLogic.NowSolution.AutoId, Name = value.Name }).Key;
-                        dict.Add(x.Name, x);
+                        var grade = WinFmApp.ClientBizLogic.BaseDataMng.GradeMng.AddGrade(new EnVCGrade { SolutionId = WinFmApp.ClientBizLogic.NowSolution.AutoId, Name = value.Name }).Key;
+                        dict.Add(grade.Name, grade);
                     }
                 }
             }
