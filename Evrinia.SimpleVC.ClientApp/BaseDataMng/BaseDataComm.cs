@@ -278,7 +278,7 @@ namespace Evrinia.SimpleVC.ClientApp.BaseDataMng
         internal static KeyText<bool> ImportSquad(IList<EtpSquad> values)
         {
             #region 确保让年级先存在
-            var list1 = new List<EnVCGrade>();
+            var grades = new List<EnVCGrade>();
             foreach (var item in values)
             {
                 // Trimming here changes the caller's objects in place. The second loop relies on
@@ -286,13 +286,13 @@ namespace Evrinia.SimpleVC.ClientApp.BaseDataMng
                 var etp = item;
                 etp.Name = etp.Name.SafeTrim();
                 etp.GradeName = etp.GradeName.SafeTrim();
-                list1.Add(new EnVCGrade { Name = etp.GradeName });
+                grades.Add(new EnVCGrade { Name = etp.GradeName });
             }
             // Grades are created first so that every class row can resolve its GradeId in the
             // second pass.
-            var jumpTo = ImportGrade(list1);
+            var gradeResult = ImportGrade(grades);
             // A failed grade import stops the whole class import before any class is written.
-            if (!jumpTo.Key) { return jumpTo; }
+            if (!gradeResult.Key) { return gradeResult; }
             #endregion
 
             var dict = SGLinq.ToDictionary(WinFmApp.ClientBizLogic.BaseDataMng.SquadMng.ListSquad(), x => x.Name);
