@@ -279,11 +279,10 @@ namespace Evrinia.SimpleVC.ClientApp.BaseDataMng
         {
             #region 确保让年级先存在
             var grades = new List<EnVCGrade>();
-            foreach (var item in values)
+            foreach (var etp in values)
             {
                 // Trimming here changes the caller's objects in place. The second loop relies on
                 // this and does not trim again.
-                var etp = item;
                 etp.Name = etp.Name.SafeTrim();
                 etp.GradeName = etp.GradeName.SafeTrim();
                 grades.Add(new EnVCGrade { Name = etp.GradeName });
@@ -298,9 +297,8 @@ namespace Evrinia.SimpleVC.ClientApp.BaseDataMng
             var dict = SGLinq.ToDictionary(WinFmApp.ClientBizLogic.BaseDataMng.SquadMng.ListSquad(), x => x.Name);
             var dictGrade = SGLinq.ToDictionary(WinFmApp.ClientBizLogic.BaseDataMng.GradeMng.ListGrade(), x => x.Name);
             var n = 0;
-            foreach (var item in values)
+            foreach (var etp in values)
             {
-                var etp = item;
                 if (!string.IsNullOrEmpty(etp.Name))
                 {
                     #region 可以导入
