@@ -70,8 +70,8 @@ namespace Evrinia.SimpleVC.ClientApp.BaseDataSelect
             IEnumerable<long> selectedIdList = selectedList.Select(x => x.AutoId);
             IList<EnVCSquad> list = WinFmApp.ClientBizLogic.BaseDataMng.SquadMng.Query(e.Value);
             // Matched by AutoId, so a checked class that the query also returns shows only once.
-            IEnumerable<EnVCSquad> where = list.Where(x => !selectedIdList.Any(y => y == x.AutoId));
-            Bind.Binding(selectedList.Union(where).ToList(), WinFmApp.ClientBizLogic.NowSolution.Name + "_班级");
+            IEnumerable<EnVCSquad> unselected = list.Where(x => !selectedIdList.Any(y => y == x.AutoId));
+            Bind.Binding(selectedList.Union(unselected).ToList(), WinFmApp.ClientBizLogic.NowSolution.Name + "_班级");
             Bind.SelectedObjects = selectedList;
             SetControlEnabled();
         }
