@@ -146,10 +146,10 @@ namespace Evrinia.SimpleVC.ClientApp.BaseDataSelect {
         /// <summary>
         /// Holds only teacher leaf nodes, so group and root nodes can never end up in the result.
         /// </summary>
-        IList<TreeNode> sqdTreeNodes;
-        IList<TreeNode> SqdTreeNodes {
-            get { return sqdTreeNodes; }
-            set { sqdTreeNodes = value; }
+        IList<TreeNode> teacherTreeNodes;
+        IList<TreeNode> TeacherTreeNodes {
+            get { return teacherTreeNodes; }
+            set { teacherTreeNodes = value; }
         }
 
         private void TreeMultiSltFm_Techer_Load(object sender, EventArgs e) {
@@ -157,7 +157,7 @@ namespace Evrinia.SimpleVC.ClientApp.BaseDataSelect {
             TreeNode nd0 = new TreeNode() {  Text = "教师" };
             treeView1.Nodes.Add(nd0);
 
-            SqdTreeNodes = new List<TreeNode>();
+            TeacherTreeNodes = new List<TreeNode>();
             IList<VcGroupMemberBag<EnVCTeacher>>  ls0 = WinFmApp.ClientBizLogic.LessonMng.ListTeacherGroupMember(OnlyHasLsn);
             foreach ( VcGroupMemberBag<EnVCTeacher> group in ls0) {
                 // A null group becomes the "其他" node, with a null Tag.
@@ -169,7 +169,7 @@ namespace Evrinia.SimpleVC.ClientApp.BaseDataSelect {
                     // same instances.
                     nd.Checked = Values != null && Values.Any(x => x.AutoId == item.AutoId);
                     node.Nodes.Add(nd);
-                    SqdTreeNodes.Add(nd);
+                    TeacherTreeNodes.Add(nd);
                 }
             }
 
@@ -225,7 +225,7 @@ namespace Evrinia.SimpleVC.ClientApp.BaseDataSelect {
                 Values = null;
             } else {
                 IList<EnVCTeacher> result = new List<EnVCTeacher>();
-                foreach ( TreeNode nd in SqdTreeNodes) if ( nd.Checked) result.Add(nd.Tag as EnVCTeacher);
+                foreach ( TreeNode nd in TeacherTreeNodes) if ( nd.Checked) result.Add(nd.Tag as EnVCTeacher);
                 // Keeps the dialog open when the limit is exceeded, for example 4 checked with
                 // MaxCount 3.
                 if ( MaxCount > 0 && result.Count > MaxCount) {
