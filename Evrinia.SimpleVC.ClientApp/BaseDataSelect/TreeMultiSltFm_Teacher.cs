@@ -154,15 +154,15 @@ namespace Evrinia.SimpleVC.ClientApp.BaseDataSelect {
 
         private void TreeMultiSltFm_Techer_Load(object sender, EventArgs e) {
 
-            TreeNode nd0 = new TreeNode() {  Text = "教师" };
-            treeView1.Nodes.Add(nd0);
+            TreeNode rootNode = new TreeNode() {  Text = "教师" };
+            treeView1.Nodes.Add(rootNode);
 
             TeacherTreeNodes = new List<TreeNode>();
             IList<VcGroupMemberBag<EnVCTeacher>>  ls0 = WinFmApp.ClientBizLogic.LessonMng.ListTeacherGroupMember(OnlyHasLsn);
             foreach ( VcGroupMemberBag<EnVCTeacher> group in ls0) {
                 // A null group becomes the "其他" node, with a null Tag.
                 TreeNode node = new TreeNode() { Text = group.Group == null ? "其他" : group.Group.Name, Tag = group.Group };
-                nd0.Nodes.Add(node);
+                rootNode.Nodes.Add(node);
                 foreach ( EnVCTeacher item in group.MemberList) {
                     TreeNode nd = new TreeNode() { Text = item.Name, Tag = item };
                     // Teachers are matched by AutoId, so pre-checked entries do not need to be the
