@@ -158,8 +158,8 @@ namespace Evrinia.SimpleVC.ClientApp.BaseDataSelect {
             treeView1.Nodes.Add(rootNode);
 
             TeacherTreeNodes = new List<TreeNode>();
-            IList<VcGroupMemberBag<EnVCTeacher>>  ls0 = WinFmApp.ClientBizLogic.LessonMng.ListTeacherGroupMember(OnlyHasLsn);
-            foreach ( VcGroupMemberBag<EnVCTeacher> group in ls0) {
+            IList<VcGroupMemberBag<EnVCTeacher>>  groupMemberList = WinFmApp.ClientBizLogic.LessonMng.ListTeacherGroupMember(OnlyHasLsn);
+            foreach ( VcGroupMemberBag<EnVCTeacher> group in groupMemberList) {
                 // A null group becomes the "其他" node, with a null Tag.
                 TreeNode node = new TreeNode() { Text = group.Group == null ? "其他" : group.Group.Name, Tag = group.Group };
                 rootNode.Nodes.Add(node);
