@@ -92,8 +92,7 @@ namespace Evrinia.SimpleVC.ClientApp.Smart {
             if ( t1 == null) {
                 ruleEdit1.Values = null;
             } else {
-                IList<VcTimeValue<AbsRule>> ls = WinFmApp.ClientBizLogic.RuleValueMng.GetEntityRule(t1.SourceEntity);
-                ruleEdit1.Values = ls;
+                ruleEdit1.Values = WinFmApp.ClientBizLogic.RuleValueMng.GetEntityRule(t1.SourceEntity);
             }
         }
 
