@@ -88,11 +88,11 @@ namespace Evrinia.SimpleVC.ClientApp.Smart {
 
         private void RuleGroupGrid_SelectionChanged(object sender, EventArgs e) {
 
-            ViewEntityCommon t1 = Bind.Current;
-            if ( t1 == null) {
+            ViewEntityCommon current = Bind.Current;
+            if ( current == null) {
                 ruleEdit1.Values = null;
             } else {
-                ruleEdit1.Values = WinFmApp.ClientBizLogic.RuleValueMng.GetEntityRule(t1.SourceEntity);
+                ruleEdit1.Values = WinFmApp.ClientBizLogic.RuleValueMng.GetEntityRule(current.SourceEntity);
             }
         }
 
@@ -101,9 +101,9 @@ namespace Evrinia.SimpleVC.ClientApp.Smart {
         /// the editor is still current. Unmodified values are not written back.
         /// </summary>
         private void ruleEdit1_Leave(object sender, EventArgs e) {
-            ViewEntityCommon t1 = Bind.Current;
-            if ( t1 == null) return;
-            if ( ruleEdit1.IsModified) WinFmApp.ClientBizLogic.RuleValueMng.SetEntityRule(t1.SourceEntity, ruleEdit1.Values);
+            ViewEntityCommon current = Bind.Current;
+            if ( current == null) return;
+            if ( ruleEdit1.IsModified) WinFmApp.ClientBizLogic.RuleValueMng.SetEntityRule(current.SourceEntity, ruleEdit1.Values);
          }
 
         /// <summary>
