@@ -193,10 +193,9 @@ namespace Evrinia.SimpleVC.ClientBizLogic.ScheduleEngine {
         private void AddGroups<T>(List<IViewEntity> groups, string text, List<T> all) where T : IViewEntity, ISlnEntity {
             groups.Add(new ViewGroup() { TheTypeText = text, Name = "全部" + text, Members = () => all.Cast<IViewEntity>().ToList() });
             foreach (var group in Owner.RuleGroupMng.ListGroup(typeof(T))) {
-                var g = group;
                 groups.Add(new ViewGroup() {
-                    TheTypeText = text, Name = g.Name, Members = () => {
-                        var ids = Owner.RuleGroupMng.GetMembers(g).Select(x => x.MemberId).ToList();
+                    TheTypeText = text, Name = group.Name, Members = () => {
+                        var ids = Owner.RuleGroupMng.GetMembers(group).Select(x => x.MemberId).ToList();
                         return all.Where(x => ids.Contains(x.AutoId)).Cast<IViewEntity>().ToList();
                     }
                 });
