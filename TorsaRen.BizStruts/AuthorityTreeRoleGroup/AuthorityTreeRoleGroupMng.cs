@@ -36,21 +36,21 @@ namespace TorsaRen.BizStruts.AuthorityTreeRoleGroup
             Debug.Assert(roleGroupDict != null);
 
             //读取内部字段
-            FieldInfo[] subFileds = type.GetFields(BindingFlags.Static | BindingFlags.Public);
-            foreach (FieldInfo fileInfo in subFileds)
+            FieldInfo[] subFields = type.GetFields(BindingFlags.Static | BindingFlags.Public);
+            foreach (FieldInfo fieldInfo in subFields)
             {
                 // Only int, short and long fields count as Ids; fields of any other type are
                 // ignored.
-                if (fileInfo.FieldType == typeof(int) || fileInfo.FieldType == typeof(short) || fileInfo.FieldType == typeof(long))
+                if (fieldInfo.FieldType == typeof(int) || fieldInfo.FieldType == typeof(short) || fieldInfo.FieldType == typeof(long))
                 {
                     // A long outside the int range makes Convert.ToInt32 throw OverflowException.
-                    int i = Convert.ToInt32(fileInfo.GetValue(null));
+                    int i = Convert.ToInt32(fieldInfo.GetValue(null));
                     // Ids must be nonzero and unique across the whole nested tree, not just within
                     // one class.
                     if (i == 0)
                         throw new Exception("Id不可以为0");
 
-                    IList<string> roleGroup = GetRoleGroupAttribute(fileInfo);
+                    IList<string> roleGroup = GetRoleGroupAttribute(fieldInfo);
                     if (roleGroupDict.ContainsKey(i))
                         throw new Exception("重复的Id: " + i);
 
@@ -88,11 +88,11 @@ namespace TorsaRen.BizStruts.AuthorityTreeRoleGroup
             return rst;
         }
 
-        static IList<string> GetRoleGroupAttribute(FieldInfo fileInfo)
+        static IList<string> GetRoleGroupAttribute(FieldInfo fieldInfo)
         {
             IList<string> rst = new List<string>();
             //inherit == false, 继承的属性不获取,只获取本身的属性
-            object[] allAttrs = fileInfo.GetCustomAttributes(false);
+            object[] allAttrs = fieldInfo.GetCustomAttributes(false);
             foreach (Attribute a in allAttrs)
                 if (a is RoleGroupAttribute)
                     rst.Add((a as RoleGroupAttribute).RoleGroupName);
