@@ -147,16 +147,14 @@ namespace TorsaRen.BizStruts.BizDict
             // values is the full desired list, so cached items whose AutoId is absent from it are
             // deleted. Example: with cached AutoIds 1, 2, 3 and values holding 1, 3 and a new item
             // with AutoId 0, item 2 is deleted, 1 and 3 are modified, and the new item is added.
-            foreach (EnBizDict d in query)
+            foreach (EnBizDict bizDict in query)
             {
-                EnBizDict bizDict = d;
                 Dac.DeleteBizDict(bizDict);
             }
 
             //更新、增加的项目
-            foreach (EnBizDict d in values)
+            foreach (EnBizDict bizDict in values)
             {
-                EnBizDict bizDict = d;
                 // AutoId 0 marks an item that is not yet stored.
                 if (bizDict.AutoId == 0)
                     Dac.AddBizDict(bizDict);
