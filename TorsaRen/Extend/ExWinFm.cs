@@ -115,7 +115,7 @@ namespace TorsaRen.Extend {
             if (e.KeyCode != Keys.Enter || c == null) {
                 return;
             }
-            Control container = (Control)c.FindForm() ?? c.Parent;
+            Control container = c.FindForm() ?? c.Parent;
             if (container != null) {
                 container.SelectNextControl(c, true, true, true, true);
                 e.Handled = true;
