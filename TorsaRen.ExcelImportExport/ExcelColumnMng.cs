@@ -135,21 +135,21 @@ namespace TorsaRen.ExcelImportExport
                 }
                 if (bindColumn != null)
                 {
-                    ExcelColumnAndPropertyMap propertyInfo = new ExcelColumnAndPropertyMap();
-                    propertyInfo.PropertyInfo = property;
-                    propertyInfo.ColumnInfo = bindColumn;
+                    ExcelColumnAndPropertyMap map = new ExcelColumnAndPropertyMap();
+                    map.PropertyInfo = property;
+                    map.ColumnInfo = bindColumn;
                     // The title is trimmed in place on the attribute object kept in the map. A
                     // blank title falls back to the property name.
-                    propertyInfo.ColumnInfo.Title = propertyInfo.ColumnInfo.Title.SafeTrim();
-                    if (string.IsNullOrEmpty(propertyInfo.ColumnInfo.Title))
-                        propertyInfo.ColumnInfo.Title = propertyInfo.PropertyInfo.Name;
+                    map.ColumnInfo.Title = map.ColumnInfo.Title.SafeTrim();
+                    if (string.IsNullOrEmpty(map.ColumnInfo.Title))
+                        map.ColumnInfo.Title = map.PropertyInfo.Name;
                     // Titles are compared after trimming and fallback, case-sensitively. For
                     // example, "Name " and a property named Name with no title collide and throw.
-                    if (existed.ContainsKey(propertyInfo.ColumnInfo.Title))
+                    if (existed.ContainsKey(map.ColumnInfo.Title))
                         throw new System.Exception("不允许出现同名的列：" + type.Name + "." + property.Name + " 列名：" +
-                                                     propertyInfo.ColumnInfo.Title);
-                    existed.Add(propertyInfo.ColumnInfo.Title, true);
-                    rst.ExcelColumnAndPropertyMapList.Add(propertyInfo);
+                                                     map.ColumnInfo.Title);
+                    existed.Add(map.ColumnInfo.Title, true);
+                    rst.ExcelColumnAndPropertyMapList.Add(map);
                 }
             }
             // At most 255 mapped columns are allowed.
@@ -158,9 +158,9 @@ namespace TorsaRen.ExcelImportExport
             // A Sequence of 0 means unordered. With no ordered column, the order GetProperties
             // returns is kept.
             bool hasSequence = false;
-            foreach (ExcelColumnAndPropertyMap propertyInfo in rst.ExcelColumnAndPropertyMapList)
+            foreach (ExcelColumnAndPropertyMap map in rst.ExcelColumnAndPropertyMapList)
             {
-                if (propertyInfo.ColumnInfo.Sequence != 0)
+                if (map.ColumnInfo.Sequence != 0)
                 {
                     hasSequence = true;
                     break;
@@ -171,10 +171,10 @@ namespace TorsaRen.ExcelImportExport
             {
                 // Unordered columns become int.MaxValue so they sort after ordered ones. List.Sort
                 // is unstable, so columns with equal Sequence may come out in any order.
-                foreach (ExcelColumnAndPropertyMap propertyInfo in rst.ExcelColumnAndPropertyMapList)
+                foreach (ExcelColumnAndPropertyMap map in rst.ExcelColumnAndPropertyMapList)
                 {
-                    if (propertyInfo.ColumnInfo.Sequence == 0)
-                        propertyInfo.ColumnInfo.Sequence = int.MaxValue;
+                    if (map.ColumnInfo.Sequence == 0)
+                        map.ColumnInfo.Sequence = int.MaxValue;
                 }
                 (rst.ExcelColumnAndPropertyMapList as List<ExcelColumnAndPropertyMap>).Sort(Comparison);
             }
