@@ -49,8 +49,7 @@ namespace TorsaRen.ExcelImportExport
         /// </summary>
         public string GetSheetName(Type type)
         {
-            ExcelColumnAndPropertyMapBufItem bufItem = GetBufItem(type);
-            return bufItem.SheetName;
+            return GetBufItem(type).SheetName;
         }
 
         /// <summary>
@@ -58,8 +57,7 @@ namespace TorsaRen.ExcelImportExport
         /// </summary>
         public IList<ExcelColumnAndPropertyMap> ListClmPropertyMap(Type type)
         {
-            ExcelColumnAndPropertyMapBufItem bufItem = GetBufItem(type);
-            return bufItem.ExcelColumnAndPropertyMapList;
+            return GetBufItem(type).ExcelColumnAndPropertyMapList;
         }
 
         /// <summary>
