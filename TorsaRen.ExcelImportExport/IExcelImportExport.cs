@@ -7,7 +7,7 @@ namespace TorsaRen.ExcelImportExport
 {
     /// <summary>
     /// Plane methods take one list of T. Multilayer methods take SheetData&lt;T&gt; items, each
-    /// carrying its sheet name. Heterogeneity methods take one list per entry of temples.
+    /// carrying its sheet name. Heterogeneity methods take one list per entry of templets.
     /// </summary>
     public interface IExcelImportExport
     {
@@ -26,11 +26,11 @@ namespace TorsaRen.ExcelImportExport
         KeyText<IList<SheetData<T>>> ImportMultilayer<T>(string filename) where T : class,new();
 
 
-        KeyText<bool> CreateTempletHeterogeneity(string filename, IList<Type> temples);
+        KeyText<bool> CreateTempletHeterogeneity(string filename, IList<Type> templets);
 
         KeyText<bool> ExportHeterogeneity(string filename, IList<IList> values);
 
-        KeyText<IList<IList>> ImportHeterogeneity(string filename, IList<Type> temples);
+        KeyText<IList<IList>> ImportHeterogeneity(string filename, IList<Type> templets);
 
 
         IList<T> FindTList<T>(IList<IList> values);

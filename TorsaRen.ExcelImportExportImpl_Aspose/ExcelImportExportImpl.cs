@@ -171,14 +171,14 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose {
         /// <remarks>注意 Sheet名不允许重复</remarks>
 		/// </summary>
 		/// <param name="filename">文件名，语法参见<seealso cref="TorsaRen.Utility.IExcel.CreateTemplet"/></param>
-		/// <param name="temples">管理需要导出或导入的数据列，语法参见<seealso cref="IExcelColumnMng"/></param>
+		/// <param name="templets">管理需要导出或导入的数据列，语法参见<seealso cref="IExcelColumnMng"/></param>
 		/// <returns>如果为フalse，则可能是文件错误，或文件已打开 等等</returns>
-		public KeyText<bool> CreateTempletHeterogeneity(string filename, IList<Type> temples) {
+		public KeyText<bool> CreateTempletHeterogeneity(string filename, IList<Type> templets) {
 			Aspose.Cells.Workbook book = new Aspose.Cells.Workbook();
 			book.Worksheets.Clear();
 			HashSet20<string> hash = new HashSet20<string>();
 
-			foreach (Type type in temples) {
+			foreach (Type type in templets) {
 				string sheetName = ExcelColumnMng.GetSheetName(type);
 				// Duplicate sheet names are rejected before anything is saved, so no file is
 				// written in that case.
@@ -203,15 +203,15 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose {
 		/// <remarks>如果没有可导入的数据（即Excel记录为空），则会返回null</remarks>
 		/// </summary>
 		/// <param name="filename">文件名，语法参见<seealso cref="TorsaRen.Utility.IExcel.CreateTemplet"/></param>
-		/// <param name="temples">管理需要导出或导入的数据列，语法参见<seealso cref="IExcelColumnMng"/></param>
-		/// <returns>数组中的索引不是Sheet的索引，而是temples中的索引，<seealso cref="TorsaRen.Pub.KeyText{TKey,TText}"/></returns>
-        public KeyText<IList<IList>> ImportHeterogeneity(string filename, IList<Type> temples) {
-			Dictionary<string, Type> dicTemple = new Dictionary<string, Type>();
-			foreach (Type type in temples) {
+		/// <param name="templets">管理需要导出或导入的数据列，语法参见<seealso cref="IExcelColumnMng"/></param>
+		/// <returns>数组中的索引不是Sheet的索引，而是templets中的索引，<seealso cref="TorsaRen.Pub.KeyText{TKey,TText}"/></returns>
+        public KeyText<IList<IList>> ImportHeterogeneity(string filename, IList<Type> templets) {
+			Dictionary<string, Type> dicTemplet = new Dictionary<string, Type>();
+			foreach (Type type in templets) {
 				string sheetName = ExcelColumnMng.GetSheetName(type);
-				if (dicTemple.ContainsKey(sheetName))
+				if (dicTemplet.ContainsKey(sheetName))
 					return new KeyText<IList<System.Collections.IList>>(null, "不支持重复的Sheet名称：" + sheetName);
-				dicTemple.Add(sheetName, type);
+				dicTemplet.Add(sheetName, type);
 			}
 			// 工作表集合
 			Aspose.Cells.Workbook book = new Aspose.Cells.Workbook();
@@ -222,17 +222,17 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose {
 			}
 			// Every sheet in the file must belong to one of the templates, and every template's sheet
 			// must be in the file. One unknown or missing sheet fails the whole import before any rows
-			// are read. The results follow the order of temples, not the order of the sheets.
+			// are read. The results follow the order of templets, not the order of the sheets.
 			foreach (Aspose.Cells.Worksheet worksheet in book.Worksheets) {
 				Type type;
-				if (!dicTemple.TryGetValue(worksheet.Name, out type))
+				if (!dicTemplet.TryGetValue(worksheet.Name, out type))
 					return new KeyText<IList<System.Collections.IList>>(null, "Sheet名：" + worksheet.Name + "未被定义, 请保证Sheet名与模板一致");
 			}
-			foreach (string sheetName in dicTemple.Keys) {
+			foreach (string sheetName in dicTemplet.Keys) {
 				if (book.Worksheets[sheetName] == null)
 					return new KeyText<IList<System.Collections.IList>>(null, "Sheet名：" + sheetName + "不存在, 请保证Sheet名与模板一致");
 			}
-			return ImportData(filename, temples);
+			return ImportData(filename, templets);
 		}
 
 		/// <summary>
@@ -292,12 +292,12 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose {
 		/// 导入数据
 		/// </summary>
 		/// <param name="filename">文件名</param>
-		/// <param name="temples">类型列表</param>
+		/// <param name="templets">类型列表</param>
 		/// <returns></returns>
-		private KeyText<IList<System.Collections.IList>> ImportData(string filename, IList<Type> temples) {
+		private KeyText<IList<System.Collections.IList>> ImportData(string filename, IList<Type> templets) {
 			List<System.Collections.IList> result = new List<System.Collections.IList>();
 			string resultInfo = "";
-			foreach (Type type in temples) {
+			foreach (Type type in templets) {
 				string sheetName = ExcelColumnMng.GetSheetName(type);
 				result.Add(ImportData_Sheet(filename, type, sheetName, ref resultInfo));
 			}
