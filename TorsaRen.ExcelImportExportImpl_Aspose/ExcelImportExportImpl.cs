@@ -63,9 +63,8 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose {
                 // Aspose workbook is used only to list sheet names. ImportData_Sheet reads the
                 // file again through OLE DB.
                 if (worksheet.Name == sheetName) {
-                    IList pp = ImportData_Sheet(filename, type, sheetName, ref result) as IList;
                     // ImportData_Sheet builds a List<> of typeof(T), so this cast yields the list.
-                    return new KeyText<IList<T>>(pp as IList<T>, result);
+                    return new KeyText<IList<T>>(ImportData_Sheet(filename, type, sheetName, ref result) as IList<T>, result);
                 }
                 
             }
