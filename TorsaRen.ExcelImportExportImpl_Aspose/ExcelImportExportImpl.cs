@@ -70,9 +70,9 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose {
             }
 
 
-            IList p = ImportData_Sheet(filename, type, book.Worksheets[0].Name, ref result) as IList;
-            return p is IList<T>
-                       ? new KeyText<IList<T>>(p as IList<T>, result)
+            IList list = ImportData_Sheet(filename, type, book.Worksheets[0].Name, ref result);
+            return list is IList<T>
+                       ? new KeyText<IList<T>>(list as IList<T>, result)
                        : new KeyText<IList<T>>(null, result);
 		}
         #endregion
