@@ -106,8 +106,7 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose {
 					//根据这个属性的类型分别写出数据
 					int nColumn = 0;
 					foreach (ExcelColumnAndPropertyMap clmPropertyMap in clmPropertyMapList) {
-                        var kk = GetPropertyValue(obj, clmPropertyMap);
-                        worksheet.Cells[nRow, nColumn].PutValue(kk);
+                        worksheet.Cells[nRow, nColumn].PutValue(GetPropertyValue(obj, clmPropertyMap));
 
 						// DateTime cells get the DateTimeStyle format. This overrides the
 						// column-level date format that SetExcelColumns sets.
