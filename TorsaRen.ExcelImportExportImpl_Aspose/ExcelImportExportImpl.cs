@@ -184,7 +184,6 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose {
 					return new KeyText<bool>(false, "不支持重复的Sheet名：" + sheetName);
 				hash.Add(sheetName);
 				Aspose.Cells.Worksheet worksheet = book.Worksheets.Add(sheetName);
-				Aspose.Cells.Cells cells = worksheet.Cells;
 				IList<ExcelColumnAndPropertyMap> clmPropertyMapList = ExcelColumnMng.ListClmPropertyMap(type);
 				SetExcelColumns(clmPropertyMapList, worksheet);
 			}
