@@ -146,15 +146,15 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose {
                 sheetData.Data = new List<T>();
 				sheetData.SheetName = worksheet.Name;
 
-                var rows = ExcelToDataTable(filename, worksheet.Name);
+                var table = ExcelToDataTable(filename, worksheet.Name);
                 // With HDR=YES, Jet names a column F1, F2 and so on when its header cell is blank.
                 // A sheet whose first header cell is empty, such as an empty sheet, is skipped
                 // instead of being imported.
-                if (rows.Columns[0].ColumnName.ToLower() == "f1")
+                if (table.Columns[0].ColumnName.ToLower() == "f1")
                     continue;
-                for (int nRow = 0; nRow < rows.Rows.Count; nRow++) {
+                for (int nRow = 0; nRow < table.Rows.Count; nRow++) {
 					T t = Activator.CreateInstance<T>();
-                    LoadPropertyValues(t, rows.Rows[nRow], clmPropertyMapList);
+                    LoadPropertyValues(t, table.Rows[nRow], clmPropertyMapList);
 					sheetData.Data.Add(t);
 				}
 				result.Add(sheetData);
@@ -328,7 +328,7 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose {
 		/// <param name="resultInfo"></param>
 		/// <returns></returns>
 		private IList ImportData_Sheet(string filename, Type type, string sheetName, ref string resultInfo) {
-            var rows = ExcelToDataTable(filename, sheetName);
+            var table = ExcelToDataTable(filename, sheetName);
 
             object t = Activator.CreateInstance(type);
             IList result = Activator.CreateInstance(typeof(List<>).MakeGenericType(type)) as IList;
@@ -341,7 +341,7 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose {
             // constructor.
             for(int nColumn = clmPropertyMapList.Count - 1; nColumn >= 0; nColumn--) {
                 var columnName = clmPropertyMapList[nColumn].ColumnInfo.Title;
-                if (!rows.Columns.Contains(columnName)) {
+                if (!table.Columns.Contains(columnName)) {
                     clmPropertyMapList.RemoveAt(nColumn);
 					// resultInfo is passed by ref, so ImportData collects the missing columns of
 					// every sheet into one message. For example, missing titles A and B give
@@ -351,10 +351,10 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose {
 						: resultInfo + ", " + columnName;
 				}
 			}
-            for (int nRow = 0; nRow < rows.Rows.Count; nRow++) {
+            for (int nRow = 0; nRow < table.Rows.Count; nRow++) {
                 //一行数据对应于某实体数据
                 object row = Activator.CreateInstance(type);
-                LoadPropertyValues(row, rows.Rows[nRow], clmPropertyMapList);
+                LoadPropertyValues(row, table.Rows[nRow], clmPropertyMapList);
                 addInfo.Invoke(result, new object[] { row });
             }
 			return result;
