@@ -353,9 +353,9 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose {
 			}
             for (int nRow = 0; nRow < table.Rows.Count; nRow++) {
                 //一行数据对应于某实体数据
-                object row = Activator.CreateInstance(type);
-                LoadPropertyValues(row, table.Rows[nRow], clmPropertyMapList);
-                addInfo.Invoke(result, new object[] { row });
+                object entity = Activator.CreateInstance(type);
+                LoadPropertyValues(entity, table.Rows[nRow], clmPropertyMapList);
+                addInfo.Invoke(result, new object[] { entity });
             }
 			return result;
 		}
