@@ -405,8 +405,7 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose {
 			else if (clmPropertyMap.PropertyInfo.PropertyType == typeof(bool)) {
 				if (clmPropertyMap.ColumnInfo is ExcelColumnBooleanAttribute) {
 					ExcelColumnBooleanAttribute clmBoolean = clmPropertyMap.ColumnInfo as ExcelColumnBooleanAttribute;
-					object v = GetBooleanValue(value, clmBoolean);
-					clmPropertyMap.PropertyInfo.SetValue(t, v, null);
+					clmPropertyMap.PropertyInfo.SetValue(t, GetBooleanValue(value, clmBoolean), null);
 				} else {
 					// Without a boolean attribute, "1" also counts as true, in addition to
 					// whatever TryToBoolean accepts.
