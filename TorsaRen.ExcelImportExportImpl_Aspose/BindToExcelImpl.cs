@@ -23,9 +23,7 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose
         {
             MemoryStream stream = null;
             // The file path decides the output here, so the stream is not returned.
-            KeyText<bool> isSave = DataSetToExcel(data, excelFileName, ref stream);
-
-            return isSave;
+            return DataSetToExcel(data, excelFileName, ref stream);
         }
 
         public MemoryStream DataSetToExcel(DataSet data)
@@ -97,9 +95,7 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose
         public KeyText<bool> DataTableToExcel(DataTable data, string excelFileName)
         {
             MemoryStream stream = null;
-            KeyText<bool> isSave=DataTableToExcel(data, excelFileName, ref stream);
-            
-            return isSave;
+            return DataTableToExcel(data, excelFileName, ref stream);
         }
 
         public MemoryStream DataTableToExcel(DataTable data)
@@ -150,9 +146,7 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose
         public KeyText<bool> ArrayToExcel(string[,] data,string excelFileName)
         {
             MemoryStream stream = null;
-            KeyText<bool> isSave = ArrayToExcel(data, excelFileName, ref stream);
-            
-            return isSave;
+            return ArrayToExcel(data, excelFileName, ref stream);
         }
 
         public MemoryStream ArrayToExcel(string[,] data)
