@@ -16,15 +16,13 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose
         public static void SetStyle(Worksheet workSheet)
         {
 
-            // Convert.ToByte throws OverflowException above 255, so this bound keeps the loop
-            // within columns 0 to 255.
             for (int i = 0; i <= 255; i++)
             {
-                Style style = workSheet.Cells.Columns[Convert.ToByte(i)].Style;
+                Style style = workSheet.Cells.Columns[i].Style;
                 style.IsLocked = true;
                 StyleFlag flag = new StyleFlag();
                 flag.Locked = true;
-                workSheet.Cells.Columns[Convert.ToByte(i)].ApplyStyle(style, flag);
+                workSheet.Cells.Columns[i].ApplyStyle(style, flag);
             }
             workSheet.IsGridlinesVisible = false;
             // The header and body styles run after the column lock, so the body's unlocked setting

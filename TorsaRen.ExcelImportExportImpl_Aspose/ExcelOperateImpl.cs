@@ -30,13 +30,13 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose
             // range; swapping the order would lock the body again.
             for (int i = 0; i <= 255; i++)
             {
-                Aspose.Cells.Style style = WorkSheet.Cells.Columns[(byte)i].Style;
+                Aspose.Cells.Style style = WorkSheet.Cells.Columns[i].Style;
                 style.IsLocked = true;
                 // StyleFlag picks which style properties are applied. Only Locked is set, so
                 // existing fonts and formats stay.
                 Aspose.Cells.StyleFlag flag = new Aspose.Cells.StyleFlag();
                 flag.Locked = true;
-                WorkSheet.Cells.Columns[(byte)i].ApplyStyle(style, flag);
+                WorkSheet.Cells.Columns[i].ApplyStyle(style, flag);
             }
             #endregion
             //去掉网格线
