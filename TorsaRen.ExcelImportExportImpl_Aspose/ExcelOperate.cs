@@ -30,11 +30,11 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose
             SetHeaderStyle(workSheet);
             SetBodyStyle(workSheet);
             // These flags only restrict editing while the sheet itself is protected.
-            Protection protection1 = workSheet.Protection;
-            protection1.IsDeletingColumnsAllowed = false;
-            protection1.IsDeletingRowsAllowed = false;
-            protection1.IsInsertingColumnsAllowed = false;
-            protection1.IsInsertingRowsAllowed = false;
+            Protection protection = workSheet.Protection;
+            protection.IsDeletingColumnsAllowed = false;
+            protection.IsDeletingRowsAllowed = false;
+            protection.IsInsertingColumnsAllowed = false;
+            protection.IsInsertingRowsAllowed = false;
         }
 
         /// <summary>
@@ -144,22 +144,22 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose
 
             // Add returns the index of the new, empty validation, which is then filled in.
             int index = WorkSheet.Validations.Add();
-            Validation validation1 = WorkSheet.Validations[index];
-            validation1.Type = ValidationType.WholeNumber;
-            validation1.Operator = OperatorType.Between;
-            validation1.Formula1 = MinNum.ToString();
-            validation1.Formula2 = MaxNum.ToString();
-            validation1.ErrorTitle = "系统提示";
-            validation1.ErrorMessage = "请输入整型";
-            CellArea area1 = new CellArea();
-            area1.StartRow = 0;
+            Validation validation = WorkSheet.Validations[index];
+            validation.Type = ValidationType.WholeNumber;
+            validation.Operator = OperatorType.Between;
+            validation.Formula1 = MinNum.ToString();
+            validation.Formula2 = MaxNum.ToString();
+            validation.ErrorTitle = "系统提示";
+            validation.ErrorMessage = "请输入整型";
+            CellArea area = new CellArea();
+            area.StartRow = 0;
             // The area runs from row 0 to the last row in the Rows collection. If that collection
             // is empty, EndRow becomes -1.
-            area1.EndRow = WorkSheet.Cells.Rows.Count - 1;
-            area1.StartColumn = ColumnIndex;
-            area1.EndColumn = ColumnIndex;
+            area.EndRow = WorkSheet.Cells.Rows.Count - 1;
+            area.StartColumn = ColumnIndex;
+            area.EndColumn = ColumnIndex;
             // The rule only applies once its area is added to AreaList.
-            validation1.AreaList.Add(area1);
+            validation.AreaList.Add(area);
         }
         /// <summary>
         /// 设置浮点型方法
@@ -167,20 +167,20 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose
         public static void SetColumnFloat(Worksheet WorkSheet, int ColumnIndex)
         {
             int index = WorkSheet.Validations.Add();
-            Validation validation1 = WorkSheet.Validations[index];
-            validation1.Type = ValidationType.Decimal;
-            validation1.Operator = OperatorType.Between;
+            Validation validation = WorkSheet.Validations[index];
+            validation.Type = ValidationType.Decimal;
+            validation.Operator = OperatorType.Between;
             //不限大小（Excel 数值的范围），只校验是否为数
-            validation1.Formula1 = "-9.99999999999999E+307";
-            validation1.Formula2 = "9.99999999999999E+307";
-            validation1.ErrorTitle = "系统提示";
-            validation1.ErrorMessage = "请输入浮点型";
-            CellArea area1 = new CellArea();
-            area1.StartRow = 0;
-            area1.EndRow = WorkSheet.Cells.Rows.Count - 1;
-            area1.StartColumn = ColumnIndex;
-            area1.EndColumn = ColumnIndex;
-            validation1.AreaList.Add(area1);
+            validation.Formula1 = "-9.99999999999999E+307";
+            validation.Formula2 = "9.99999999999999E+307";
+            validation.ErrorTitle = "系统提示";
+            validation.ErrorMessage = "请输入浮点型";
+            CellArea area = new CellArea();
+            area.StartRow = 0;
+            area.EndRow = WorkSheet.Cells.Rows.Count - 1;
+            area.StartColumn = ColumnIndex;
+            area.EndColumn = ColumnIndex;
+            validation.AreaList.Add(area);
         }
         /// <summary>
         /// 设置判断是否为日期格式方法
@@ -188,20 +188,20 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose
         public static void SetColumnDate(Worksheet WorkSheet, int ColumnIndex)
         {
             int index = WorkSheet.Validations.Add();
-            Validation validation1 = WorkSheet.Validations[index];
-            validation1.Type = ValidationType.Date;
+            Validation validation = WorkSheet.Validations[index];
+            validation.Type = ValidationType.Date;
             //Excel 日期的范围
-            validation1.Operator = OperatorType.Between;
-            validation1.Formula1 = "=DATE(1900,1,1)";
-            validation1.Formula2 = "=DATE(9999,12,31)";
-            validation1.ErrorTitle = "系统提示";
-            validation1.ErrorMessage = "请输入日期格式";
-            CellArea area1 = new CellArea();
-            area1.StartRow = 0;
-            area1.EndRow = WorkSheet.Cells.Rows.Count - 1;
-            area1.StartColumn = ColumnIndex;
-            area1.EndColumn = ColumnIndex;
-            validation1.AreaList.Add(area1);
+            validation.Operator = OperatorType.Between;
+            validation.Formula1 = "=DATE(1900,1,1)";
+            validation.Formula2 = "=DATE(9999,12,31)";
+            validation.ErrorTitle = "系统提示";
+            validation.ErrorMessage = "请输入日期格式";
+            CellArea area = new CellArea();
+            area.StartRow = 0;
+            area.EndRow = WorkSheet.Cells.Rows.Count - 1;
+            area.StartColumn = ColumnIndex;
+            area.EndColumn = ColumnIndex;
+            validation.AreaList.Add(area);
         }
     }
 }
