@@ -103,13 +103,13 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose
         /// <summary>
         /// 锁定列方法
         /// </summary>
-        public static void LockColumn(Worksheet WorkSheet, int RowIndex)
+        public static void LockColumn(Worksheet WorkSheet, int ColumnIndex)
         {
-            Style style = WorkSheet.Cells.Columns[RowIndex].Style;
+            Style style = WorkSheet.Cells.Columns[ColumnIndex].Style;
             style.IsLocked = true;
             StyleFlag sf = new StyleFlag();
             sf.Locked = true;
-            WorkSheet.Cells.Columns[RowIndex].ApplyStyle(style, sf);
+            WorkSheet.Cells.Columns[ColumnIndex].ApplyStyle(style, sf);
         }
         /// <summary>
         /// 锁定某个区域

@@ -109,14 +109,14 @@ namespace TorsaRen.ExcelImportExportImpl_Aspose
         }
         #endregion
         #region 锁列
-        public void LockColumn(Aspose.Cells.Worksheet WorkSheet, int RowIndex)
+        public void LockColumn(Aspose.Cells.Worksheet WorkSheet, int ColumnIndex)
         {
             // Starts from the column's current style so only the lock state changes.
-            Aspose.Cells.Style style = WorkSheet.Cells.Columns[RowIndex].Style;
+            Aspose.Cells.Style style = WorkSheet.Cells.Columns[ColumnIndex].Style;
             style.IsLocked = true;
             Aspose.Cells.StyleFlag flag = new Aspose.Cells.StyleFlag();
             flag.Locked = true;
-            WorkSheet.Cells.Columns[RowIndex].ApplyStyle(style, flag);
+            WorkSheet.Cells.Columns[ColumnIndex].ApplyStyle(style, flag);
         }
         #endregion
         #region 锁单元格
