@@ -171,7 +171,7 @@ namespace Evrinia.SimpleVC.Drawing
             }// end else();
 
             //初始化节表头
-            bool hasAfternoon = false;
+            bool hasPrevSection = false;
             // Rows are counted in units of cRate. The corner header takes 3 units, each period
             // takes 3, and each separator takes 1. For example, with section sizes 4 and 3,
             // SectionCellCount = 3 + 4*3 + 1 + 3*3 = 25.
@@ -181,9 +181,9 @@ namespace Evrinia.SimpleVC.Drawing
                     continue;
 
                 // A one-unit separator row goes before every non-empty section except the first.
-                // It is stored at order index 0, and hasAfternoon only becomes true once a
+                // It is stored at order index 0, and hasPrevSection only becomes true once a
                 // non-empty section has been laid out.
-                if (hasAfternoon)
+                if (hasPrevSection)
                 {
                     BorderCellDirect section =
                         SectionBorder[iSection, 0] = new BorderCellDirect();
@@ -215,7 +215,7 @@ namespace Evrinia.SimpleVC.Drawing
                     SectionCellCount += cRate;
                 }// end for() iOrder
 
-                hasAfternoon = true;
+                hasPrevSection = true;
 
             }// end for() iSection
         }// end CreateMattes();
