@@ -92,7 +92,7 @@ namespace Evrinia.SimpleVC.WSAdapter
         /// <summary>
         /// 不论有没有新消息都调用
         /// </summary>
-        private void OnTimerCall(object arts)
+        private void OnTimerCall(object state)
         {
             try
             {
