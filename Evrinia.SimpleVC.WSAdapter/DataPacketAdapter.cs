@@ -47,8 +47,8 @@ namespace Evrinia.SimpleVC.WSAdapter {
             byte[] bytes = GetSvc().GetWhereRemListStream(userId);
             if (bytes == null) return null;
             List<WhereRemItem> ret = new List<WhereRemItem>();
-            foreach (EnWhereRemItem image in (ExGZip.DeserializeObject(bytes) as IList<EnWhereRemItem>))
-                ret.Add(new WhereRemItem(image));
+            foreach (EnWhereRemItem entity in (ExGZip.DeserializeObject(bytes) as IList<EnWhereRemItem>))
+                ret.Add(new WhereRemItem(entity));
             return ret;
         }
 
