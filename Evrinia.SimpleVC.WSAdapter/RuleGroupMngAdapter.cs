@@ -40,29 +40,29 @@ namespace Evrinia.SimpleVC.WSAdapter
         /// </summary>
         public KeyText<EnVCRuleGroup> AddGroup(EnVCRuleGroup value)
         {
-            var tmpin = LocalRemote.Convert<EnVCRuleGroup, RuleGroupMngRef.EnVCRuleGroup>(value);
-            return LocalRemote.Convert<RuleGroupMngRef.KeyTextOfEnVCRuleGroup, KeyText<EnVCRuleGroup>>(GetSvc().AddGroup(tmpin));
+            var remoteValue = LocalRemote.Convert<EnVCRuleGroup, RuleGroupMngRef.EnVCRuleGroup>(value);
+            return LocalRemote.Convert<RuleGroupMngRef.KeyTextOfEnVCRuleGroup, KeyText<EnVCRuleGroup>>(GetSvc().AddGroup(remoteValue));
         }
 
         public KeyText<bool> RemoveGroup(EnVCRuleGroup value)
         {
-            var tmpin = LocalRemote.Convert<EnVCRuleGroup, RuleGroupMngRef.EnVCRuleGroup>(value);
-            return LocalRemote.Convert<RuleGroupMngRef.KeyTextOfBoolean, KeyText<bool>>(GetSvc().RemoveGroup(tmpin));
+            var remoteValue = LocalRemote.Convert<EnVCRuleGroup, RuleGroupMngRef.EnVCRuleGroup>(value);
+            return LocalRemote.Convert<RuleGroupMngRef.KeyTextOfBoolean, KeyText<bool>>(GetSvc().RemoveGroup(remoteValue));
         }
 
         public KeyText<bool> ModifyGroup(EnVCRuleGroup value)
         {
-            var tmpin = LocalRemote.Convert<EnVCRuleGroup, RuleGroupMngRef.EnVCRuleGroup>(value);
-            return LocalRemote.Convert<RuleGroupMngRef.KeyTextOfBoolean, KeyText<bool>>(GetSvc().ModifyGroup(tmpin));
+            var remoteValue = LocalRemote.Convert<EnVCRuleGroup, RuleGroupMngRef.EnVCRuleGroup>(value);
+            return LocalRemote.Convert<RuleGroupMngRef.KeyTextOfBoolean, KeyText<bool>>(GetSvc().ModifyGroup(remoteValue));
         }
 
         //需要清除所有原有对象然后设置
         public KeyText<bool> SetMembers(EnVCRuleGroup group, IList<EnVCRuleGroupMember> values)
         {
-            var tmpin1 = LocalRemote.Convert<EnVCRuleGroup, RuleGroupMngRef.EnVCRuleGroup>(group);
-            var tmpin2 = LocalRemote.ToArray<EnVCRuleGroupMember, RuleGroupMngRef.EnVCRuleGroupMember>(values);
-            var tmpout = GetSvc().SetMembers(tmpin1, tmpin2);
-            return LocalRemote.Convert<RuleGroupMngRef.KeyTextOfBoolean, KeyText<bool>>(tmpout);
+            var remoteGroup = LocalRemote.Convert<EnVCRuleGroup, RuleGroupMngRef.EnVCRuleGroup>(group);
+            var remoteArray = LocalRemote.ToArray<EnVCRuleGroupMember, RuleGroupMngRef.EnVCRuleGroupMember>(values);
+            var ret = GetSvc().SetMembers(remoteGroup, remoteArray);
+            return LocalRemote.Convert<RuleGroupMngRef.KeyTextOfBoolean, KeyText<bool>>(ret);
         }
     }
 }
