@@ -72,8 +72,8 @@ namespace Evrinia.SimpleVC.WSAdapter
                  r = GetSvc().GetSolutionDataStream_Publish(solutionId, publishKey, tempKey, isRefreshBuf);
                 if (r.Key == SVCS::VcWebPublishResultKind.IsEnabled)
                 {
-                    SM::DataContainerSln_Publish rr = ExGZip.DeserializeObject(r.Value) as SM::DataContainerSln_Publish;
-                    return new KeyValue<SM::VcWebPublishResultKind, SM::DataContainerSln_Publish>(SM::VcWebPublishResultKind.IsEnabled, rr);
+                    SM::DataContainerSln_Publish data = ExGZip.DeserializeObject(r.Value) as SM::DataContainerSln_Publish;
+                    return new KeyValue<SM::VcWebPublishResultKind, SM::DataContainerSln_Publish>(SM::VcWebPublishResultKind.IsEnabled, data);
                 }
                 else
                 {
