@@ -151,8 +151,8 @@ namespace Evrinia.SimpleVC.WSAdapter
         /// <param name="where">查询条件</param>
         public IList<Model.EnVCSolution> QuerySolution(WhereList where)
         {
-            string ws = WhereListApply.ListToString(where);
-            SVCS::EnVCSolution[] e = GetSvc().QuerySolution(ws);
+            string whereString = WhereListApply.ListToString(where);
+            SVCS::EnVCSolution[] e = GetSvc().QuerySolution(whereString);
             IList<SM::EnVCSolution> re = LocalRemote.ToList<SVCS::EnVCSolution, SM::EnVCSolution>(e);
             return re;
         }
