@@ -151,22 +151,22 @@ namespace Evrinia.SimpleVC.WSAdapter
         /// </summary>
         public bool CloneConfig(string sourceUserId, string targetUserId)
         {
-            throw new Exception("此方法仅用于服务端");
+            throw new Exception(WSAdapterImpl.OnlyServerInfo);
         }
 
         public void ClearWhereRem(string userId)
         {
-            throw new Exception("此方法仅用于服务端");
+            throw new Exception(WSAdapterImpl.OnlyServerInfo);
         }
 
         public void ClearConfig(string userId)
         {
-            throw new Exception("此方法仅用于服务端");
+            throw new Exception(WSAdapterImpl.OnlyServerInfo);
         }
 
         public int GetItemsCount(string userId)
         {
-            throw new Exception("此方法仅用于服务端");
+            throw new Exception(WSAdapterImpl.OnlyServerInfo);
         }
 
         /// <summary>
