@@ -54,8 +54,7 @@ namespace Evrinia.SimpleVC.WSAdapter
             // that was passed in.
             var remoteValue = this.LocalRemote.Convert<EnVCGradeLessonEx, WSAdapter.LessonMngRef.EnVCGradeLessonEx>(value);
             var ret = GetSvc().AddGradeLesson(remoteValue);
-            var localRet = this.LocalRemote.Convert<WSAdapter.LessonMngRef.KeyTextOfEnVCGradeLessonEx, KeyText<EnVCGradeLessonEx>>(ret);
-            return localRet;
+            return this.LocalRemote.Convert<WSAdapter.LessonMngRef.KeyTextOfEnVCGradeLessonEx, KeyText<EnVCGradeLessonEx>>(ret);
         }
 
         /// <summary>
@@ -67,8 +66,7 @@ namespace Evrinia.SimpleVC.WSAdapter
         {
             var remoteValue = this.LocalRemote.Convert<EnVCGradeLesson, WSAdapter.LessonMngRef.EnVCGradeLesson>(value);
             var ret = GetSvc().ModifyGradeLesson(remoteValue);
-            var localRet = this.LocalRemote.Convert<WSAdapter.LessonMngRef.KeyTextOfBoolean, KeyText<bool>>(ret);
-            return localRet;
+            return this.LocalRemote.Convert<WSAdapter.LessonMngRef.KeyTextOfBoolean, KeyText<bool>>(ret);
         }
 
         /// <summary>
@@ -80,8 +78,7 @@ namespace Evrinia.SimpleVC.WSAdapter
         {
             var remoteValue = this.LocalRemote.Convert<EnVCGradeLesson, WSAdapter.LessonMngRef.EnVCGradeLesson>(value);
             var ret = GetSvc().DeleteGradeLesson(remoteValue);
-            var localRet = this.LocalRemote.Convert<WSAdapter.LessonMngRef.KeyTextOfBoolean, KeyText<bool>>(ret);
-            return localRet;
+            return this.LocalRemote.Convert<WSAdapter.LessonMngRef.KeyTextOfBoolean, KeyText<bool>>(ret);
         }
 
         /// <summary>
@@ -93,8 +90,7 @@ namespace Evrinia.SimpleVC.WSAdapter
         {
             var remoteValue = this.LocalRemote.Convert<EnVCLesson, WSAdapter.LessonMngRef.EnVCLesson>(value);
             var ret = GetSvc().AddLesson(remoteValue);
-            var localRet = this.LocalRemote.Convert<WSAdapter.LessonMngRef.KeyTextOfEnVCLesson, KeyText<EnVCLesson>>(ret);
-            return localRet;
+            return this.LocalRemote.Convert<WSAdapter.LessonMngRef.KeyTextOfEnVCLesson, KeyText<EnVCLesson>>(ret);
         }
 
         /// <summary>
@@ -106,8 +102,7 @@ namespace Evrinia.SimpleVC.WSAdapter
         {
             var remoteValue = this.LocalRemote.Convert<EnVCLesson, WSAdapter.LessonMngRef.EnVCLesson>(value);
             var ret = GetSvc().ModifyLesson(remoteValue);
-            var localRet = this.LocalRemote.Convert<WSAdapter.LessonMngRef.KeyTextOfBoolean, KeyText<bool>>(ret);
-            return localRet;
+            return this.LocalRemote.Convert<WSAdapter.LessonMngRef.KeyTextOfBoolean, KeyText<bool>>(ret);
         }
 
         /// <summary>
@@ -119,8 +114,7 @@ namespace Evrinia.SimpleVC.WSAdapter
         {
             var remoteValue = this.LocalRemote.Convert<EnVCLesson, WSAdapter.LessonMngRef.EnVCLesson>(value);
             var ret = GetSvc().DeleteLesson(remoteValue);
-            var localRet = this.LocalRemote.Convert<WSAdapter.LessonMngRef.KeyTextOfBoolean, KeyText<bool>>(ret);
-            return localRet;
+            return this.LocalRemote.Convert<WSAdapter.LessonMngRef.KeyTextOfBoolean, KeyText<bool>>(ret);
         }
 
         /// <summary>
@@ -135,8 +129,7 @@ namespace Evrinia.SimpleVC.WSAdapter
             // The whole list is sent in one call together with the grade it belongs to.
             var remoteArray = this.LocalRemote.ToArray<EnVCGradeFixedLsnAct, WSAdapter.LessonMngRef.EnVCGradeFixedLsnAct>(values);
             var ret = GetSvc().SetGradeFixedLesson(remoteGrade, remoteArray);
-            var localRet = this.LocalRemote.Convert<WSAdapter.LessonMngRef.KeyTextOfBoolean, KeyText<bool>>(ret);
-            return localRet;
+            return this.LocalRemote.Convert<WSAdapter.LessonMngRef.KeyTextOfBoolean, KeyText<bool>>(ret);
         }
 
         /// <summary>
@@ -202,8 +195,7 @@ namespace Evrinia.SimpleVC.WSAdapter
             // Only the solution's AutoId is sent. A null solution throws here, before any request
             // is made.
             var ret = GetSvc().AppointLessonTeacher(solution.AutoId, remoteArray);
-            var localRet = this.LocalRemote.Convert<WSAdapter.LessonMngRef.KeyTextOfBoolean, KeyText<bool>>(ret);
-            return localRet;
+            return this.LocalRemote.Convert<WSAdapter.LessonMngRef.KeyTextOfBoolean, KeyText<bool>>(ret);
         }
 
         /// <summary>
@@ -216,8 +208,7 @@ namespace Evrinia.SimpleVC.WSAdapter
         {
             var remoteArray = this.LocalRemote.ToArray<EnVCLesson, WSAdapter.LessonMngRef.EnVCLesson>(valueList);
             var ret = GetSvc().AppointLessonClassroom(solution.AutoId, remoteArray);
-            var localRet = this.LocalRemote.Convert<WSAdapter.LessonMngRef.KeyTextOfBoolean, KeyText<bool>>(ret);
-            return localRet;
+            return this.LocalRemote.Convert<WSAdapter.LessonMngRef.KeyTextOfBoolean, KeyText<bool>>(ret);
         }
 
         /// <summary>
@@ -230,8 +221,7 @@ namespace Evrinia.SimpleVC.WSAdapter
             var remoteArray = this.LocalRemote.ToArray<VcEntityRelation, WSAdapter.LessonMngRef.VcEntityRelation>(values);
             // The relations go out as one array under the solution's AutoId.
             var ret = GetSvc().SetSquadHeadTch(solution.AutoId, remoteArray); ;
-            var localRet = this.LocalRemote.Convert<WSAdapter.LessonMngRef.KeyTextOfBoolean, KeyText<bool>>(ret);
-            return localRet;
+            return this.LocalRemote.Convert<WSAdapter.LessonMngRef.KeyTextOfBoolean, KeyText<bool>>(ret);
         }
         #endregion
 
@@ -248,8 +238,7 @@ namespace Evrinia.SimpleVC.WSAdapter
             // isImport is passed to the service unchanged. The reply carries the grade lesson list
             // as the service returns it.
             var ret = GetSvc().SetGradeLesson(solution.AutoId, remoteArray, isImport); ;
-            var localRet = this.LocalRemote.Convert<WSAdapter.LessonMngRef.KeyTextOfListOfEnVCGradeLesson, KeyText<IList<EnVCGradeLesson>>>(ret);
-            return localRet;
+            return this.LocalRemote.Convert<WSAdapter.LessonMngRef.KeyTextOfListOfEnVCGradeLesson, KeyText<IList<EnVCGradeLesson>>>(ret);
         }
 
         /// <summary>
@@ -265,8 +254,7 @@ namespace Evrinia.SimpleVC.WSAdapter
             // Both flags go to the service unchanged. The reply lists lessons as the service
             // returns them, which may differ from the list passed in.
             var ret = GetSvc().SetSpecialLsn(solution.AutoId, remoteArray, isImport, isOverrideLike);
-            var localRet = this.LocalRemote.Convert<WSAdapter.LessonMngRef.KeyTextOfListOfEnVCLesson, KeyText<IList<EnVCLesson>>>(ret);
-            return localRet;
+            return this.LocalRemote.Convert<WSAdapter.LessonMngRef.KeyTextOfListOfEnVCLesson, KeyText<IList<EnVCLesson>>>(ret);
         }
     }
 }
