@@ -83,8 +83,7 @@ namespace Evrinia.SimpleVC.WSAdapter
         internal Evrinia.SimpleVC.Model.WSServerInfo GetServiceInfo()
         {
             UserMngRef.WSServerInfo remoteReturnValue = GetSvc().GetServiceInfo();
-            Evrinia.SimpleVC.Model.WSServerInfo localReturnValue = LocalRemote.Convert<UserMngRef.WSServerInfo, Evrinia.SimpleVC.Model.WSServerInfo>(remoteReturnValue);
-            return localReturnValue;
+            return LocalRemote.Convert<UserMngRef.WSServerInfo, Evrinia.SimpleVC.Model.WSServerInfo>(remoteReturnValue);
         }
 
         public Evrinia.SimpleVC.Model.WSCustomerRegResult RegisterNewCustomer(Evrinia.SimpleVC.Model.WSCustomerRegEntity value, Evrinia.SimpleVC.Model.WSLoginParams loginParams)
@@ -94,8 +93,7 @@ namespace Evrinia.SimpleVC.WSAdapter
             UserMngRef.WSLoginParams loginParamsLocalRemote = LocalRemote.Convert<Evrinia.SimpleVC.Model.WSLoginParams, UserMngRef.WSLoginParams>(loginParams);
             UserMngRef.WSCustomerRegEntity valueLocalRemote = LocalRemote.Convert<Evrinia.SimpleVC.Model.WSCustomerRegEntity, UserMngRef.WSCustomerRegEntity>(value);
             UserMngRef.WSCustomerRegResult remoteReturnValue = GetSvc().RegisterNewCustomer(valueLocalRemote, loginParamsLocalRemote);
-            Evrinia.SimpleVC.Model.WSCustomerRegResult localReturnValue = LocalRemote.Convert<UserMngRef.WSCustomerRegResult, Evrinia.SimpleVC.Model.WSCustomerRegResult>(remoteReturnValue);
-            return localReturnValue;
+            return LocalRemote.Convert<UserMngRef.WSCustomerRegResult, Evrinia.SimpleVC.Model.WSCustomerRegResult>(remoteReturnValue);
         }
 
         internal Evrinia.SimpleVC.Model.WSLoginResult Login(string customerName, string loginId, string password, Evrinia.SimpleVC.Model.WSLoginParams loginParams)
@@ -125,8 +123,7 @@ namespace Evrinia.SimpleVC.WSAdapter
             UserMngRef.EnOnlineUser[] remoteReturnValue = GetSvc().ListOnlineUser();
             // The service returns an array and callers get an IList, so ToList does the
             // element-wise conversion.
-            IList<Evrinia.SimpleVC.Model.EnOnlineUser> localReturnValue = LocalRemote.ToList<UserMngRef.EnOnlineUser, Evrinia.SimpleVC.Model.EnOnlineUser>(remoteReturnValue);
-            return localReturnValue;
+            return LocalRemote.ToList<UserMngRef.EnOnlineUser, Evrinia.SimpleVC.Model.EnOnlineUser>(remoteReturnValue);
         }
 
         public KeyText<Evrinia.SimpleVC.Model.EnEMMessage> AddMessage(Evrinia.SimpleVC.Model.EnEMMessage value)
@@ -135,32 +132,28 @@ namespace Evrinia.SimpleVC.WSAdapter
             UserMngRef.KeyTextOfEnEMMessage remoteReturnValue = GetSvc().AddMessage(valueLocalRemote);
             // The remote KeyTextOfEnEMMessage is mapped onto the generic KeyText holding a model
             // message.
-            KeyText<Evrinia.SimpleVC.Model.EnEMMessage> localReturnValue = LocalRemote.Convert<UserMngRef.KeyTextOfEnEMMessage, KeyText<Evrinia.SimpleVC.Model.EnEMMessage>>(remoteReturnValue);
-            return localReturnValue;
+            return LocalRemote.Convert<UserMngRef.KeyTextOfEnEMMessage, KeyText<Evrinia.SimpleVC.Model.EnEMMessage>>(remoteReturnValue);
         }
 
         public KeyText<bool> RemoveMessage(Evrinia.SimpleVC.Model.EnEMMessage value)
         {
             UserMngRef.EnEMMessage valueLocalRemote = LocalRemote.Convert<Evrinia.SimpleVC.Model.EnEMMessage, UserMngRef.EnEMMessage>(value);
             UserMngRef.KeyTextOfBoolean remoteReturnValue = GetSvc().RemoveMessage(valueLocalRemote);
-            KeyText<bool> localReturnValue = LocalRemote.Convert<UserMngRef.KeyTextOfBoolean, KeyText<bool>>(remoteReturnValue);
-            return localReturnValue;
+            return LocalRemote.Convert<UserMngRef.KeyTextOfBoolean, KeyText<bool>>(remoteReturnValue);
         }
 
         public KeyText<bool> ModifyMessageContent(Evrinia.SimpleVC.Model.EnEMMessage value)
         {
             UserMngRef.EnEMMessage valueLocalRemote = LocalRemote.Convert<Evrinia.SimpleVC.Model.EnEMMessage, UserMngRef.EnEMMessage>(value);
             UserMngRef.KeyTextOfBoolean remoteReturnValue = GetSvc().ModifyMessageContent(valueLocalRemote);
-            KeyText<bool> localReturnValue = LocalRemote.Convert<UserMngRef.KeyTextOfBoolean, KeyText<bool>>(remoteReturnValue);
-            return localReturnValue;
+            return LocalRemote.Convert<UserMngRef.KeyTextOfBoolean, KeyText<bool>>(remoteReturnValue);
         }
 
         public KeyText<bool> ReceiveMessage(Evrinia.SimpleVC.Model.EnEMMessage value)
         {
             UserMngRef.EnEMMessage valueLocalRemote = LocalRemote.Convert<Evrinia.SimpleVC.Model.EnEMMessage, UserMngRef.EnEMMessage>(value);
             UserMngRef.KeyTextOfBoolean remoteReturnValue = GetSvc().ReceiveMessage(valueLocalRemote);
-            KeyText<bool> localReturnValue = LocalRemote.Convert<UserMngRef.KeyTextOfBoolean, KeyText<bool>>(remoteReturnValue);
-            return localReturnValue;
+            return LocalRemote.Convert<UserMngRef.KeyTextOfBoolean, KeyText<bool>>(remoteReturnValue);
         }
 
         public IList<Evrinia.SimpleVC.Model.EnEMMessage> QueryMessage(TorsaRen.Framework.Criterion.WhereList where)
@@ -169,8 +162,7 @@ namespace Evrinia.SimpleVC.WSAdapter
             // filter, not a structured WhereList.
             string whereString = TorsaRen.Framework.Criterion.WhereListApply.ListToString(where);
             UserMngRef.EnEMMessage[] remoteReturnValue = GetSvc().QueryMessage(whereString);
-            IList<Evrinia.SimpleVC.Model.EnEMMessage> localReturnValue = LocalRemote.ToList<UserMngRef.EnEMMessage, Evrinia.SimpleVC.Model.EnEMMessage>(remoteReturnValue);
-            return localReturnValue;
+            return LocalRemote.ToList<UserMngRef.EnEMMessage, Evrinia.SimpleVC.Model.EnEMMessage>(remoteReturnValue);
         }
 
     }
