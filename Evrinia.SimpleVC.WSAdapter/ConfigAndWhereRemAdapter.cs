@@ -72,8 +72,7 @@ namespace Evrinia.SimpleVC.WSAdapter
             var remoteValue = this.LocalRemote.Convert<EnWhereRemItem, WSAdapter.ConfigAndWhereRemRef.EnWhereRemItem>(value.ToEntity());
             remoteValue.UserId = userId;
             var ret = this.GetSvc().SaveWhereRem(remoteValue);
-            var localRet = this.LocalRemote.Convert<WSAdapter.ConfigAndWhereRemRef.KeyTextOfBoolean, KeyText<bool>>(ret);
-            return localRet;
+            return this.LocalRemote.Convert<WSAdapter.ConfigAndWhereRemRef.KeyTextOfBoolean, KeyText<bool>>(ret);
         }
 
         public void Delete(string userId, string key, string name)
@@ -95,8 +94,7 @@ namespace Evrinia.SimpleVC.WSAdapter
         {
             // No remote call happens here. The returned object binds this adapter to the given
             // user id.
-            var ret = new ConfigImpl(this, userId);
-            return ret;
+            return new ConfigImpl(this, userId);
         }
         #endregion
 
@@ -105,8 +103,7 @@ namespace Evrinia.SimpleVC.WSAdapter
         {
             // No remote call happens here. The returned object binds this adapter to the given
             // user id.
-            var ret = new WhereRemImpl(this, userId);
-            return ret;
+            return new WhereRemImpl(this, userId);
         }
         #endregion
 
@@ -114,8 +111,7 @@ namespace Evrinia.SimpleVC.WSAdapter
         public IList<ConfigItem> ListConfigItems(string userId)
         {
             var remoteValue = this.GetSvc().ListConfigItems(userId);
-            var localValue = this.LocalRemote.ToList<ConfigAndWhereRemRef.ConfigItem, ConfigItem>(remoteValue);
-            return localValue;
+            return this.LocalRemote.ToList<ConfigAndWhereRemRef.ConfigItem, ConfigItem>(remoteValue);
         }
         #endregion
 
