@@ -69,8 +69,7 @@ namespace Evrinia.SimpleVC.WSAdapter
             SVCS::EnVCSolution e = LocalRemote.Convert<SM::EnVCSolution, SVCS::EnVCSolution>(value);
             SVCS::EnVCLessonAct[] a = LocalRemote.ToArray<SM::EnVCLessonAct, SVCS::EnVCLessonAct>(transientActs);
             SVCS::KeyTextOfEnVCSolution s = GetSvc().CloneSolution(e, newName, a);
-            var aa = LocalRemote.Convert<SVCS::KeyTextOfEnVCSolution, KeyText<SM::EnVCSolution>>(s);
-            return aa;
+            return LocalRemote.Convert<SVCS::KeyTextOfEnVCSolution, KeyText<SM::EnVCSolution>>(s);
         }
 
         /// <summary>
@@ -138,8 +137,7 @@ namespace Evrinia.SimpleVC.WSAdapter
                 return null;
             else
             {
-                Model.EnVCSolution re = LocalRemote.Convert<SVCS::EnVCSolution, SM::EnVCSolution>(e);
-                return re;
+                return LocalRemote.Convert<SVCS::EnVCSolution, SM::EnVCSolution>(e);
 
             }
 
@@ -153,8 +151,7 @@ namespace Evrinia.SimpleVC.WSAdapter
         {
             string whereString = WhereListApply.ListToString(where);
             SVCS::EnVCSolution[] e = GetSvc().QuerySolution(whereString);
-            IList<SM::EnVCSolution> re = LocalRemote.ToList<SVCS::EnVCSolution, SM::EnVCSolution>(e);
-            return re;
+            return LocalRemote.ToList<SVCS::EnVCSolution, SM::EnVCSolution>(e);
         }
 
     }
