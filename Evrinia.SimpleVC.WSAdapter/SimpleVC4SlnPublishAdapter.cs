@@ -92,8 +92,7 @@ namespace Evrinia.SimpleVC.WSAdapter
 
             else
             {
-                KeyValue<SM::VcWebPublishResultKind, SM::DataContainerSln_Publish> re = this.LocalRemote.Convert<SVCS.KeyValueOfVcWebPublishResultKindArrayOfByte, KeyValue<SM::VcWebPublishResultKind, SM::DataContainerSln_Publish>>(e);
-                return re;
+                return this.LocalRemote.Convert<SVCS.KeyValueOfVcWebPublishResultKindArrayOfByte, KeyValue<SM::VcWebPublishResultKind, SM::DataContainerSln_Publish>>(e);
             }
 
         }
