@@ -127,14 +127,14 @@ namespace Evrinia.Update {
             return null;
         }
         public static EnManifestFile LoadManifestFile(string manifestFileName) {
-            FileInfo m_FileInfo = new FileInfo(manifestFileName);
+            FileInfo fileInfo = new FileInfo(manifestFileName);
             // A missing file returns null silently, while read or parse failures below also show a
             // message box.
-            if (!m_FileInfo.Exists) return null;
-            string strJsonFile, message;
+            if (!fileInfo.Exists) return null;
+            string strManifestXml, message;
             try {
                 using (StreamReader reader = new StreamReader(manifestFileName, Encoding.UTF8)) {
-                    strJsonFile = reader.ReadToEnd();
+                    strManifestXml = reader.ReadToEnd();
                 }
             } catch (System.Exception ee) {
                 message = "没能成功装载清单文件，错误信息：" + ee.Message;
@@ -143,7 +143,7 @@ namespace Evrinia.Update {
             }
             EnManifestFile manifestFile;
             try {
-                manifestFile = CommDefine.XmlDeserialize<EnManifestFile>(strJsonFile);
+                manifestFile = CommDefine.XmlDeserialize<EnManifestFile>(strManifestXml);
             } catch {
                 message = "清单文件格式错误";
                 System.Windows.Forms.MessageBox.Show(message, "错误信息", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
