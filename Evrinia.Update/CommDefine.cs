@@ -112,8 +112,7 @@ namespace Evrinia.Update {
             // external resources are fetched.
             readerSettings.DtdProcessing = System.Xml.DtdProcessing.Prohibit;
             readerSettings.XmlResolver = null;
-            T result = serializer.Deserialize(System.Xml.XmlReader.Create(strReader, readerSettings)) as T;
-            return result;
+            return serializer.Deserialize(System.Xml.XmlReader.Create(strReader, readerSettings)) as T;
         }
         /// <summary>
         /// Case-insensitive match on FullName; the first match wins and null is returned when none
